@@ -1,0 +1,14 @@
+using Telmelia.Lk.Api.Client.Ui.Impl;
+using Telmelia.Lk.Api.Shared;
+
+namespace Telmelia.Lk.Api.Client.Ui
+{
+    public static class ServiceProxyUiFactory
+    {
+        public static IServiceProxyUiResult CreateServiceProxy(string launcherPath, string arguments = "")
+        {
+            ServiceProxy serviceProxy = new ServiceProxy(launcherPath, arguments);
+            return new ServiceProxyUiResult(OperationCode.Success, serviceProxy);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace Telmelia.Lk.Api.Client.Ui.Utils
+{
+    using System;
+    using IniParser.Model;
+    using Telmelia.Lk.Api.Client.Ui.Utils.Interfaces;
+
+    internal class IniFile : IIniFile
+    {
+        private readonly IniData _iniData;
+
+        public IniFile(IniData iniData)
+        {
+            if (iniData == null)
+            {
+                throw new ArgumentNullException(nameof(iniData));
+            }
+
+            _iniData = iniData;
+        }
+
+        public string GetValue(string sectionName, string keyName)
+        {
+            return _iniData[sectionName][keyName];
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Telmelia.Lk.Api.Client.Ui.Utils.Interfaces
+{
+    internal interface IIniFile
+    {
+        string GetValue(string sectionName, string keyName);
+    }
+}

@@ -1,0 +1,120 @@
+namespace Telmelia.Lk.Api.Client.Ui.Impl
+{
+    using System;
+    using System.Collections.Generic;
+
+    using Telmelia.Lk.Api.Client.Core;
+    using Telmelia.Lk.Api.Client.Core.Impl;
+    using Telmelia.Lk.Api.Shared.Contracts;
+    using Telmelia.Lk.Api.Shared.Contracts.Requests;
+    using Telmelia.Lk.Api.Shared.Contracts.Responses;
+
+    internal class FileHandlerUi : Core.Impl.FileHandler, IFileHandlerUi
+    {
+        ILoginScopeUi IFileHandlerUi.Parent => (ILoginScopeUi)this.Parent;
+
+        internal FileHandlerUi( IServiceFactory<IApiService> serviceFactory, Guid coreObjectId, ILoginScopeUi parent )
+            : base( serviceFactory, coreObjectId, parent )
+        {
+        }
+
+        public IOperationInfo CanSetApplicationHandle( IntPtr handle )
+        {
+            var cs = CallService( x => x.FileHandlerCanSetApplicationHandle(
+                                      new FileHandlerCanSetApplicationHandleRequest
+                                      {
+                                          UiHandle = handle.ToInt64(),
+                                          CoreObjectId = this.Id,
+                                          UseUi = true
+                                      } ) );
+
+            return new OperationInfo( cs.OperationCode, cs.Restrictions );
+        }
+
+        public IResult SetApplicationHandle( IntPtr handle )
+        {
+            var cs = CallService( service => service.FileHandlerSetApplicationHandle( new FileHandlerSetApplicationHandleRequest
+                                                                                       {
+                                                                                           UiHandle = handle.ToInt64(),
+                                                                                           CoreObjectId = this.Id,
+                                                                                           UseUi = true
+                                                                                       } ) );
+
+            return new Result( cs.OperationCode );
+        }
+
+        public IOperationInfo CanShowOpenFileDialog( IDictionary<string, object> parameters )
+        {
+            var cs = CallService( x => x.FileHandlerCanShowOpenFileDialog(
+                                      new FileHandlerCanShowOpenFileDialogRequest
+                                      {
+                                          CoreObjectId = this.Id,
+                                          Parameters = parameters != null ? new Dictionary<string, object>( parameters ) : new Dictionary<string, object>(),
+                                          UseUi = true
+                                      } ) );
+
+            return new OperationInfo( cs.OperationCode, cs.Restrictions );
+        }
+
+        public IFileDataListResult ShowOpenFileDialog( IDictionary<string, object> parameters )
+        {
+            var cs = CallService( service => service.FileHandlerShowOpenFileDialog( new FileHandlerShowOpenFileDialogRequest
+                                                                                    {
+                                                                                        CoreObjectId = this.Id,
+                                                                                        Parameters = parameters != null ? new Dictionary<string, object>( parameters ) : new Dictionary<string, object>(),
+                                                                                        UseUi = true
+                                                                                    } ) );
+
+            return new FileDataListResult( cs.OperationCode, cs.FileData );
+        }
+
+        public IOperationInfo CanShowSaveFileDialog( IDictionary<string, object> parameters )
+        {
+            var cs = CallService( x => x.FileHandlerCanShowSaveFileDialog( new FileHandlerCanShowSaveFileDialogRequest
+                                                                           {
+                                                                               CoreObjectId = this.Id,
+                                                                               Parameters = parameters != null ? new Dictionary<string, object>( parameters ) : new Dictionary<string, object>(),
+                                                                               UseUi = true
+                                                                           } ) );
+
+            return new OperationInfo( cs.OperationCode, cs.Restrictions );
+        }
+
+        public IFileDataResult ShowSaveFileDialog( IDictionary<string, object> parameters )
+        {
+            var cs = CallService( service => service.FileHandlerShowSaveFileDialog( new FileHandlerShowSaveFileDialogRequest
+                                                                                    {
+                                                                                        CoreObjectId = this.Id,
+                                                                                        Parameters = parameters != null ? new Dictionary<string, object>( parameters ) : new Dictionary<string, object>(),
+                                                                                        UseUi = true
+                                                                                    } ) );
+
+            return new FileDataResult( cs.OperationCode, cs.FileData );
+        }
+
+        public IOperationInfo CanShowSelectDirectoryDialog( IDictionary<string, object> parameters )
+        {
+            var cs = CallService( x => x.FilehandlerCanShowSelectDirectoryDialog(
+                                      new FileHandlerCanShowSelectDirectoryDialogRequest
+                                      {
+                                          CoreObjectId = this.Id,
+                                          Parameters = parameters != null ? new Dictionary<string, object>( parameters ) : new Dictionary<string, object>(),
+                                          UseUi = true
+                                      } ) );
+
+            return new OperationInfo( cs.OperationCode, cs.Restrictions );
+        }
+
+        public IDirectoryDataListResult ShowSelectDirectoryDialog( IDictionary<string, object> parameters )
+        {
+            var cs = CallService( service => service.FileHandlerShowSelectDirectoryDialog( new FileHandlerShowSelectDirectoryDialogRequest
+                                                                                            {
+                                                                                                CoreObjectId = this.Id,
+                                                                                                Parameters = parameters != null ? new Dictionary<string, object>( parameters ) : new Dictionary<string, object>(),
+                                                                                                UseUi = true
+                                                                                            } ) );
+
+            return new DirectoryDataListResult( cs.OperationCode, cs.DirectoryData );
+        }
+    }
+}

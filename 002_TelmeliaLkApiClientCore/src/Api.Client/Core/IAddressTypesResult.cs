@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Telmelia.Lk.Api.Shared;
+
+namespace Telmelia.Lk.Api.Client.Core
+{
+    public interface IAddressTypesResult : IResult
+    {
+        IList<IAddressType> AddressTypes { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Telmelia.Lk.Api.Client.Core
+{
+    public interface ICoreInfoDeletable
+    {
+        bool IsDeleted { get; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Telmelia.Lk.Api.Client.Core
+{
+	public interface IElevationInstanceInfo : ICoreInfoWithParent<IElevationInfo>, ICoreInfoWithGuid, ICoreInfoLinkable, ICoreInfoReportable {
+		string Description { get; }
+		string LocationInObject { get; }
+		string AssignedFabricationLot { get; }
+	}
+}

@@ -1,0 +1,9 @@
+using Telmelia.Lk.Api.Shared;
+
+namespace Telmelia.Lk.Api.Client.Core
+{
+	public interface ICoreInfo<out TParent> : ICoreInfo where TParent : ICoreInfo
+	{
+		TParent ParentInfo { get; }
+	}
+}

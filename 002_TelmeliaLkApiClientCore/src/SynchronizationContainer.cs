@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Telmelia.Lk.Api.Shared;
+using Telmelia.Lk.Api.Shared.Contracts.Data;
+using Telmelia.Lk.Api.Client.Core.Utils;
+
+namespace Telmelia.Lk.Api.Client.Core
+{
+	internal class SynchronizationContainer : Disposable, ISynchronizationContainerInternal, ISynchronizationContainer, IDisposable
+	{
+		public ICoreObjectWithSynchronizations Parent { get; }
+
+		private readonly IList<ISynchronizedEvent> _synchronizedEvents = new List<ISynchronizedEvent>();
+		private readonly object _synchronizedEventsSetHandledLock = new object();
+
+		private readonly object _synchronizedEventsLock = new object();
+		private readonly IList<ISynchronizedOperation> _synchronizedOperations = new List<ISynchronizedOperation>();
+
+		private readonly object _synchronizedOperationsLock = new object();
+		private readonly IList<ISynchronizedMessage> _synchronizedMessages = new List<ISynchronizedMessage>();
+
+		private readonly object _synchronizedMessagesLock = new object();
+
+		private Action<ISynchronizedEvent> _synchronizedEventCallback;
+		private Action<ISynchronizedMessage> _synchronizedMessageCallback;
+
+		internal SynchronizationContainer(ICoreObjectWithSynchronizations parent)
+		{
+			if (parent == null)
+				throw new ArgumentNullException("parent");
+			this.Parent = parent;
+		}
+
+		public bool HasEvents()
+		{
+			this.CheckDisposed();
+			bool result;
+			lock (this._synchronizedEventsLock)
+			{
+				result = (this._synchronizedEvents.Count > 0);
+			}
+			return result;
+		}
+
+		public IReadOnlyCollection<ISynchronizedEvent> GetEvents(Predicate<ISynchronizedEvent> predicate = null)
+		{
+			this.CheckDisposed();
+			IReadOnlyCollection<ISynchronizedEvent> result;
+			lock (this._synchronizedEventsLock)
+			{
+				result = SynchronizationContainer.Get<ISynchronizedEvent>(this._synchronizedEvents, predicate);
+			}
+			return result;
+		}
+
+		public void SetHandled(ISynchronizedEvent synchronizedEvent)
+		{
+			if (synchronizedEvent == null)
+				throw new ArgumentNullException("synchronizedEvent");
+			this.SetHandled(new ISynchronizedEvent[]
+			{
+				synchronizedEvent
+			});
+		}
+
+		public void SetHandled(IEnumerable<ISynchronizedEvent> synchronizedEvents)
+		{
+			this.CheckDisposed();
+			if (synchronizedEvents == null)
+				throw new ArgumentNullException("synchronizedEvents");
+			lock (this._synchronizedEventsSetHandledLock)
+			{
+				lock (this._synchronizedEventsLock)
+				{
+					foreach (ISynchronizedEvent current in synchronizedEvents)
+						this._synchronizedEvents.Remove(current);
+				}
+			}
+		}
+
+		public bool HasMessages()
+		{
+			this.CheckDisposed();
+			bool result;
+			lock (this._synchronizedMessagesLock)
+			{
+				result = (this._synchronizedMessages.Count > 0);
+			}
+			return result;
+		}
+
+		public void SetSynchronizedEventCallback(Action<ISynchronizedEvent> synchronizedEventCallback)
+		{
+			this._synchronizedEventCallback = synchronizedEventCallback;
+		}
+
+		public void SetSynchronizedMessageCallback(Action<ISynchronizedMessage> synchronizedMessageCallback)
+		{
+			this._synchronizedMessageCallback = synchronizedMessageCallback;
+		}
+
+		public IReadOnlyCollection<ISynchronizedMessage> TakeMessages()
+		{
+			this.CheckDisposed();
+			IReadOnlyCollection<ISynchronizedMessage> result;
+			lock (this._synchronizedMessagesLock)
+			{
+				List<ISynchronizedMessage> list = (from synchronizedMessage in this._synchronizedMessages
+				select synchronizedMessage as ISynchronizedSearchResultMessage into synchronizedSearchResultMessage
+				where synchronizedSearchResultMessage != null
+				select synchronizedSearchResultMessage).Select((ISynchronizedSearchResultMessage synchronizedSearchResultMessage) => new SearchResult(synchronizedSearchResultMessage)).Cast<ISynchronizedMessage>().ToList<ISynchronizedMessage>();
+				this._synchronizedMessages.Clear();
+				result = list;
+			}
+			return result;
+		}
+
+		public bool HasOperations()
+		{
+			this.CheckDisposed();
+			bool result;
+			lock (this._synchronizedOperationsLock)
+			{
+				result = (this._synchronizedOperations.Count > 0);
+			}
+			return result;
+		}
+
+		public IReadOnlyCollection<ISynchronizedOperation> GetOperations(Predicate<ISynchronizedOperation> predicate = null)
+		{
+			this.CheckDisposed();
+			IReadOnlyCollection<ISynchronizedOperation> result;
+			lock (this._synchronizedOperationsLock)
+			{
+				result = SynchronizationContainer.Get<ISynchronizedOperation>(this._synchronizedOperations, predicate);
+			}
+			return result;
+		}
+
+		public void Add(ISynchronizedEvent synchronizedEvent)
+		{
+			if (this.IsDisposed)
+				return;
+			lock (this._synchronizedEventsLock)
+			{
+				this._synchronizedEvents.Add(synchronizedEvent);
+			}
+			Task.Run(delegate {
+				Action<ISynchronizedEvent> callback = this._synchronizedEventCallback;
+				if (callback != null)
+					callback(synchronizedEvent);
+			});
+		}
+
+		public void Add(ISynchronizedOperation synchronizedOperation)
+		{
+			if (this.IsDisposed)
+				return;
+			lock (this._synchronizedOperationsLock)
+			{
+				this._synchronizedOperations.Add(synchronizedOperation);
+			}
+		}
+
+		public void Add(ISynchronizedMessage synchronizedMessage)
+		{
+			if (this.IsDisposed)
+				return;
+			lock (this._synchronizedMessagesLock)
+			{
+				this._synchronizedMessages.Add(synchronizedMessage);
+			}
+			ISynchronizedMessage callBackSynchronizedMessage = synchronizedMessage;
+			ISynchronizedSearchResultMessage synchronizedSearchResultMessage = callBackSynchronizedMessage as ISynchronizedSearchResultMessage;
+			if (synchronizedSearchResultMessage != null)
+				callBackSynchronizedMessage = new SearchResult(synchronizedSearchResultMessage);
+			Task.Run(delegate {
+				Action<ISynchronizedMessage> callback = this._synchronizedMessageCallback;
+				if (callback != null)
+					callback(callBackSynchronizedMessage);
+			});
+		}
+
+		public void PreventSetHandled(Action action)
+		{
+			this.CheckDisposed();
+			if (action == null)
+				throw new ArgumentNullException("action");
+			lock (this._synchronizedEventsSetHandledLock)
+			{
+				action();
+			}
+		}
+
+		private void CheckDisposed()
+		{
+			if (this.IsDisposed)
+			{
+				throw new ObjectDisposedException(string.Format("{0} of {1} ({2})", "SynchronizationContainer", this.Parent.GetType(), this.Parent.Id));
+			}
+		}
+
+		private static IReadOnlyCollection<T> Get<T>(ICollection<T> collection, Predicate<T> predicate)
+		{
+			if (collection.Count == 0)
+			{
+				return new List<T>().AsReadOnly();
+			}
+			IList<T> items;
+			if (predicate != null)
+			{
+				items = collection.ToList(predicate);
+			}
+			else
+			{
+				IList<T> list = 
+					collection.ToList();
+				items = list;
+			}
+			return new System.Collections.ObjectModel.ReadOnlyCollection<T>(items);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				this._synchronizedEventCallback = null;
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using Telmelia.Lk.Api.Shared.DC.Interfaces;
+
+namespace Telmelia.Lk.Api.Client.Core.Interfaces
+{
+    public interface ISynchronizationContainer : IDisposable
+    {
+        /// <summary>
+        /// Object with synchronizations container.
+        /// </summary>
+        ICoreObjectWithSynchronizations Parent { get; }
+
+        /// <summary>
+        /// Determines whether the container has any synchronization events to handle.
+        /// </summary>
+        /// <returns>Returns true if the container has unhandled events.</returns>
+        bool HasEvents();
+
+        /// <summary>
+        /// Returns a list of events.
+        /// </summary>
+        /// <param name="predicate">Determines whether supplied event should be returned or not. Returns all events if not supplied.</param>
+        /// <returns>Returns a list of events.</returns>
+        IReadOnlyCollection<ISynchronizedEvent> GetEvents(Predicate<ISynchronizedEvent> predicate = null);
+
+        /// <summary>
+        /// Sets the given event as handled to not be available by further client-side calls of the <see cref="GetEvents"/>.
+        /// </summary>
+        void SetHandled(ISynchronizedEvent synchronizedEvent);
+
+        /// <summary>
+        /// Sets all given events as handled to not be available by further client-side calls of the <see cref="GetEvents"/>.
+        /// </summary>
+        void SetHandled(IEnumerable<ISynchronizedEvent> synchronizedEvents);
+
+        /// <summary>
+        /// Determines whether the container contains any message.
+        /// </summary>
+        /// <returns>Returns true if the container has any message.</returns>
+        bool HasMessages();
+
+        /// <summary>
+        /// Returns all messages and clears the message container.
+        /// </summary>
+        IReadOnlyCollection<ISynchronizedMessage> TakeMessages();
+    }
+}

@@ -1,0 +1,61 @@
+// ReSharper disable once CheckNamespace
+
+using System;
+using Telmelia.Lk.Api.Client.Core.Exceptions;
+using Telmelia.Lk.Api.Client.Core.Utils;
+using Telmelia.Lk.Api.Shared.Contracts;
+
+namespace Telmelia.Lk.Api.Client.Core
+{
+    public abstract class CoreObjectFullyQualified<TParent, TOwnInfo, TChild, TChildInfo> : CoreObjectWithChildren<TChild, TChildInfo>, ICoreObjectWithParent<TParent>, ICoreObjectWithInfo<TOwnInfo>
+        where TParent : ICoreObject
+        where TOwnInfo : ICoreInfo
+        where TChild : ICoreObject
+        where TChildInfo : ICoreInfo
+    {
+        public TParent Parent { get; }
+
+        public TOwnInfo Info { get; private set; }
+
+        protected CoreObjectFullyQualified(IServiceFactory<IApiService> serviceFactory, Guid coreObjectId, TParent parent, TOwnInfo ownInfo, bool ownsObject = true)
+        : base(serviceFactory, coreObjectId, ownsObject)
+        {
+            if (parent == null)
+            {
+                throw new ArgumentNullException(nameof(parent));
+            }
+            if (ownInfo == null)
+            {
+                throw new ArgumentNullException(nameof(ownInfo));
+            }
+
+            Parent = parent;
+            Info = ownInfo;
+        }
+
+        public virtual TOwnInfo Refresh()
+        {
+            var refreshChild = CoreObjectHandler.RefreshChild((ICoreObject)Parent, Info);
+            Info = refreshChild;
+            return Info;
+        }
+
+        #region Explicit Interface Implementations
+
+        ICoreObject ICoreObjectWithParent.Parent => (ICoreObject)Parent;
+
+        ICoreInfo ICoreObjectWithInfo.Info => (ICoreInfo)Info;
+
+        #endregion Explicit Interface Implementations
+
+        public virtual IOperationInfo CanEdit(string key, object value)
+        {
+            throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, nameof(CanEdit)));
+        }
+
+        public virtual TOwnInfo Edit(string key, object value)
+        {
+            throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, nameof(Edit)));
+        }
+    }
+}

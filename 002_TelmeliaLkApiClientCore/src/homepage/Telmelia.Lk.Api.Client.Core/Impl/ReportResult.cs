@@ -1,0 +1,11 @@
+using Telmelia.Lk.Api.Shared;
+
+namespace Telmelia.Lk.Api.Client.Core.Impl
+{
+    internal class ReportResult : Result, IReportResult
+    {
+        public ReportResult(OperationCode operationCode) : base(operationCode)
+        {
+        }
+    }
+}

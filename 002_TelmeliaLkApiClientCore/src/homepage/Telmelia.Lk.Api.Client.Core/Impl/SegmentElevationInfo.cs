@@ -1,0 +1,16 @@
+using System;
+using Telmelia.Lk.Api.Shared.Contracts.Data;
+using Telmelia.Lk.Api.Shared.Properties;
+
+namespace Telmelia.Lk.Api.Client.Core.Impl
+{
+    internal class SegmentElevationInfo : StandardElevationInfo, ISegmentElevationInfo
+    {
+        public Guid MainElevationGuid => Data.MainGuid;
+
+        internal SegmentElevationInfo(ElevationInfoData elevationInfoData, IPhaseInfo phaseInfo) : base(
+            elevationInfoData, phaseInfo)
+        {
+        }
+    }
+}

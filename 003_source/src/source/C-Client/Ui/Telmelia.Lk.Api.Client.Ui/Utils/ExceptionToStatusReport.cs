@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using Telmelia.Lk.Api.Client.Core.Exceptions;
+using Telmelia.Lk.Api.Shared.DC;
+
+namespace Telmelia.Lk.Api.Client.Ui.Utils
+{
+    public static class ExceptionToStatusReport
+    {
+        /// <summary>
+        /// Fügt alle InnerExceptions der messages hinzu.
+        /// </summary>
+        /// <param name="exception">Die zu verarbeitende Exception.</param>
+        /// <returns>Die aus der Exception erstellte Meldung.</returns>
+        public static string PrepareExceptionMessage(Exception exception)
+        {
+            Exception eachException = exception;
+            StringBuilder messageParser = new StringBuilder();
+
+            while (eachException != null)
+            {
+                messageParser.AppendLine(eachException.Message);
+                eachException = eachException.InnerException;
+            }
+            return messageParser.ToString();
+        }
+
+        public static string PrepareStackTrace(Exception exception)
+        {
+            var stackTraceParser = new StringBuilder();
+            var lastErrorInfo = (exception as ApiException)?.LastErrorInfo;
+            if (lastErrorInfo != null)
+            {
+                if (!string.IsNullOrEmpty(lastErrorInfo.InternalStackTrace))
+                {
+                    stackTraceParser.AppendLine();
+                    stackTraceParser.AppendLine(lastErrorInfo.InternalStackTrace);
+                }
+
+                if (!string.IsNullOrEmpty(lastErrorInfo.ServiceStackTrace))
+                {
+                    stackTraceParser.AppendLine();
+                    stackTraceParser.AppendLine(lastErrorInfo.ServiceStackTrace);
+                }
+            }
+
+            var eachException = exception;
+            IList<Exception> stackTraces = new List<Exception>();
+            while (eachException != null)
+            {
+                stackTraces.Insert(0, eachException);
+                eachException = eachException.InnerException;
+            }
+
+            foreach (var stackTrace in stackTraces)
+            {
+                stackTraceParser.AppendLine(stackTrace.StackTrace);
+            }
+
+            return stackTraceParser.ToString();
+        }
+
+        public static Guid GetProjectGuid(Exception exception)
+        {
+            var apiException = exception as ApiException;
+            return apiException?.LastErrorInfo.ProjectGuid ?? Guid.Empty;
+        }
+
+        public static Dictionary<string, object> GetStatusReportParameters(Exception exception)
+        {
+            var results = new Dictionary<string, object>();
+
+            results["LOGIN_SCOPE_PROGRAM_ERROR_MESSAGE"] = PrepareExceptionMessage(exception);
+            results["LOGIN_SCOPE_PROGRAM_STACKTRACE"] = PrepareStackTrace(exception);
+            results["LOGIN_SCOPE_PROGRAM_PROJECT_GUID"] = GetProjectGuid(exception);
+
+            if (exception is ApiException apiException)
+            {
+                if (apiException.LastErrorInfo.InteropMethod != string.Empty
+                    || apiException.LastErrorInfo.InternalMessage != string.Empty)
+                {
+                    results.Add("LOGIN_SCOPE_PROGRAM_ATTACH_CRASH_REPORT_GUID", "TRUE");
+                }
+            }
+
+            return results;
+        }
+    }
+}

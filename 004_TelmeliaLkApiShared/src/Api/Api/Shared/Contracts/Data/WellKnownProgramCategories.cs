@@ -1,0 +1,5 @@
+namespace Telmelia.Lk.Api.Shared {
+    public static partial class WellKnownProgramCategories {
+
+    }
+}

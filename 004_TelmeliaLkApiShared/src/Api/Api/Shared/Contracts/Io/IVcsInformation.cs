@@ -1,0 +1,7 @@
+namespace Telmelia.Lk.Api.Shared {
+    internal interface IVcsInformation {
+        string Supplier { get; }
+        string PriceVariant { get; }
+        string LatestUpdate { get; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    [DataContract]
+    class ElevationGetDrawingResponse : BaseResponse
+    {
+        [DataMember]
+        public IDictionary<string, object> Values { get; set; }
+        public ElevationGetDrawingResponse(){}
+    }
+}

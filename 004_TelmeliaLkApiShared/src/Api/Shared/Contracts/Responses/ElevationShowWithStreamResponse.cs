@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    [DataContract]
+    class ElevationShowWithStreamResponse : ElevationShowResponse
+    {
+        public ElevationShowWithStreamResponse(){}
+    }
+}

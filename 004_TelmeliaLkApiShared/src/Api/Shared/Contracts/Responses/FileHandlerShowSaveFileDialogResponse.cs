@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.Contracts.Data;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    [DataContract]
+    [KnownType(typeof(FileData))]
+    class FileHandlerShowSaveFileDialogResponse : BaseResponse
+    {
+        [DataMember]
+        public IFileData FileData { get; set; }
+        public FileHandlerShowSaveFileDialogResponse(){}
+    }
+}

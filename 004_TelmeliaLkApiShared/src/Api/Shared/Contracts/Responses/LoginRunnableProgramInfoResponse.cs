@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.Contracts.Data;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    [DataContract]
+    [KnownType(typeof(LoginRunnableProgram))]
+    class LoginRunnableProgramInfoResponse : BaseResponse
+    {
+        [DataMember]
+        public IList<ILoginRunnableProgram> LoginRunnablePrograms { get; set; }
+        public LoginRunnableProgramInfoResponse(){}
+    }
+}

@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Data
+{
+    [DataContract]
+    [KnownType(typeof(PriceType))]
+    internal class CalculatedElementPricelistPrice : ICalculatedElementPricelistPrice
+    {
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public double Value { get; set; }
+
+        [DataMember]
+        public IPriceType PriceType { get; set; }
+    }
+}

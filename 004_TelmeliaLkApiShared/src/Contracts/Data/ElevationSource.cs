@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Data
+{
+    [DataContract]
+    internal class ElevationSource
+    {
+        [DataMember(IsRequired = true)]
+        public string ProjectDirectory { get; set; }
+
+        [DataMember(IsRequired = true)]
+        public Guid ProjectGuid { get; set; }
+
+        [DataMember(IsRequired = true)]
+        public Guid ElevationGuid { get; set; }
+
+        [DataMember]
+        public int ProjectType { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+
+	[DataContract]
+	internal class LoginScopeStartMbioeWizardServiceIfRecentlyUsedRequest : BaseMethodRequest
+	{
+	}
+
+}

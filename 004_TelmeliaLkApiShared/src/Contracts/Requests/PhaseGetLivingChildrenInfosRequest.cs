@@ -1,0 +1,7 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+	[DataContract]
+	internal class PhaseGetLivingChildrenInfosRequest : BaseMethodRequest {}
+}

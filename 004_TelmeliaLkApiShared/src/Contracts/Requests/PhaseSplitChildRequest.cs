@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+	[DataContract]
+	internal class PhaseSplitChildRequest : BaseMethodRequest
+	{
+		[DataMember(IsRequired = true)]
+		public Guid ChildGuid { get; set; }
+	}
+}

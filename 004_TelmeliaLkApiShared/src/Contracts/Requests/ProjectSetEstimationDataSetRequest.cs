@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+    [DataContract]
+    internal class ProjectSetEstimationDataSetRequest : BaseMethodRequest
+    {
+        [DataMember]
+        public string EstimationDataSetId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+    [DataContract]
+    internal class SearchAgentCanBeginFindRequest : SearchAgentBeginFindRequest
+    {}
+}

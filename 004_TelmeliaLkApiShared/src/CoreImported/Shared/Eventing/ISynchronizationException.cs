@@ -1,0 +1,7 @@
+namespace Telmelia.Lk.Api.Shared
+{
+   public interface ISynchronizationException
+   {
+      ILastErrorInfo LastErrorInfo { get; }
+   }
+}

@@ -1,0 +1,9 @@
+namespace Telmelia.Lk.Api.Shared
+{
+   public interface IProjectRunnableProgram : ITranslatedEnum<int>
+   {
+      IProjectProgramCategory Category { get; }
+
+      IProjectInformationType ProjectInformationType { get; }
+   }
+}

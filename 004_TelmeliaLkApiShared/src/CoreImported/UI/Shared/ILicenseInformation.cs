@@ -1,0 +1,7 @@
+namespace Telmelia.Lk.Api.Shared
+{
+   public interface ILicenseInformation
+   {
+      string Serial { get; }
+   }
+}

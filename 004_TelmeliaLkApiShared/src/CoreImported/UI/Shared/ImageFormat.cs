@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace Telmelia.Lk.Api.Shared
+{
+	[DataContract]
+	public enum ImageFormat : byte
+	{
+		[EnumMember]
+		EMF = 0,
+		[EnumMember]
+		PNG = 1,
+		[EnumMember]
+		JPG = 2
+	}
+
+}

@@ -1,0 +1,13 @@
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests {
+    using System.Runtime.Serialization;
+    
+    
+    [DataContractAttribute()]
+    internal class GetAddressTypesRequest : BaseMethodRequest {
+        
+        public GetAddressTypesRequest()
+            :
+                base() {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.Contracts.Data;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Data
+{
+    [DataContract]
+    internal class NextVisualTreeResult : INextVisualTreeResult
+    {
+        [DataMember] public VisualTreeGotoStatus Status { get; set; }
+
+        [DataMember] public IList<string> Hints { get; set; } = new List<string>();
+
+        [DataMember] public IList<string> Warnings { get; set; } = new List<string>();
+
+        [DataMember] public IList<string> Errors { get; set; } = new List<string>();
+    }
+}

@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.Contracts.Responses;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    /// <summary>
+    /// Response for loginscope can show user survey
+    /// </summary>
+    [DataContract]
+    public class LoginScopeCanShowUserSurveyResponse : CanExecuteResponse
+    {
+
+    }
+
+    /// <summary>
+    /// Response for loginscope ShowLoginSurvey
+    /// </summary>
+    [DataContract]
+    public class LoginScopeShowUserSurveyResponse : BaseMethodResponse
+    {
+
+    }
+}

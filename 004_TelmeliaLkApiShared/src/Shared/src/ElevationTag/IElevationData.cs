@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace Telmelia.Lk.Api.Shared.ElevationTag
+{
+	interface IElevationData
+	{
+		Guid Guid { get; }
+		IList<IDocumentData> Documents { get; }
+	}
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace Telmelia.Lk.Api.Shared.ElevationTag
+{
+	interface IUploadData
+	{
+		IList<IDocumentData> ProjectDocuments { get; }
+		IList<IElevationData> Elevations { get; }
+	}
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace Telmelia.Lk.Api.Shared
+{
+    public interface ILoginProgramResult
+    {
+        IDictionary<string, string> Values { get; }
+    }
+
+}

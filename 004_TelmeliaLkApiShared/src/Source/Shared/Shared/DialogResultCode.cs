@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared
+{
+    [DataContract]
+    public enum DialogResultCode : byte
+    {
+        [EnumMember] Accepted,
+        [EnumMember] Rejected
+    }
+}

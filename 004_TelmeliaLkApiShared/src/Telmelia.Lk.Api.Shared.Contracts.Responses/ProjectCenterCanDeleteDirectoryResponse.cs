@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    [DataContract]
+    internal class ProjectCenterCanDeleteDirectoryResponse : CanExecuteResponse
+    {
+    }
+}

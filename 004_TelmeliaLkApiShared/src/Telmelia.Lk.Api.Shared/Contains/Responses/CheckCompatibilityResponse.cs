@@ -1,0 +1,10 @@
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    using System.Runtime.Serialization;
+    using global::Telmelia.Lk.Api.Shared.Contracts.Data;
+
+    [DataContract]
+    internal class CheckCompatibilityResponse : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Data
+{
+
+    [DataContract]
+    internal class ProjectProgramCategory : TranslatedEnum<int>, IProjectProgramCategory
+    {
+    }
+}

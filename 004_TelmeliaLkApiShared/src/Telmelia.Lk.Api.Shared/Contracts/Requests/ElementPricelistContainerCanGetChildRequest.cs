@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+    /// <summary>
+    /// Request for checking possibility of getting child by their guid
+    /// in element pricelist configurator container.
+    /// </summary>
+    [DataContract]
+    internal class ElementPricelistContainerCanGetChildRequest
+        : ElementPricelistContainerGetChildRequest
+    {
+    }
+}

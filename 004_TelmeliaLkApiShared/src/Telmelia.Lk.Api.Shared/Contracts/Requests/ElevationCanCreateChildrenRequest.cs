@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+    /// <summary>
+    /// Request for checking possibility of creating multiple children of elevation.
+    /// </summary>
+    [DataContract]
+    internal class ElevationCanCreateChildrenRequest : ElevationCreateChildrenRequest
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+    /// <summary>
+    /// Request for checking possibility of deleting single child of elevation.
+    /// </summary>
+    [DataContract]
+    internal class ElevationCanDeleteChildRequest : ElevationDeleteChildRequest
+    {
+    }
+}

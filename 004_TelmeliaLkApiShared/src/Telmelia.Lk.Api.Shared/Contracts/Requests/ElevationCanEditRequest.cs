@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+    /// <summary>
+    /// Request for checking possibilty of changing elevation dimensions.
+    /// </summary>
+    /// <remarks>
+    /// The usage of this operation is similar to the usage of the IApplicationService.Show or IApplicationService.Show3D.
+    /// The difference at this step is no instance of IApplicationService has to exist.
+    /// </remarks>
+    [DataContract]
+    internal class ElevationCanEditRequest : ElevationEditRequest
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+    /// <summary>
+    /// Request for showing editor for elevation with predefined content.
+    /// </summary>
+    [DataContract]
+    internal class ElevationShowWithStreamRequest : ElevationShowRequest
+    {
+    }
+}

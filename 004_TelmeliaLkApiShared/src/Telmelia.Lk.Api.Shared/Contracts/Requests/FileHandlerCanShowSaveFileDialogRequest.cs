@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+    /// <summary>
+    /// Request for checking possibility of save file dialog in parent program's GUI.
+    /// </summary>
+    [DataContract]
+    internal class FileHandlerCanShowSaveFileDialogRequest : FileHandlerShowSaveFileDialogRequest
+    {
+    }
+}

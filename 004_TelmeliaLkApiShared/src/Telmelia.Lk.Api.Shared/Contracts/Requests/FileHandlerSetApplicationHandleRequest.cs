@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Requests
+{
+    /// <summary>
+    /// Request for setting application handle of parent program.
+    /// </summary>
+    [DataContract]
+    internal class FileHandlerSetApplicationHandleRequest : SetApplicationHandleRequest
+    {
+    }
+}

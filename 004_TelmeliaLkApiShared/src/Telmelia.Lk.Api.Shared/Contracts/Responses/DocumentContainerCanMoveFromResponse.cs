@@ -1,0 +1,9 @@
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    internal class DocumentContainerCanMoveFromResponse : CanExecuteResponse
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    using System;
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    internal class DocumentContainerCreateChildResponse : BaseResponse
+    {
+        [DataMember]
+        public Guid DocumentGuid { get; set; }
+    }
+}

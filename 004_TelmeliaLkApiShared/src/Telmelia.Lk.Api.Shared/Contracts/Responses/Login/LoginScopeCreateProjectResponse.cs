@@ -1,0 +1,16 @@
+using Telmelia.Lk.Api.Shared.Contracts.Data;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    [DataContract]
+    internal class LoginScopeCreateProjectResponse : BaseResponse
+    {
+        #region Properties
+
+        [DataMember]
+        public ProjectSource ProjectSource { get; set; }
+
+        #endregion
+    }
+}

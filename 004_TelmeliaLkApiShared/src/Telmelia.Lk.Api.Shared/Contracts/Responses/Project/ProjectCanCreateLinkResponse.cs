@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.Contracts.Responses
+{
+    [DataContract]
+    internal class ProjectCanCreateLinkResponse : CanExecuteResponse
+    {
+    }
+}

@@ -1,0 +1,21 @@
+namespace Telmelia.Lk.Api.Shared.Contracts.Utils
+{
+    using System.ServiceModel;
+
+    internal static class MessageExtensions
+    {
+        public static T Deserialize<T>(this T message)
+            where T : MessageBase
+        {
+            message.Deserialize(OperationContext.Current);
+            return message;
+        }
+
+        public static T Serialize<T>(this T message)
+            where T : MessageBase
+        {
+            message.Serialize(OperationContext.Current);
+            return message;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Telmelia.Lk.Api.Shared
+{
+   public interface ISurfaceData
+   {
+      string Name { get; }
+
+      string ColorInside { get; }
+
+      string ColorOutside { get; }
+   }
+}

@@ -1,0 +1,7 @@
+namespace Telmelia.Lk.Api.Shared
+{
+	public interface IFileData : IFileSystemData
+	{
+		ulong Size { get; }
+	}
+}

@@ -1,0 +1,13 @@
+namespace Telmelia.Lk.Api.Shared
+{
+	public interface IFileSystemData
+	{
+		string Name { get; }
+
+		string Path { get; }
+
+		string Uri { get; }
+
+		ulong LastChangedDate { get; }
+	}
+}

@@ -1,0 +1,9 @@
+using System.ServiceModel;
+
+namespace Telmelia.Lk.Api.Shared
+{
+	internal interface IPreviousVisualTreeData
+	{
+		int Status { get; }
+	}
+}

@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace Telmelia.Lk.Api.Shared
+{
+	[DataContract]
+   public enum OperationCode : byte
+   {
+      [EnumMember]
+      Unknown = 0,
+
+      [EnumMember]
+      Accepted = 1,
+
+      [EnumMember]
+      Rejected = 2
+   }
+}

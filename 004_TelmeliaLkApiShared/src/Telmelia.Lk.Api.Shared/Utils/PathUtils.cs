@@ -1,0 +1,28 @@
+namespace Telmelia.Lk.Api.Shared.Utils
+{
+    using System.IO;
+
+    internal static class PathUtils
+    {
+        public static string ConvertToUnixPath(string winPath)
+        {
+            if (winPath != null)
+            {
+                winPath = winPath.Replace(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+                winPath = winPath.TrimEnd(Path.AltDirectorySeparatorChar);
+            }
+
+            return winPath;
+        }
+
+        public static string ConvertToWinPath(string unixPath)
+        {
+            if (unixPath == null)
+            {
+                return null;
+            }
+
+            return unixPath.Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar);
+        }
+    }
+}

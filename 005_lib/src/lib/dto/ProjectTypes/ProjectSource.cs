@@ -1,0 +1,15 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.DC
+{
+    [DataContract]
+    public class ProjectSource
+    {
+        [DataMember(IsRequired = true)]
+        public string ProjectDirectory { get; set; }
+
+        [DataMember(IsRequired = true)]
+        public Guid ProjectGuid { get; set; }
+    }
+}

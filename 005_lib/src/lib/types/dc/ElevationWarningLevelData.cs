@@ -1,0 +1,10 @@
+using Telmelia.Lk.Api.Shared.DC.Interfaces;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.DC
+{
+    [DataContract]
+    public class ElevationWarningLevelData : TranslatedEnum<int>, IElevationWarningLevel
+    {
+    }
+}

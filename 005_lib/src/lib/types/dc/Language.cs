@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.DC
+{
+    [DataContract]
+    public class Language : TranslatedEnum<int>
+    {
+    }
+}

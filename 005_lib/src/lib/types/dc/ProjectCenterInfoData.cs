@@ -1,0 +1,35 @@
+using Telmelia.Lk.Api.Shared.DC.Enums;
+using Telmelia.Lk.Api.Shared.DC.Interfaces;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.DC
+{
+    [DataContract]
+    public class ProjectCenterInfoData : ICoreInfoData
+    {
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public ProjectType Type { get; set; }
+
+        [DataMember]
+        public ProjectDirectoryInfoData ProjectDirectoryInfoData { get; set; }
+
+        [IgnoreDataMember]
+        public CoreObjectType CoreObjectType => CoreObjectType.ProjectCenter;
+    }
+
+    [DataContract]
+    public class ProjectDirectoryInfoData : ICoreInfoData
+    {
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string Path { get; set; }
+
+        [IgnoreDataMember]
+        public CoreObjectType CoreObjectType => CoreObjectType.ProjectDirectory;
+    }
+}

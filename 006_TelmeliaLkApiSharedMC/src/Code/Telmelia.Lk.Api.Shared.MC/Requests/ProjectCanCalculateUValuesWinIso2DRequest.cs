@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class ProjectCanCalculateUValuesWinIso2DRequest : BaseMethodRequest
+    {
+        [DataMember(IsRequired = false)]
+        public List<Guid> ElevationGuids { get; set; }
+    }
+}

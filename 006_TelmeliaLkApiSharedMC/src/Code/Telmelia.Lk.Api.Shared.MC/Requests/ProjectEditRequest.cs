@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    [KnownType(typeof(ProjectStatus))]
+    public class ProjectEditRequest : EditRequest
+    {
+    }
+}

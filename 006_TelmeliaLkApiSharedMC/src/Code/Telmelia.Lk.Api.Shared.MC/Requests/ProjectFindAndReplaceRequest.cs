@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    public class ProjectFindAndReplaceRequest : BaseMethodRequest
+    {
+        public List<Guid> ElevationGuids { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class ProjectShowModalRequest : ParameterRequest
+    {
+        [DataMember]
+        public int ProgramCategory { get; set; }
+
+        [DataMember]
+        public int ProgramId { get; set; }
+    }
+}

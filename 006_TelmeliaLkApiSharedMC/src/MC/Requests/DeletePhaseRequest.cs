@@ -1,0 +1,8 @@
+using System.Runtime.Serialization;
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class DeletePhaseRequest : DeleteRequest
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Runtime.Serialization;
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class MoveElevationRequest : BaseMethodRequest
+    {
+        [DataMember]
+        public Guid SourceProjectGuid { get; set; }
+        [DataMember]
+        public Guid SourceElevationGuid { get; set; }
+        [DataMember]
+        public string ElevationName { get; set; }
+    }
+}

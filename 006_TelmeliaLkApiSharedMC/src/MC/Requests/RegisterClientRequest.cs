@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class RegisterClientRequest : BaseMethodRequest
+    {
+        [DataMember(IsRequired = true)]
+        public uint ProcessId { get; set; }
+    }
+}

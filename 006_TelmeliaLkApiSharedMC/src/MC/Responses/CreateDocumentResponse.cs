@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class CreateDocumentResponse : BaseResponse
+    {
+        [DataMember]
+        public Guid DocumentGuid { get; set; }
+    }
+}

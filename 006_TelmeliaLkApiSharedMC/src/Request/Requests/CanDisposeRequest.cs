@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class CanDisposeRequest : BaseMethodRequest
+    {
+
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public abstract class CreateChildRequest : BaseMethodRequest
+    {
+        [DataMember(IsRequired = true)]
+        public Dictionary<string, object> Parameters { get; set; }
+    }
+}

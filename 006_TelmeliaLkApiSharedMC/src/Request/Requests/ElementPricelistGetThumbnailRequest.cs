@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using Telmelia.Lk.Api.Shared.DC.Enums;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    [KnownType(typeof(ImageFormat))]
+    public class ElementPricelistGetThumbnailRequest : ParameterRequest
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    public class ElevationDeleteChildRequest : DeleteChildRequest
+    {
+
+    }
+}

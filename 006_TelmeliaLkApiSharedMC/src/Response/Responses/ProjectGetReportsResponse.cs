@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+using Telmelia.Lk.Api.Shared.DC;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class ProjectGetReportsResponse : BaseMethodResponse
+    {
+        [DataMember]
+        public IList<ReportCategoryInternal> Infos { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class ServiceUriResponse : BaseResponse
+    {
+        [DataMember]
+        public string ServiceUri { get; set; }
+    }
+}

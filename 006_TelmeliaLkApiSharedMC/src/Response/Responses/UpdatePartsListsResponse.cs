@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class UpdatePartsListsResponse : BaseResponse
+    {
+
+    }
+}

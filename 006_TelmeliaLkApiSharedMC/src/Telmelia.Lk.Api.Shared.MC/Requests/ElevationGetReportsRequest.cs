@@ -1,0 +1,6 @@
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    public class ElevationGetReportsRequest : BaseMethodRequest
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class FileHandlerShowOpenFileDialogRequest : BaseMethodRequest
+    {
+        [DataMember]
+        public Dictionary<string, object> Parameters { get; set; }
+    }
+}

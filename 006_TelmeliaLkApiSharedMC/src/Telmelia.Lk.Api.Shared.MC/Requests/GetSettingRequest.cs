@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class GetSettingRequest : BaseMethodRequest
+    {
+        [DataMember]
+        public string Key { get; set; }
+    }
+}

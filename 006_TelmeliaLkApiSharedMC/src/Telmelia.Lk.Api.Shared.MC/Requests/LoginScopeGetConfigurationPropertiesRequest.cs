@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class LoginScopeGetConfigurationPropertiesRequest : BaseMethodRequest
+    {
+    }
+}

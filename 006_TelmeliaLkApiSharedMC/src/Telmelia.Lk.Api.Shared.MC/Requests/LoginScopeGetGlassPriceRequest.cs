@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC.Enums;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    [KnownType(typeof(GlassType))]
+    [KnownType(typeof(GlassOrigin))]
+    public class LoginScopeGetGlassPriceRequest : BaseMethodRequest
+    {
+        [DataMember]
+        public Dictionary<string, object> Parameters { get; set; }
+    }
+}

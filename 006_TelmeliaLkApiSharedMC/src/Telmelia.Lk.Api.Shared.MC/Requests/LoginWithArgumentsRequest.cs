@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class LoginWithArgumentsRequest : LoginRequest
+    {
+        [DataMember]
+        public LoginArguments LoginArguments { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+	[DataContract]
+	public class NewProjectRequest : BaseMethodRequest
+    {
+		[DataMember]
+		public string ProjectName { get; set; }
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Requests
+{
+    [DataContract]
+    public class PhaseCoreObjectsRequest : BaseMethodRequest
+    {
+        [DataMember(IsRequired = true)]
+        public List<Guid> ChildrenGuids { get; set; }
+    }
+}

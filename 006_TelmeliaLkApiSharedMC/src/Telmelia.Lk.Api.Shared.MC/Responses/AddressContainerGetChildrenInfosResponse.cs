@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class AddressContainerGetChildrenInfosResponse : BaseResponse
+    {
+        [DataMember]
+        public IList<AddressInfoData> Infos { get; set; }
+    }
+}

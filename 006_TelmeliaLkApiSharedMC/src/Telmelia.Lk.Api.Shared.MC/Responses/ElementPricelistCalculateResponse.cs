@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class ElementPricelistCalculateResponse : BaseResponse
+    {
+        [DataMember]
+        public CalculatedElementPricelist CalculatedElementPricelist { get; set; }
+    }
+}

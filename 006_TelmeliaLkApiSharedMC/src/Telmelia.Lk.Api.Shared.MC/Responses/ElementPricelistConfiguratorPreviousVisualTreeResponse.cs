@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC.Enums;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class ElementPricelistConfiguratorPreviousVisualTreeResponse : BaseResponse
+    {
+        [DataMember] public ElementPricelistConfiguratorGotoTreeEnum PreviousResult { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class ElevationGetElementPricelistConfiguratorResponse : CoreObjectResponse
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class ElevationInstanceInfoResponse : BaseResponse
+    {
+        [DataMember] public IList<ElevationInstanceInfoData> Infos { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC.Enums;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class ElevationShowModalResponse : DialogResultResponse
+    {
+    }
+}

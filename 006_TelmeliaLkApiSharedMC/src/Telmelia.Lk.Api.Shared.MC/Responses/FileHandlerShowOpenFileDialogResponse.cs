@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+    [DataContract]
+    public class FileHandlerShowOpenFileDialogResponse : BaseMethodResponse
+    {
+        [DataMember]
+        public FileData FileData { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using Telmelia.Lk.Api.Shared.DC;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+	[DataContract]
+	public class ProjectRunnableProgramInfoResponse : BaseResponse
+    {
+		[DataMember]
+		public IList<ProjectRunnableProgram> RunnablePrograms { get; set; }
+    }
+}

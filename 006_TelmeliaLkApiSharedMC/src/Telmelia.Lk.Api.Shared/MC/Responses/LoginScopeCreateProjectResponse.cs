@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC;
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+  [DataContract]
+  public class LoginScopeCreateProjectResponse : DialogResultResponse
+  {
+    [DataMember]
+    public ProjectSource ProjectSource { get; set; }
+  }
+}

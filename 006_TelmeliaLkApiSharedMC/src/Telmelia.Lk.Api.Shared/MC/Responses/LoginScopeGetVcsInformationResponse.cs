@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC;
+using Telmelia.Lk.Api.Shared.DC.Interfaces;
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+  [DataContract]
+  [KnownType(typeof(VcsInformation))]
+  public class LoginScopeGetVcsInformationResponse : BaseResponse
+  {
+    [DataMember]
+    public IVcsInformation VcsInformation { get; set; }
+  }
+}

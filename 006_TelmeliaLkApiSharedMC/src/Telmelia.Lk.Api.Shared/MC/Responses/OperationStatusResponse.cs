@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC.Enums;
+
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+  [DataContract]
+  public class OperationStatusResponse : LkGuidResponse
+  {
+    [DataMember]
+    public OperationStatus OperationStatus { get; set; }
+  }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC;
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+  [DataContract]
+  public class PhaseCanCreateChildWithStreamResponse : PhaseCanCreateChildResponse
+  {
+  }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.Serialization;
+using Telmelia.Lk.Api.Shared.DC.Enums;
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+  [DataContract]
+  public class ProjectAddResponse : DialogResultResponse
+  {
+    [DataMember]
+    public Guid Guid { get; set; }
+  }
+}

@@ -1,0 +1,8 @@
+using System.Runtime.Serialization;
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+  [DataContract]
+  public class ProjectCenterMoveFromResponse : LkGuidResponse
+  {
+  }
+}

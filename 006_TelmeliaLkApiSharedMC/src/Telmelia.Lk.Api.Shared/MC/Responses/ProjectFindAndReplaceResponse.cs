@@ -1,0 +1,6 @@
+namespace Telmelia.Lk.Api.Shared.MC.Responses
+{
+  public class ProjectFindAndReplaceResponse : DialogResultResponse
+  {
+  }
+}

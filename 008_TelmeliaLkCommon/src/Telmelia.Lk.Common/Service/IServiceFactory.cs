@@ -1,0 +1,7 @@
+namespace Telmelia.Lk.Common.Service
+{
+    internal interface IServiceFactory<TService>
+    {
+        TService CreateChannel();
+    }
+}

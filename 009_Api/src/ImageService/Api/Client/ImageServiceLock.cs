@@ -1,0 +1,12 @@
+namespace Telmelia.Lk.ImageService.Api.Client
+{
+    using Common.Service;
+
+    public class ImageServiceLock : SingleServiceLock<Contracts.IImageService>
+    {
+        public ImageServiceLock(string servicePath)
+            : base(servicePath)
+        {
+        }
+    }
+}
