@@ -57,30 +57,30 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Data
         {
             switch (coreObjectType)
             {
-                case (int)CoreObjectTypes.Project:
+                case (int)CoreObjectType.Project:
                     return ProjectGuid;
 
-                case (int)CoreObjectTypes.Phase:
+                case (int)CoreObjectType.Phase:
                     return PhaseGuid;
 
-                case (int)CoreObjectTypes.Elevation:
+                case (int)CoreObjectType.Elevation:
 
                     switch (ElevationTypeId)
                     {
-                        case (int)ElevationTypes.ExtensionElevation:
-                        case (int)ElevationTypes.LoriotElevation:
-                        case (int)ElevationTypes.PartElevation:
+                        case WellKnownElevationTypes.BaseElement:
+                        case WellKnownElevationTypes.Insertion:
+                        case WellKnownElevationTypes.Segment:
                             return InsertionGuid;
 
                         default:
                             return ElevationGuid;
                     }
 
-                case (int)CoreObjectTypes.ElevationInstance:
+                case (int)CoreObjectType.ElevationInstance:
 
                     return ElevationInstanceGuid;
 
-                case (int)CoreObjectTypes.Document:
+                case (int)CoreObjectType.Document:
 
                     return DocumentGuid;
 

@@ -6,7 +6,7 @@ using Telmelia.Lk.Api.Shared.DC.Enums;
 namespace Telmelia.Lk.Api.Shared.DC
 {
     [DataContract]
-    public abstract class RunnableProgram<TCategory> : RunnableProgram
+    public abstract class RunnableProgram<TCategory> : Contracts.Data.RunnableProgram
     {
         [Obsolete("Category is deprecated. Please use CategoryId instead.")]
         [DataMember]

@@ -8,12 +8,12 @@ namespace Telmelia.Lk.Api.Shared.DC
 {
     [DataContract]
     [KnownType(typeof(SynchronizationException))]
-    public abstract class Synchronization : ISynchronization
+    public abstract class Synchronization : Interfaces.ISynchronization
     {
         [DataMember(IsRequired = true)]
         public Guid CoreObjectGuid { get; set; }
 
         [DataMember]
-        public ISynchronizationException Exception { get; set; }
+        public Interfaces.ISynchronizationException Exception { get; set; }
     }
 }

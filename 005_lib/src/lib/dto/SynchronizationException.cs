@@ -7,7 +7,7 @@ namespace Telmelia.Lk.Api.Shared.DC
     [DataContract]
     [KnownType(typeof(SynchronizedEvent))]
     [KnownType(typeof(SynchronizedOperation))]
-    public class SynchronizationException : ISynchronizationException
+    public class SynchronizationException : Interfaces.ISynchronizationException
     {
         public string Message
         {

@@ -10,13 +10,13 @@ namespace Telmelia.Lk.Api.Shared.DC
     /// DTO for synchronized event
     /// </summary>
     [DataContract]
-    public class SynchronizedEvent : Synchronization, ISynchronizedEvent
+    public class SynchronizedEvent : Synchronization, Interfaces.ISynchronizedEvent
     {
         /// <summary>
         /// Event object
         /// </summary>
         [DataMember(IsRequired = true)]
-        public SynchronizedEventObject Object { get; set; }
+        public Enums.SynchronizedEventObject Object { get; set; }
 
         /// <summary>
         /// Event action key
@@ -28,7 +28,7 @@ namespace Telmelia.Lk.Api.Shared.DC
         /// Event action
         /// </summary>
         [DataMember(IsRequired = true)]
-        public SynchronizedEventAction Action { get; set; }
+        public Enums.SynchronizedEventAction Action { get; set; }
 
         /// <summary>
         /// GUID of event target

@@ -9,7 +9,7 @@ namespace Telmelia.Lk.Api.Shared.DC
     /// DTO for synchronized message
     /// </summary>
     [DataContract]
-    public class SynchronizedMessage : Synchronization, ISynchronizedMessage
+    public class SynchronizedMessage : Synchronization, Interfaces.ISynchronizedMessage
     {
         /// <summary>
         /// Unique message identifier, if any

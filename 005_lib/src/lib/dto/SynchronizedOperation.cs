@@ -10,7 +10,7 @@ namespace Telmelia.Lk.Api.Shared.DC
     /// DTO for synchronized operation
     /// </summary>
     [DataContract]
-    public class SynchronizedOperation : Synchronization, ISynchronizedOperation
+    public class SynchronizedOperation : Synchronization, Interfaces.ISynchronizedOperation
     {
         /// <summary>
         /// GUID of synchronized operation
@@ -22,6 +22,6 @@ namespace Telmelia.Lk.Api.Shared.DC
         /// Synchronized operation status (prepared, queued, running, completed)
         /// </summary>
         [DataMember(IsRequired = true)]
-        public SynchronizedOperationStatus Status { get; set; }
+        public Enums.SynchronizedOperationStatus Status { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace Telmelia.Lk.Api.Shared.DC
     /// </summary>
     [DataContract]
     [KnownType(typeof(ProjectInfoData))]
-    public class SynchronizedSearchResultMessage : SynchronizedMessage, ISynchronizedSearchResultMessage
+    public class SynchronizedSearchResultMessage : SynchronizedMessage, Interfaces.ISynchronizedSearchResultMessage
     {
         /// <summary>
         /// Search result match score
@@ -21,6 +21,6 @@ namespace Telmelia.Lk.Api.Shared.DC
         /// Matching object info
         /// </summary>
         [DataMember]
-        public ICoreInfoData MatchObject { get; set; }
+        public Interfaces.ICoreInfoData MatchObject { get; set; }
     };
 }

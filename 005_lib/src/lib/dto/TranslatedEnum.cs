@@ -1,7 +1,6 @@
 using Telmelia.Lk.Api.Shared.DC.Interfaces;
 
 using System.Runtime.Serialization;
-using Telmelia.Lk.Api.Shared.DC.Properties;
 
 namespace Telmelia.Lk.Api.Shared.DC
 {

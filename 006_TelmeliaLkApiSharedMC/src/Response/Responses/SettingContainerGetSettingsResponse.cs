@@ -2,11 +2,12 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 using Telmelia.Lk.Api.Shared.DC;
+using Telmelia.Lk.Api.Shared.Contracts.Data;
 
 namespace Telmelia.Lk.Api.Shared.MC.Responses
 {
     [DataContract()]
-    public class SettingContainerGetSettingsResponse : BaseMethodResponse
+    internal class SettingContainerGetSettingsResponse : BaseMethodResponse
     {
         [DataMember()]
         public IList<Setting> SettingDatas { get; set; }

@@ -5,11 +5,11 @@ namespace Telmelia.Lk.Api.Shared.DC.Interfaces
 	/// <summary>
 	/// Provides basic and essential methods, properties to describe core i.e. "table row" objects (ProjectCenter, ProjectDirectory, Project and so on).
 	/// </summary>
-	public interface ICoreInfoData
+	public interface ICoreInfoData : Telmelia.Lk.Api.Shared.ICoreInfoData
 	{
 		/// <summary>
 		/// Gets the type (unique identifier).
 		/// </summary>
-		CoreObjectType CoreObjectType { get; }
+		Telmelia.Lk.Api.Shared.CoreObjectType CoreObjectType { get; }
 	}
 }

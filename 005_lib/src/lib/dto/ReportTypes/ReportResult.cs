@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 
-using Telmelia.Lk.Api.Shared.Exceptions;
 
 namespace Telmelia.Lk.Api.Shared.DC
 {

@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 namespace Telmelia.Lk.Api.Shared.DC
 {
     [DataContract]
-    public class DocumentInfoData : ICoreInfoData
+    public class DocumentInfoData : Interfaces.ICoreInfoData
     {
         [DataMember]
         public Guid DocumentGuid { get; set; }

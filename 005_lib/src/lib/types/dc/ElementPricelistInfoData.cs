@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 namespace Telmelia.Lk.Api.Shared.DC
 {
     [DataContract]
-    public class ElementPricelistInfoData : ICoreInfoData
+    public class ElementPricelistInfoData : Interfaces.ICoreInfoData
     {
         [DataMember]
         public Guid Guid { get; set; }

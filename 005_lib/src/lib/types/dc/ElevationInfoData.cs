@@ -11,7 +11,7 @@ namespace Telmelia.Lk.Api.Shared.DC
     [KnownType(typeof(ElevationProcessingStatus))]
     [KnownType(typeof(ElevationTypeInfoData))]
     [KnownType(typeof(ElevationWarningLevelData))]
-    public class ElevationInfoData : ICoreInfoData
+    public class ElevationInfoData : Interfaces.ICoreInfoData
     {
         [DataMember]
         public Guid ElevationGuid { get; set; }

@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 namespace Telmelia.Lk.Api.Shared.DC
 {
     [DataContract]
-    public class ElevationInstanceInfoData : ICoreInfoData
+    public class ElevationInstanceInfoData : Interfaces.ICoreInfoData
     {
         [DataMember]
         public Guid Guid { get; set; }

@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 namespace Telmelia.Lk.Api.Shared.DC
 {
     [DataContract]
-    public class ProjectCenterInfoData : ICoreInfoData
+    public class ProjectCenterInfoData : Interfaces.ICoreInfoData
     {
         [DataMember]
         public string Name { get; set; }
@@ -21,7 +21,7 @@ namespace Telmelia.Lk.Api.Shared.DC
     }
 
     [DataContract]
-    public class ProjectDirectoryInfoData : ICoreInfoData
+    public class ProjectDirectoryInfoData : Interfaces.ICoreInfoData
     {
         [DataMember]
         public string Name { get; set; }

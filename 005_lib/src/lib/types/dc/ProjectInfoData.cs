@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 namespace Telmelia.Lk.Api.Shared.DC
 {
     [DataContract]
-    public class ProjectInfoData : ICoreInfoData
+    public class ProjectInfoData : Interfaces.ICoreInfoData
     {
         [DataMember]
         public string Name { get; set; }

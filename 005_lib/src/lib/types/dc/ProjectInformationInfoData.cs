@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 namespace Telmelia.Lk.Api.Shared.DC
 {
     [DataContract]
-    public class ProjectInformationInfoData : ICoreInfoData
+    public class ProjectInformationInfoData : Interfaces.ICoreInfoData
     {
         [DataMember]
         public Guid Guid { get; set; }

@@ -8,6 +8,6 @@ namespace Telmelia.Lk.Api.Shared.MC.Responses
   public class LoginScopeGetVcsInformationResponse : BaseResponse
   {
     [DataMember]
-    public IVcsInformation VcsInformation { get; set; }
+    public DC.Interfaces.IVcsInformation VcsInformation { get; set; }
   }
 }

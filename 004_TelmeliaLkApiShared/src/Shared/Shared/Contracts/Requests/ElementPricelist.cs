@@ -7,7 +7,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for ElementPricelistCalculate
     /// </summary>
     [DataContract]
-    public class ElementPricelistCalculateRequest : ParameterRequest
+    internal class ElementPricelistCalculateRequest : ParameterRequest
     {
 
     }
@@ -16,7 +16,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for ElementPricelistContainerGetMacroPackage
     /// </summary>
     [DataContract]
-    public class ElementPricelistContainerGetMacroPackageRequest : BaseMethodRequest
+    internal class ElementPricelistContainerGetMacroPackageRequest : BaseMethodRequest
     {
         [DataMember]
         public string MacroName { get; set; }
@@ -26,7 +26,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for ElementPricelistContainerGetPreviewImageRequest
     /// </summary>
     [DataContract]
-    public class ElementPricelistContainerGetPreviewImageRequest : GetPreviewImageRequest
+    internal class ElementPricelistContainerGetPreviewImageRequest : GetPreviewImageRequest
     {
     }
 
@@ -34,7 +34,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for ElementPricelistGetPreviewImage
     /// </summary>
     [DataContract]
-    public class ElementPricelistGetPreviewImageRequest : GetPreviewImageRequest
+    internal class ElementPricelistGetPreviewImageRequest : GetPreviewImageRequest
     {
     }
 
@@ -42,7 +42,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for ElementPricelistGetReplacePackage
     /// </summary>
     [DataContract]
-    public class ElementPricelistGetReplacePackageRequest : BaseMethodRequest
+    internal class ElementPricelistGetReplacePackageRequest : BaseMethodRequest
     {
     }
 }

@@ -9,7 +9,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
    /// Request for ElevationGetElementPricelistSelection
    /// </summary>
    [DataContract]
-   public class ElevationGetElementPricelistSelectionRequest: BaseMethodRequest
+   internal class ElevationGetElementPricelistSelectionRequest: BaseMethodRequest
    {
 
    }
@@ -18,7 +18,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
    /// Request for ElevationGetElementPricelistSelections
    /// </summary>
    [DataContract]
-   public class ElevationGetElementPricelistSelectionsRequest : BaseMethodRequest
+   internal class ElevationGetElementPricelistSelectionsRequest : BaseMethodRequest
    {
 
    }
@@ -28,7 +28,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
    /// </summary>
    [DataContract]
    [KnownType(typeof(MemoryStream))]
-   public class ElevationSet3DRequest: BaseMethodRequest
+   internal class ElevationSet3DRequest: BaseMethodRequest
    {
 
        [DataMember]
@@ -39,7 +39,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
    /// Request for ElevationSetElementPricelistSelection
    /// </summary>
    [DataContract]
-   public class ElevationSetElementPricelistSelectionRequest: BaseMethodRequest
+   internal class ElevationSetElementPricelistSelectionRequest: BaseMethodRequest
    {
 
    }
@@ -49,7 +49,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
    /// </summary>
    [DataContract]
    [KnownType(typeof(MemoryStream))]
-    public class ElevationSetElementPricelistSelectionsRequest : BaseMethodRequest
+    internal class ElevationSetElementPricelistSelectionsRequest : BaseMethodRequest
     {
         [DataMember]
         public Stream Selection { get; set; }
@@ -63,7 +63,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
    /// </summary>
    [DataContract]
    [KnownType(typeof(MemoryStream))]
-   public class ElevationSetup2DRequest: BaseMethodRequest
+   internal class ElevationSetup2DRequest: BaseMethodRequest
    {
       [DataMember]
       public Stream ElevationSetup2DContent

@@ -6,7 +6,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for loginscope can show user survey
     /// </summary>
     [DataContract]
-    public class LoginScopeCanShowUserSurveyRequest : LoginScopeShowUserSurveyRequest
+    internal class LoginScopeCanShowUserSurveyRequest : LoginScopeShowUserSurveyRequest
     {
 
     }
@@ -15,7 +15,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for loginscope show user survey
     /// </summary>
     [DataContract]
-    public class LoginScopeShowUserSurveyRequest : BaseMethodRequest
+    internal class LoginScopeShowUserSurveyRequest : BaseMethodRequest
     {
 
     }

@@ -8,7 +8,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for project can generate EPD
     /// </summary>
     [DataContract]
-    public class ProjectCanGenerateEPDRequest : BaseMethodRequest
+    internal class ProjectCanGenerateEPDRequest : BaseMethodRequest
     {
 
     }
@@ -17,7 +17,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for project can import from smart measure
     /// </summary>
     [DataContract]
-    public class ProjectCanImportFromSmartMeasureRequest : ProjectImportFromSmartMeasureRequest
+    internal class ProjectCanImportFromSmartMeasureRequest : ProjectImportFromSmartMeasureRequest
     {
 
     }
@@ -26,7 +26,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for project can upload to datasafe
     /// </summary>
     [DataContract]
-    public class ProjectCanUploadToDataSafeRequest : ProjectUploadToDataSafeRequest
+    internal class ProjectCanUploadToDataSafeRequest : ProjectUploadToDataSafeRequest
     {
 
     }
@@ -35,7 +35,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for project center can delete child
     /// </summary>
     [DataContract]
-    public class ProjectCenterCanDeleteChildRequest : DeleteChildRequest
+    internal class ProjectCenterCanDeleteChildRequest : DeleteChildRequest
     {
 
     }
@@ -44,7 +44,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for project center delete child
     /// </summary>
     [DataContract]
-    public class ProjectCenterDeleteChildRequest : DeleteChildRequest
+    internal class ProjectCenterDeleteChildRequest : DeleteChildRequest
     {
 
     }
@@ -52,7 +52,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// <summary>
     /// Request for project export to smart measure
     /// </summary>
-    public class ProjectExportToSmartMeasureRequest : BaseMethodRequest
+    internal class ProjectExportToSmartMeasureRequest : BaseMethodRequest
     {
 
     }
@@ -61,7 +61,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for project generate EPD
     /// </summary>
     [DataContract]
-    public class ProjectGenerateEPDRequest : BaseMethodRequest
+    internal class ProjectGenerateEPDRequest : BaseMethodRequest
     {
 
     }
@@ -70,7 +70,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for project import from smart measure
     /// </summary>
     [DataContract]
-    public class ProjectImportFromSmartMeasureRequest : BaseMethodRequest
+    internal class ProjectImportFromSmartMeasureRequest : BaseMethodRequest
     {
 
     }
@@ -80,7 +80,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// Request for project upload to data safe
     /// </summary>
     [DataContract]
-    public class ProjectUploadToDataSafeRequest : BaseMethodRequest
+    internal class ProjectUploadToDataSafeRequest : BaseMethodRequest
     {
         [DataMember(IsRequired = true)]
         public List<Guid> ElevationGuids { get; set; }

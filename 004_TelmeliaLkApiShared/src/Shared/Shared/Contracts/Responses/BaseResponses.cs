@@ -8,7 +8,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
    /// Supertype for method response
    /// </summary>
    [DataContract]
-   public class BaseMethodResponse: BaseResponse
+   internal class BaseMethodResponse: BaseResponse
    {
 
    }
@@ -17,7 +17,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Supertype for response of dialog
     /// </summary>
     [DataContract]
-    public class DialogResultResponse : BaseResponse
+    internal class DialogResultResponse : BaseResponse
     {
         [DataMember]
         public DialogResultCode DialogResultCode { get; set; }

@@ -8,7 +8,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// </summary>    
     [DataContract]
     [KnownType(typeof(CalculatedElementPricelist))]
-    public class ElementPricelistCalculateResponse : BaseResponse
+    internal class ElementPricelistCalculateResponse : BaseResponse
     {
         [DataMember]
         public ICalculatedElementPricelist CalculatedElementPricelist { get; set; }
@@ -18,7 +18,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for ElementPricelistContainerGetMacroPackage
     /// </summary>
     [DataContract]
-    public class ElementPricelistContainerGetMacroPackageResponse : BaseResponse
+    internal class ElementPricelistContainerGetMacroPackageResponse : BaseResponse
     {
     }
 
@@ -26,7 +26,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for ElementPricelistContainerGetPreviewImage
     /// </summary>
     [DataContract]
-    public class ElementPricelistContainerGetPreviewImageResponse : BaseResponse
+    internal class ElementPricelistContainerGetPreviewImageResponse : BaseResponse
     {
     }
 
@@ -34,7 +34,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for ElementPricelistGetPreviewImage
     /// </summary>
     [DataContract]
-    public class ElementPricelistGetPreviewImageResponse : BaseResponse
+    internal class ElementPricelistGetPreviewImageResponse : BaseResponse
     {
     }
 
@@ -42,7 +42,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for ElementPricelistGetReplacePackage
     /// </summary>
     [DataContract]
-    public class ElementPricelistGetReplacePackageResponse : BaseResponse
+    internal class ElementPricelistGetReplacePackageResponse : BaseResponse
     {
     }
 }

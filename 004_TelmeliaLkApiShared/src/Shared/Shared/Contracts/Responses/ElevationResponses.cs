@@ -8,7 +8,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
    /// Response for ElevationGetElementPricelistSelection
    /// </summary>
    [DataContract]
-   public class ElevationGetElementPricelistSelectionResponse: BaseResponse
+   internal class ElevationGetElementPricelistSelectionResponse: BaseResponse
    {
    }
 
@@ -17,7 +17,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// </summary>
     [DataContract]
     [KnownType(typeof(MemoryStream))]
-    public class ElevationGetElementPricelistSelectionsResponse : BaseResponse
+    internal class ElevationGetElementPricelistSelectionsResponse : BaseResponse
     {
         [DataMember]
         public Stream Selection { get; set; }
@@ -31,7 +31,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
    /// Response for ElevationSet3D
    /// </summary>
    [DataContract]
-   public class ElevationSet3DResponse: OperationStatusResponse
+   internal class ElevationSet3DResponse: OperationStatusResponse
    {
 
    }
@@ -40,7 +40,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
    /// Response for ElevationSetElementPricelistSelection
    /// </summary>
    [DataContract]
-   public class ElevationSetElementPricelistSelectionResponse: BaseResponse
+   internal class ElevationSetElementPricelistSelectionResponse: BaseResponse
    {
 
    }
@@ -49,7 +49,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
    /// Response for ElevationSetElementPricelistSelections
    /// </summary>
    [DataContract]
-   public class ElevationSetElementPricelistSelectionsResponse: BaseResponse
+   internal class ElevationSetElementPricelistSelectionsResponse: BaseResponse
    {
 
    }
@@ -58,7 +58,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
    /// Response for ElevationSetup2D
    /// </summary>
    [DataContract]
-   public class ElevationSetup2DResponse: OperationStatusResponse
+   internal class ElevationSetup2DResponse: OperationStatusResponse
    {
 
    }

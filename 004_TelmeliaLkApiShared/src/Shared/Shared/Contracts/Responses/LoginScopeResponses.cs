@@ -7,7 +7,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for loginscope can show user survey
     /// </summary>
     [DataContract]
-    public class LoginScopeCanShowUserSurveyResponse : CanExecuteResponse
+    internal class LoginScopeCanShowUserSurveyResponse : CanExecuteResponse
     {
 
     }
@@ -16,7 +16,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for loginscope ShowLoginSurvey
     /// </summary>
     [DataContract]
-    public class LoginScopeShowUserSurveyResponse : BaseMethodResponse
+    internal class LoginScopeShowUserSurveyResponse : BaseMethodResponse
     {
 
     }

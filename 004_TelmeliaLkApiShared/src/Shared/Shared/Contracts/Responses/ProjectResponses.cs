@@ -8,7 +8,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for project can generate EPD       
     /// </summary>
     [DataContract]
-    public class ProjectCanGenerateEPDResponse : CanExecuteResponse
+    internal class ProjectCanGenerateEPDResponse : CanExecuteResponse
     {
 
     }
@@ -17,7 +17,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for project can upload to datasafe
     /// </summary>
     [DataContract]
-    public class ProjectCanUploadToDataSafeResponse : CanExecuteResponse
+    internal class ProjectCanUploadToDataSafeResponse : CanExecuteResponse
     {
 
     }
@@ -26,7 +26,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for project center can delete child
     /// </summary>
     [DataContract]
-    public class ProjectCenterCanDeleteChildResponse : CanExecuteResponse
+    internal class ProjectCenterCanDeleteChildResponse : CanExecuteResponse
     {
 
     }
@@ -35,7 +35,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for project center delete child
     /// </summary>
     [DataContract]
-    public class ProjectCenterDeleteChildResponse : BaseResponse
+    internal class ProjectCenterDeleteChildResponse : BaseResponse
     {
 
     }
@@ -43,7 +43,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// <summary>
     /// Response for project export to smart measure
     /// </summary>
-    public class ProjectExportToSmartMeasureResponse : DialogResultResponse
+    internal class ProjectExportToSmartMeasureResponse : DialogResultResponse
     {
 
     }
@@ -52,7 +52,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for project generate EPD
     /// </summary>
     [DataContract]
-    public class ProjectGenerateEPDResponse : DialogResultResponse
+    internal class ProjectGenerateEPDResponse : DialogResultResponse
     {
 
     }
@@ -60,7 +60,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// <summary>
     /// Response for project import from smart measure
     /// </summary>
-    public class ProjectImportFromSmartMeasureResponse : DialogResultResponse
+    internal class ProjectImportFromSmartMeasureResponse : DialogResultResponse
     {
 
     }
@@ -69,7 +69,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// Response for project upload to data safe
     /// </summary>
     [DataContract]
-    public class ProjectUploadToDataSafeResponse : DialogResultResponse
+    internal class ProjectUploadToDataSafeResponse : DialogResultResponse
     {
 
     }

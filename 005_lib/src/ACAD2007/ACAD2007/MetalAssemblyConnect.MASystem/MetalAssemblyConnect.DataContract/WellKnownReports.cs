@@ -16,7 +16,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 		public static class Estimation
 		{
 			[Obsolete("Category is deprecated. Please use CategoryId")]
-			public const ReportCategoryType Category = ReportCategoryType.Estimation;
+			public const Enums.ReportCategoryType Category = Enums.ReportCategoryType.Estimation;
 
 			public const int Id = -150;
 
@@ -29,7 +29,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 		public static class AssemblyList
 		{
 			[Obsolete("Category is deprecated. Please use CategoryId")]
-			public const ReportCategoryType Category = ReportCategoryType.Fabrication;
+			public const Enums.ReportCategoryType Category = Enums.ReportCategoryType.Fabrication;
 
 			public const int Id = -218;
 
@@ -42,7 +42,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 		public static class CutOptimization
 		{
 			[Obsolete("Category is deprecated. Please use CategoryId")]
-			public const ReportCategoryType Category = ReportCategoryType.Fabrication;
+			public const Enums.ReportCategoryType Category = Enums.ReportCategoryType.Fabrication;
 
 			public const int Id = -220;
 
@@ -55,7 +55,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 		public static class GlassPanelOrder
 		{
 			[Obsolete("Category is deprecated. Please use CategoryId")]
-			public const ReportCategoryType Category = ReportCategoryType.Order;
+			public const Enums.ReportCategoryType Category = Enums.ReportCategoryType.Order;
 			
 			public const int Id = -258;
 
@@ -68,7 +68,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 		public static class ProjectPlan
 		{
 			[Obsolete("Category is deprecated. Please use CategoryId")]
-			public const ReportCategoryType Category = ReportCategoryType.Fabrication;
+			public const Enums.ReportCategoryType Category = Enums.ReportCategoryType.Fabrication;
 			
 			public const int Id = 41;
 
@@ -81,7 +81,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 		public static class UValue
 		{
 			[Obsolete("Category is deprecated. Please use CategoryId")]
-			public const ReportCategoryType Category = ReportCategoryType.Estimation;
+			public const Enums.ReportCategoryType Category = Enums.ReportCategoryType.Estimation;
 
 			public const int Id = -175;
 			
@@ -94,7 +94,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 		public static class CncExport
 		{
 			[Obsolete("Category is deprecated. Please use CategoryId")]
-			public const ReportCategoryType Category = ReportCategoryType.Cnc;
+			public const Enums.ReportCategoryType Category = Enums.ReportCategoryType.Cnc;
 			
 			public const int Id = 1000000;
 
@@ -106,7 +106,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 		/// </summary>
 		public static class MesExport
 		{
-			public const ReportCategoryType Category = ReportCategoryType.Cnc;
+			public const Enums.ReportCategoryType Category = Enums.ReportCategoryType.Cnc;
 			
 			public const int Id = 10000007;
 		}
@@ -117,7 +117,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 		public static class UValueExcelExport
 		{
 			[Obsolete("Category is deprecated. Please use CategoryId")]
-			public const ReportCategoryType Category = ReportCategoryType.Estimation;
+			public const Enums.ReportCategoryType Category = Enums.ReportCategoryType.Estimation;
 
 			public const int Id = -178;
 			
@@ -130,7 +130,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 		public static class ErpExport
 		{
 			[Obsolete("Category is deprecated. Please use CategoryId")]
-			public const ReportCategoryType Category = ReportCategoryType.Delivery;
+			public const Enums.ReportCategoryType Category = Enums.ReportCategoryType.Delivery;
 			
 			public const int Id = 4;
 

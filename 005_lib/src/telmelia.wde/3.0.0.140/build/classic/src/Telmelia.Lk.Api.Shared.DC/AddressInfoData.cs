@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 namespace Telmelia.Lk.Api.Shared.DC
 {
     [DataContract]
-    public class AddressInfoData : ICoreInfoData
+    public class AddressInfoData : Interfaces.ICoreInfoData
     {
         [DataMember]
         public AddressType Type { get; set; }

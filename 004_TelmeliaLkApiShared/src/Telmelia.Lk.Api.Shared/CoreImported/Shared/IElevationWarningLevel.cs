@@ -1,0 +1,6 @@
+namespace Telmelia.Lk.Api.Shared
+{
+	public interface IElevationWarningLevel : ITranslatedEnum<int>
+	{
+	}
+}

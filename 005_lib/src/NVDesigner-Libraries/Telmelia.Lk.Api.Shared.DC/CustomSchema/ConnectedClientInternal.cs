@@ -1,0 +1,6 @@
+namespace Telmelia.Lk.Api.Shared.DC
+{
+    public class ConnectedClientInternal : CoreInfoInternal
+    {
+    }
+}
