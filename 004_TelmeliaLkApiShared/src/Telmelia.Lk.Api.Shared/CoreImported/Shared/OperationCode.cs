@@ -13,6 +13,16 @@ namespace Telmelia.Lk.Api.Shared
       Accepted = 1,
 
       [EnumMember]
-      Rejected = 2
+      Rejected = 2,
+
+      Success = Accepted,
+      Successful = Accepted,
+      Ok = Accepted,
+      Yes = Accepted,
+
+      Failure = Rejected,
+      Unsuccessful = Rejected,
+      Fail = Rejected,
+      No = Rejected
    }
 }
