@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.ServiceModel;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace Telmelia.Lk.Common.Service
 {
@@ -40,10 +42,15 @@ namespace Telmelia.Lk.Common.Service
             {
                 try
                 {
-                    this.Call(this.Ping);
+                    // in a task: under Mono a net.pipe call waits for the pipe to appear without a timeout
+                    if (!Task.Run(() => this.Call(this.Ping)).Wait(this._timeout))
+                    {
+                        throw new TimeoutException($"{this.ServiceUri} does not answer.");
+                    }
+
                     break;
                 }
-                catch (CommunicationException) when (DateTime.Now < timeout)
+                catch (AggregateException e) when (e.InnerException is CommunicationException && DateTime.Now < timeout)
                 {
                     Thread.Sleep(100);
                 }
@@ -68,16 +75,22 @@ namespace Telmelia.Lk.Common.Service
 
         private void Call(Action<TService> serviceCall)
         {
-            TService channel = this._channelFactory.CreateChannel();
-            try
+            DateTime timeout = DateTime.Now + this._timeout;
+            while (true)
             {
-                serviceCall(channel);
-                ((IClientChannel)channel).Close();
-            }
-            catch
-            {
-                ((IClientChannel)channel).Abort();
-                throw;
+                TService channel = this._channelFactory.CreateChannel();
+                try
+                {
+                    using ((IDisposable)channel)
+                    {
+                        serviceCall(channel);
+                        return;
+                    }
+                }
+                catch (IOException) when (DateTime.Now < timeout)
+                {
+                    // under Mono a net.pipe service renews its pipe after each call and drops a call that reached the old one
+                }
             }
         }
 
