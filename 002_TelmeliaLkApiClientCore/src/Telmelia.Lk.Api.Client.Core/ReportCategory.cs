@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.DC;
 using Telmelia.Lk.Api.Shared.DC.Enums;
 using Telmelia.Lk.Api.Shared.DC.Interfaces;
@@ -26,7 +27,7 @@ namespace Telmelia.Lk.Api.Client.Core
         /// Returns the report category ID.
         /// </summary>
         [Obsolete("Id is deprecated. Please use Type instead.")]
-        public ReportCategoryType Id
+        public Telmelia.Lk.Api.Shared.DC.ReportCategoryType Id
         {
             get { return InfoInternal.Category; }
         }

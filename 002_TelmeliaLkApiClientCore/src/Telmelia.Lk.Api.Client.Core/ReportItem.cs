@@ -1,4 +1,5 @@
 using System;
+using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.DC;
 using Telmelia.Lk.Api.Shared.DC.Enums;
 using Telmelia.Lk.Api.Shared.DC.Interfaces;
@@ -71,7 +72,7 @@ namespace Telmelia.Lk.Api.Client.Core
         /// The printout category this printout type belongs.
         /// </summary>
         [Obsolete("Category is deprecated. Please use CategoryType instead.")]
-        public ReportCategoryType Category
+        public Telmelia.Lk.Api.Shared.DC.ReportCategoryType Category
         {
             get { return InfoInternal.Category; }
         }

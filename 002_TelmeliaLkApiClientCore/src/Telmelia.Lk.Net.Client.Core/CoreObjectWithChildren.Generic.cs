@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Telmelia.Lk.Api.Client.Core.Exceptions;
+using Telmelia.Lk.Api.Client.Core.Impl;
+using Telmelia.Lk.Api.Client.Core.Utils;
 using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.Contracts;
 
@@ -12,11 +14,12 @@ namespace Telmelia.Lk.Api.Client.Core
   /// Provides some base functionality for all core objects.
   /// </summary>
   [SuppressMessage("ReSharper", "FunctionRecursiveOnAllPaths")]
-  public abstract class CoreObjectWithChildren<TChild, TChildInfo> : CoreObjectBase, ICoreObjectWithChildren<TChild, TChildInfo>, ICoreObjectWithChildren
+  internal abstract class CoreObjectWithChildren<TChild, TChildInfo> : CoreObjectBase, ICoreObjectWithChildren<TChild, TChildInfo>, ICoreObjectWithChildren
     where TChild : ICoreObject
     where TChildInfo : ICoreInfo
   {
     private readonly InfoListContainer<TChildInfo> _infoListContainer;
+    private readonly List<ICoreObject> _coreObjectChildren = new List<ICoreObject>();
 
     public IList<TChildInfo> ChildrenInfos
     {
@@ -48,23 +51,49 @@ namespace Telmelia.Lk.Api.Client.Core
       return parent == this || IsParentOf(parent);
     }
 
-    protected abstract IEnumerable<TChildInfo> GetChildrenInfos();
+    IBoolResult ICoreObjectWithChildren.IsParentOf(ICoreObject coreObject)
+    {
+      return new BoolResult(OperationCode.Success, IsParentOf(coreObject));
+    }
 
-    public virtual TChildInfo RefreshChild(TChildInfo childInfo)
+    /// <summary>
+    /// Keeps a child created by this object, so that it is disposed with this object.
+    /// </summary>
+    protected void AddCoreObjectChild(ICoreObject coreObject)
+    {
+      lock (_coreObjectChildren) _coreObjectChildren.Add(coreObject);
+      coreObject.Disposed += x => { lock (_coreObjectChildren) _coreObjectChildren.Remove((ICoreObject) x); };
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing)
+      {
+        ICoreObject[] children;
+        lock (_coreObjectChildren) children = _coreObjectChildren.ToArray();
+        foreach (var child in children) child.Dispose();
+      }
+      base.Dispose(disposing);
+    }
+
+    protected abstract IList<TChildInfo> GetChildrenInfos();
+
+    public virtual ICoreInfoResult<TChildInfo> RefreshChild(TChildInfo childInfo)
     {
       var freshChild = _infoListContainer.RefreshChild(childInfo);
       if (freshChild == null) throw new ChildNotFoundException("Refreshing child failed. The given child no longer exists.");
-      return freshChild;
+      return new CoreInfoResult<TChildInfo>(OperationCode.Success, freshChild);
     }
 
-    ICoreInfo ICoreObjectWithChildren.RefreshChild(ICoreInfo coreInfo)
+    ICoreInfoResult<ICoreInfo> ICoreObjectWithChildren.RefreshChild(ICoreInfo coreInfo)
     {
-      return coreInfo is TChildInfo ? RefreshChild((TChildInfo) coreInfo) : null;
+      return coreInfo is TChildInfo ? new CoreInfoResult<ICoreInfo>(OperationCode.Success, RefreshChild((TChildInfo) coreInfo).CoreInfo) : null;
     }
 
-    public virtual void RefreshChildren()
+    public virtual IResult RefreshChildren()
     {
       _infoListContainer.RefreshInfos();
+      return new Result(OperationCode.Success);
     }
 
     public virtual IOperationInfo CanGetChild(TChildInfo childInfo)
@@ -72,12 +101,12 @@ namespace Telmelia.Lk.Api.Client.Core
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "CanGetChild"));
     }
 
-    public virtual TChild GetChild(TChildInfo childInfo)
+    public virtual ICoreObjectResult<TChild> GetChild(TChildInfo childInfo)
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "GetChild"));
     }
 
-    public virtual IList<TChild> GetChildren(IEnumerable<TChildInfo> childrenInfos = null)
+    public virtual ICoreObjectListResult<TChild> GetChildren(IEnumerable<TChildInfo> childrenInfos = null)
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "GetChildren"));
     }
@@ -92,17 +121,17 @@ namespace Telmelia.Lk.Api.Client.Core
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "CanCreateChild"));
     }
 
-    public virtual IOperationInfo CanCreateChild(Dictionary<string, object> parameters)
+    public virtual IOperationInfo CanCreateChild(IDictionary<string, object> parameters)
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "CanCreateChild"));
     }
 
-    public virtual TChildInfo CreateChild()
+    public virtual ICoreInfoResult<TChildInfo> CreateChild()
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "CreateChild"));
     }
 
-    public virtual TChildInfo CreateChild(Dictionary<string, object> parameters)
+    public virtual ICoreInfoResult<TChildInfo> CreateChild(IDictionary<string, object> parameters)
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "CreateChild"));
     }
@@ -112,72 +141,77 @@ namespace Telmelia.Lk.Api.Client.Core
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "CanDeleteChild"));
     }
 
-    public virtual void DeleteChild(TChildInfo childInfo, bool forceDelete = false)
+    public virtual IResult DeleteChild(TChildInfo childInfo)
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "DeleteChild"));
     }
 
 
-    protected virtual IOperationInfo CanMoveFrom(ICoreObjectPath coreObjectPath, bool verbose, bool deepCheck = true)
+    protected virtual IOperationInfo CanMoveFrom(ICoreObjectPath coreObjectPath, bool verbose)
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "CanMoveFrom"));
     }
 
-    protected IOperationInfo CanMoveFrom(ICoreInfo coreInfo, bool verbose, bool deepCheck)
+    protected IOperationInfo CanMoveFrom(ICoreInfo coreInfo, bool verbose)
     {
       if (coreInfo == null) throw new ArgumentNullException("coreInfo", ExceptionMessages.CoreInfoIsNull(this, "CanMoveFrom"));
-      return CanMoveFrom(coreInfo.AsCoreObjectPath(), verbose, deepCheck);
+      return CanMoveFrom(coreInfo.AsCoreObjectPath(), verbose);
     }
 
-    public virtual IOperationInfo CanMoveFrom(ICoreInfo coreInfo, bool deepCheck = true)
+    public virtual IOperationInfo CanMoveFrom(TChildInfo coreInfo)
     {
-      return CanMoveFrom(coreInfo, false, deepCheck);
+      return CanMoveFrom(coreInfo, false);
     }
 
-    protected virtual TChildInfo MoveFrom(ICoreObjectPath coreObjectPath, bool verbose)
+    protected virtual ICoreInfoResult<TChildInfo> MoveFrom(ICoreObjectPath coreObjectPath, bool verbose)
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "MoveFrom"));
     }
 
-    protected TChildInfo MoveFrom(ICoreInfo coreInfo, bool verbose)
+    protected ICoreInfoResult<TChildInfo> MoveFrom(ICoreInfo coreInfo, bool verbose)
     {
       if (coreInfo == null) throw new ArgumentNullException("coreInfo", ExceptionMessages.CoreInfoIsNull(this, "MoveFrom"));
       return MoveFrom(coreInfo.AsCoreObjectPath(), verbose);
     }
 
-    public virtual TChildInfo MoveFrom(ICoreInfo coreInfo)
+    public virtual ICoreInfoResult<TChildInfo> MoveFrom(TChildInfo coreInfo)
     {
       return MoveFrom(coreInfo, false);
     }
 
-    protected virtual IOperationInfo CanCopyFrom(ICoreObjectPath coreObjectPath, bool verbose, bool deepCheck = true)
+    protected virtual IOperationInfo CanCopyFrom(ICoreObjectPath coreObjectPath, bool verbose)
+    {
+      return CanCopyFrom(coreObjectPath, verbose, new Dictionary<string, object>(0));
+    }
+
+    protected virtual IOperationInfo CanCopyFrom(ICoreObjectPath coreObjectPath, bool verbose, IDictionary<string, object> parameters)
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "CanCopyFrom"));
     }
 
-    protected IOperationInfo CanCopyFrom(ICoreInfo coreInfo, bool verbose, bool deepCheck)
+    protected IOperationInfo CanCopyFrom(ICoreInfo coreInfo, bool verbose)
     {
       if (coreInfo == null) throw new ArgumentNullException("coreInfo", ExceptionMessages.CoreInfoIsNull(this, "CanCopyFrom"));
-      return CanCopyFrom(coreInfo.AsCoreObjectPath(), verbose, deepCheck);
+      return CanCopyFrom(coreInfo.AsCoreObjectPath(), verbose);
     }
 
-    public virtual IOperationInfo CanCopyFrom(ICoreInfo coreInfo, bool deepCheck = true)
+    public virtual IOperationInfo CanCopyFrom(TChildInfo coreInfo)
     {
-      return CanCopyFrom(coreInfo, false, deepCheck);
+      return CanCopyFrom(coreInfo, false);
     }
 
-    protected virtual TChildInfo CopyFrom(ICoreObjectPath coreObjectPath, bool verbose, Dictionary<string, object> parameters)
+    protected virtual ICoreInfoResult<TChildInfo> CopyFrom(ICoreObjectPath coreObjectPath, bool verbose, IDictionary<string, object> parameters)
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "CopyFrom"));
     }
 
-    protected TChildInfo CopyFrom(ICoreInfo coreInfo, bool verbose, Dictionary<string, object> parameters)
+    protected ICoreInfoResult<TChildInfo> CopyFrom(ICoreInfo coreInfo, bool verbose, IDictionary<string, object> parameters)
     {
       if (coreInfo == null) throw new ArgumentNullException("coreInfo", ExceptionMessages.CoreInfoIsNull(this, "CopyFrom"));
       return CopyFrom(coreInfo.AsCoreObjectPath(), verbose, parameters);
     }
 
-    public virtual TChildInfo CopyFrom(ICoreInfo coreInfo)
+    public virtual ICoreInfoResult<TChildInfo> CopyFrom(TChildInfo coreInfo)
     {
       if (coreInfo == null) throw new ArgumentNullException("coreInfo", ExceptionMessages.CoreInfoIsNull(this, "CopyFrom"));
       return CopyFrom(coreInfo.AsCoreObjectPath(), false, new Dictionary<string, object>(0));
@@ -199,7 +233,7 @@ namespace Telmelia.Lk.Api.Client.Core
       throw new NotSupportedException("RefreshChildInfo");
     }
 
-    public virtual IList<TChildInfo> GetLivingChildrenInfos()
+    public virtual ICoreInfoListResult<TChildInfo> GetLivingChildrenInfos()
     {
       throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, "GetLivingChildrenInfos"));
     }

@@ -4,9 +4,9 @@ using Telmelia.Lk.Api.Shared.Contracts;
 
 namespace Telmelia.Lk.Api.Client.Core
 {
-  public class CoreServiceProxy<TService, TCoreObject> : Disposable
+  internal class CoreServiceProxy<TService, TCoreObject> : Disposable
     where TService : IApiService
-    where TCoreObject : LoginScope
+    where TCoreObject : ILoginScope
   {
     [SuppressMessage("ReSharper", "UnusedAutoPropertyAccessor.Local")]
     protected string Arguments { get; set; }

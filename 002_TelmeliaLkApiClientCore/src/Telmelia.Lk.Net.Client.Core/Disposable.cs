@@ -4,9 +4,9 @@ namespace Telmelia.Lk.Api.Client.Core
 {
   public abstract class Disposable : INotifyingDisposable
   {
-    protected internal bool IsDisposed { get; private set; }
+    public bool IsDisposed { get; private set; }
 
-    public event Action<Disposable> Disposed;
+    public event Action<INotifyingDisposable> Disposed;
 
     public void Dispose()
     {

@@ -18,14 +18,14 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
                     {
                         Path = projectCenterInfo.GetPath(),
                         ProjectType = projectCenterInfo.Type.Id,
-                        OwnType = (byte) OwnerType.ProjectCenter
+                        OwnType = (byte) CoreObjectType.ProjectCenter
                     };
                     break;
                 case IBaseProjectInfo projectInfo:
                     coreObjectPath = projectInfo.ParentInfo.AsCoreObjectPath();
                     coreObjectPath.ProjectGuid = projectInfo.Guid;
                     coreObjectPath.ParentType = coreObjectPath.OwnType;
-                    coreObjectPath.OwnType = (byte) OwnerType.Project;
+                    coreObjectPath.OwnType = (byte) CoreObjectType.Project;
                     break;
 
                 case IPhaseInfo phaseInfo:
@@ -33,7 +33,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
                     coreObjectPath.PhaseGuid = phaseInfo.Guid;
                     coreObjectPath.IsPhaseGuidSet = true;
                     coreObjectPath.ParentType = coreObjectPath.OwnType;
-                    coreObjectPath.OwnType = (byte) OwnerType.Phase;
+                    coreObjectPath.OwnType = (byte) CoreObjectType.Phase;
                     break;
 
                 case IBaseElementElevationInfo baseElementElevationInfo:
@@ -42,7 +42,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
                     coreObjectPath.InsertionGuid = baseElementElevationInfo.Guid;
                     coreObjectPath.ElevationTypeId = baseElementElevationInfo.Type.Id;
                     coreObjectPath.ParentType = coreObjectPath.OwnType;
-                    coreObjectPath.OwnType = (byte) OwnerType.Elevation;
+                    coreObjectPath.OwnType = (byte) CoreObjectType.Elevation;
                     break;
 
                 case IInsertionElevationInfo insertionElevationInfo:
@@ -51,7 +51,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
                     coreObjectPath.InsertionGuid = insertionElevationInfo.Guid;
                     coreObjectPath.ElevationTypeId = insertionElevationInfo.Type.Id;
                     coreObjectPath.ParentType = coreObjectPath.OwnType;
-                    coreObjectPath.OwnType = (byte) OwnerType.Elevation;
+                    coreObjectPath.OwnType = (byte) CoreObjectType.Elevation;
                     break;
 
                 case ISegmentElevationInfo segmentElevationInfo:
@@ -60,7 +60,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
                     coreObjectPath.InsertionGuid = segmentElevationInfo.Guid;
                     coreObjectPath.ElevationTypeId = segmentElevationInfo.Type.Id;
                     coreObjectPath.ParentType = coreObjectPath.OwnType;
-                    coreObjectPath.OwnType = (byte) OwnerType.Elevation;
+                    coreObjectPath.OwnType = (byte) CoreObjectType.Elevation;
                     break;
 
                 case IElevationInfo elevationInfo:
@@ -68,19 +68,19 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
                     coreObjectPath.ElevationGuid = elevationInfo.Guid;
                     coreObjectPath.ElevationTypeId = elevationInfo.Type.Id;
                     coreObjectPath.ParentType = coreObjectPath.OwnType;
-                    coreObjectPath.OwnType = (byte) OwnerType.Elevation;
+                    coreObjectPath.OwnType = (byte) CoreObjectType.Elevation;
                     break;
                 case IElevationInstanceInfo elevationInstance:
                     coreObjectPath = elevationInstance.ParentInfo.AsCoreObjectPath();
                     coreObjectPath.ElevationInstanceGuid = elevationInstance.Guid;
                     coreObjectPath.ParentType = coreObjectPath.OwnType;
-                    coreObjectPath.OwnType = (byte) OwnerType.ElevationInstance;
+                    coreObjectPath.OwnType = (byte) CoreObjectType.ElevationInstance;
                     break;
                 case IDocumentInfo documentInfo:
                     coreObjectPath = documentInfo.ParentInfo.AsCoreObjectPath();
                     coreObjectPath.DocumentGuid = documentInfo.Guid;
                     coreObjectPath.ParentType = coreObjectPath.OwnType;
-                    coreObjectPath.OwnType = (byte)OwnerType.Document;
+                    coreObjectPath.OwnType = (byte) CoreObjectType.Document;
                     break;
                 default:
                     throw new NotSupportedException();

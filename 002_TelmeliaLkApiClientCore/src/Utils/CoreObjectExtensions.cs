@@ -6,7 +6,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
     internal static class CoreObjectExtensions
     {
         public static T GetParent<T>(this ICoreObjectWithParent coreObjectWithParent)
-            where T : ICoreObjectWithChildren
+            where T : ICoreObject
         {
             if (coreObjectWithParent == null)
             {

@@ -1,6 +1,6 @@
+using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Client.Core.Impl;
 using Telmelia.Lk.Api.Shared.Contracts.Data;
-using Telmelia.Lk.Api.Shared.Types;
 
 namespace Telmelia.Lk.Api.Client.Core.Utils
 {
@@ -10,25 +10,25 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
         {
             switch (elevationInfoData.Type.Id)
             {
-                case (int) ElevationElementType.TextElevation:
+                case WellKnownElevationTypes.Text:
                     return new TextElevationInfo(elevationInfoData, phase.Info);
 
-                case (int) ElevationElementType.ElementPricelistElevation:
+                case WellKnownElevationTypes.ElementPricelist:
                     return new ElementPricelistElevationInfo(elevationInfoData, phase.Info);
 
-                case (int) ElevationElementType.MaterialElevation:
+                case WellKnownElevationTypes.Material:
                     return new MaterialElevationInfo(elevationInfoData, phase.Info);
 
-                case (int) ElevationElementType.InsertionElevation:
+                case WellKnownElevationTypes.Insertion:
                     return new InsertionElevationInfo(elevationInfoData, phase.Info);
 
-                case (int) ElevationElementType.StandardElevation:
+                case WellKnownElevationTypes.Standard:
                     return new StandardElevationInfo(elevationInfoData, phase.Info);
 
-                case (int) ElevationElementType.BaseElementElevation:
+                case WellKnownElevationTypes.BaseElement:
                     return new BaseElementElevationInfo(elevationInfoData, phase.Info);
 
-                case (int) ElevationElementType.SegmentElevation:
+                case WellKnownElevationTypes.Segment:
                     return new SegmentElevationInfo(elevationInfoData, phase.Info);
 
                 default:

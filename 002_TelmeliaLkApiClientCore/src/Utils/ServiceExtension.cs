@@ -6,6 +6,7 @@ using Telmelia.Lk.Api.Client.Core.Exceptions;
 using Telmelia.Lk.Api.Shared.Contracts;
 using Telmelia.Lk.Api.Shared.Contracts.Data;
 using ILastErrorInfo = Telmelia.Lk.Api.Shared.ILastErrorInfo;
+using ErrorType = Telmelia.Lk.Api.Shared.WellKnownErrorType;
 using Telmelia.Lk.Api.Shared.Contracts.Responses.Interfaces;
 using Telmelia.Lk.Api.Shared.Contracts.Utils;
 

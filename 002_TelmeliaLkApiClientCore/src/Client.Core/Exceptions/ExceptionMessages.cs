@@ -16,7 +16,7 @@ namespace Telmelia.Lk.Api.Client.Core.Exceptions
         /// <returns></returns>
         public static string NotSupportedCauseNotImplemented(object caller, [CallerMemberName]string memberName = "")
         {
-			ArgumentNullException.ThrowIfNull(caller);
+			if (caller == null) throw new ArgumentNullException(nameof(caller));
 
 			string type = caller.GetType().Name;
             return $"The method '{memberName}' on type '{type}' is not implemented, therefore not supported.";
@@ -30,7 +30,7 @@ namespace Telmelia.Lk.Api.Client.Core.Exceptions
         /// <returns></returns>
         public static string CoreInfoIsNull(object caller, [CallerMemberName]string memberName = "")
         {
-			ArgumentNullException.ThrowIfNull(caller);
+			if (caller == null) throw new ArgumentNullException(nameof(caller));
 
 			string type = caller.GetType().Name;
             return $"The provided core info on {type}.{memberName} was null. This is not allowed.";
@@ -44,7 +44,7 @@ namespace Telmelia.Lk.Api.Client.Core.Exceptions
         /// <returns></returns>
         public static string CoreObjectPathIsNull(object caller, [CallerMemberName]string memberName = "")
         {
-			ArgumentNullException.ThrowIfNull(caller);
+			if (caller == null) throw new ArgumentNullException(nameof(caller));
 
 			string type = caller.GetType().Name;
             return $"The provided core object path on {type}.{memberName} was null. This is not allowed.";

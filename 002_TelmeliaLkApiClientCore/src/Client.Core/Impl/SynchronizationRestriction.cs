@@ -7,7 +7,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 	/// <summary>
 	/// Synchronization restriction on which a client can act.
 	/// </summary>
-	internal class SynchronizationRestriction : ISynchronizationRestriction
+	internal class SynchronizationRestriction : IRestriction
 	{
 		/// <summary>
 		/// Gets the cause of the restriction.

@@ -1,7 +1,7 @@
 namespace Telmelia.Lk.Api.Client.Core {
 	using System;
 
-	public interface INotifyingDisposable {
+	public interface INotifyingDisposable : IDisposable {
 		bool IsDisposed { get; }
 		event Action<INotifyingDisposable> Disposed;
 	}

@@ -6,6 +6,7 @@ using Telmelia.Lk.Api.Shared.Contracts;
 using Telmelia.Lk.Api.Shared.Contracts.Data;
 using Telmelia.Lk.Api.Shared.Contracts.Requests;
 using Telmelia.Lk.Api.Shared.Contracts.Responses;
+using Telmelia.Lk.Api.Shared.Contracts.Utils;
 using Telmelia.Lk.Api.Client.Core.Synchronizations;
 using System.Diagnostics.CodeAnalysis;
 using Telmelia.Lk.Api.Client.Core.Utils;

@@ -533,7 +533,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 		public IResult EndUpdatePartsLists (ISynchronizedOperation synchronizedOperation)
 		{
 			this.WaitFor(synchronizedOperation);
-			var operationCode = synchronizedOperation.Status == OperationStatus.Successful ? OperationCode.Successful : OperationCode.Unsuccessful;
+			var operationCode = synchronizedOperation.Status == (int) SynchronizedOperationStatus.Completed ? OperationCode.Successful : OperationCode.Unsuccessful;
 			return new Result(operationCode);
 		}
 

@@ -568,7 +568,7 @@ internal class Elevation : CoreObjectFullyQualified<
         ICoreObjectWithDocuments parent) => new DocumentContainer(serviceFactory, coreObjectId, parent);
     
     protected bool ObjectChanged(ISynchronizedEvent synchronizedEvent)
-        => synchronizedEvent.Object == CoreObjectType.ELEVATION && synchronizedEvent.ObjectGuid == Info.Guid;
+        => synchronizedEvent.Object == (int) CoreObjectType.Elevation && synchronizedEvent.ObjectGuid == Info.Guid;
 
     public override ICoreInfoListResult<IElevationInstanceInfo> GetLivingChildrenInfos()
     {
@@ -734,7 +734,7 @@ internal class Elevation : CoreObjectFullyQualified<
             CoreObjectId = Id,
             UseUi = false
         }));
-        var elevationInfos = response.InfoHistory.Select(elevationInfoData => Parent.Convert(elevationInfoData)).ToList();
+        var elevationInfos = response.InfoHistory.Select(elevationInfoData => ElevationUtils.Convert(Parent, elevationInfoData)).ToList();
         return new CoreInfoListResult<IElevationInfo>(response.OperationCode, elevationInfos);
     }
 

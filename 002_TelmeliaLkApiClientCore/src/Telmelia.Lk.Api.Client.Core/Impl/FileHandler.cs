@@ -23,19 +23,19 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
         public IOperationInfo CanGetFile(IDirectoryData directoryData, string name)
         {
-            var response = CallService(x => x.FilehandlerCanGetFile(new FilehandlerCanGetFileRequest() { Uri = directoryData.Uri, Name = name, CoreObjectId = Id, UseUi = false }), methodName: nameof(CanGetFile));
+            var response = CallService(x => x.FilehandlerCanGetFile(new FilehandlerCanGetFileRequest() { Uri = directoryData.Uri, Name = name, CoreObjectId = Id, UseUi = false }), callerMethod: nameof(CanGetFile));
             return new OperationInfo(response.OperationCode, response.Restrictions);
         }
 
         public IFileDataResult GetFile(IDirectoryData directoryData, string name)
         {
-            var response = CallService(x => x.FileHandlerGetFile(new FileHandlerGetFileRequest() { Uri = directoryData.Uri, Name = name, CoreObjectId = Id, UseUi = false }), methodName: nameof(GetFile));
+            var response = CallService(x => x.FileHandlerGetFile(new FileHandlerGetFileRequest() { Uri = directoryData.Uri, Name = name, CoreObjectId = Id, UseUi = false }), callerMethod: nameof(GetFile));
             return new FileDataResult(response.OperationCode, response.FileData);
         }
 
         public IOperationInfo CanGetContent(IFileData fileData)
         {
-            var response = CallService(x => x.FileHandlerCanGetContent(new FileHandlerCanGetContentRequest() { FilePath = fileData.Path, Uri = fileData.Uri, CoreObjectId = Id, UseUi = false }), methodName: nameof(CanGetContent));
+            var response = CallService(x => x.FileHandlerCanGetContent(new FileHandlerCanGetContentRequest() { FilePath = fileData.Path, Uri = fileData.Uri, CoreObjectId = Id, UseUi = false }), callerMethod: nameof(CanGetContent));
             return new OperationInfo(response.OperationCode, response.Restrictions);
         }
 
@@ -44,7 +44,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
             var message = CallServiceWithMessage(service => service.FileHandlerGetContent(new Shared.Contracts.Requests.MessageRequest<FileHandlerGetContentRequest>
             {
                 Header = new FileHandlerGetContentRequest { FilePath = fileData.Path, Uri = fileData.Uri, CoreObjectId = Id, UseUi = false }
-            }.Serialize()), methodName: nameof(GetContent));
+            }.Serialize()), callerMethod: nameof(GetContent));
             var content = new MessageStream(message);
             return new StreamResult(message.Header.OperationCode, content);
         }
@@ -52,7 +52,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         public IOperationInfo CanSetContent(IFileData fileData, Stream content)
         {
             content = content ?? Stream.Null;
-            var response = CallServiceWithMessage(x => x.FileHandlerCanSetContent(new StreamedMessageRequest<FileHandlerCanSetContentRequest> { Header = new FileHandlerCanSetContentRequest() { FilePath = fileData.Path, FileName = fileData.Name, Uri = fileData.Uri, CoreObjectId = Id, UseUi = false }, Body = content, BodySize = content.Length }.Serialize()), methodName: nameof(CanSetContent));
+            var response = CallServiceWithMessage(x => x.FileHandlerCanSetContent(new StreamedMessageRequest<FileHandlerCanSetContentRequest> { Header = new FileHandlerCanSetContentRequest() { FilePath = fileData.Path, FileName = fileData.Name, Uri = fileData.Uri, CoreObjectId = Id, UseUi = false }, Body = content, BodySize = content.Length }.Serialize()), callerMethod: nameof(CanSetContent));
             content.SetPosition(0);
             return new OperationInfo(response.Header.OperationCode, response.Header.Restrictions);
         }
@@ -60,7 +60,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         public IFileDataResult SetContent(IFileData fileData, Stream content)
         {
             content = content ?? Stream.Null;
-            var response = CallServiceWithMessage(x => x.FileHandlerSetContent(new StreamedMessageRequest<FileHandlerSetContentRequest> { Header = new FileHandlerSetContentRequest() { FilePath = fileData.Path, FileName = fileData.Name, Uri = fileData.Uri, CoreObjectId = Id, UseUi = false }, Body = content, BodySize = content.Length }.Serialize()), methodName: nameof(SetContent));
+            var response = CallServiceWithMessage(x => x.FileHandlerSetContent(new StreamedMessageRequest<FileHandlerSetContentRequest> { Header = new FileHandlerSetContentRequest() { FilePath = fileData.Path, FileName = fileData.Name, Uri = fileData.Uri, CoreObjectId = Id, UseUi = false }, Body = content, BodySize = content.Length }.Serialize()), callerMethod: nameof(SetContent));
             content.SetPosition(0);
             return new FileDataResult(response.OperationCode, response.Header.FileData);
         }

@@ -20,7 +20,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
         protected override IFileHandler CreateCoreObject(IServiceFactory<IApiService> serviceFactory)
         {
-            var response = CallService(service => service.LoginScopeGetFileHandler(new LoginScopeGetFileHandlerRequest { CoreObjectId = Parent.Id, UseUi = false }), methodName: nameof(CreateCoreObject));
+            var response = CallService(service => service.LoginScopeGetFileHandler(new LoginScopeGetFileHandlerRequest { CoreObjectId = Parent.Id, UseUi = false }), callerMethod: nameof(CreateCoreObject));
             return _createFileHandler(serviceFactory, response.NewCoreObjectId, Parent);
         }
 

@@ -38,7 +38,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                 throw new ArgumentNullException(nameof(restrictions));
 
             CanExecute = restrictions.All(
-                restriction => restriction.Severity != RestrictionSeverity.Error && restriction.Severity != RestrictionSeverity.Danger);
+                restriction => restriction.Severity != RestrictionSeverity.Error && restriction.Severity != RestrictionSeverity.Fatal);
             Restrictions = restrictions;
         }
 

@@ -223,6 +223,54 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
             return new ProgramInformationResult(response.OperationCode, response.ProgramInformation);
         }
 
+        protected IServiceFactory<TService> GetServiceFactory(TimeSpan processTimeout, bool checkCompatibility)
+        {
+            if (ServiceFactory == null)
+            {
+                throw new InvalidOperationException("Host process not initialized.");
+            }
+
+            Process serviceProcess = GetServiceHostProcess();
+            if (serviceProcess == null)
+            {
+                throw new Exceptions.ServiceNotFoundException(typeof(TService));
+            }
+
+            DateTime timeout = DateTime.Now + processTimeout;
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT || serviceProcess.WaitForInputIdle((int)processTimeout.TotalMilliseconds))
+            {
+                do
+                {
+                    IApiService channel = null;
+                    bool pinged = false;
+                    try
+                    {
+                        channel = ServiceFactory.CreateChannel();
+                        channel.Ping();
+                        pinged = true;
+                    }
+                    catch (System.ServiceModel.EndpointNotFoundException)
+                    {
+                        if (channel != null)
+                        {
+                            ((IChannel)channel).Abort();
+                        }
+
+                        Task.Delay(100).Wait();
+                    }
+
+                    if (pinged)
+                    {
+                        AfterPing(channel, checkCompatibility);
+                        return ServiceFactory;
+                    }
+                }
+                while (DateTime.Compare(DateTime.Now, timeout) < 1);
+            }
+
+            throw new Exceptions.ServiceTimeoutException(typeof(TService));
+        }
+
         protected virtual TCoreObject GetLoginScope(IServiceFactory<TService> serviceFactory, System.Guid coreObjectId)
         {
             throw new InvalidOperationException("ServiceProxyBase does not implement GetLoginScope().");

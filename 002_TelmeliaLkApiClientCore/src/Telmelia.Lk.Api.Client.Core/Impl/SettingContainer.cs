@@ -1,5 +1,4 @@
 using Telmelia.Lk.Api.Shared.Contracts;
-using Telmelia.Lk.Api.Shared.Contracts.Exceptions;
 using Telmelia.Lk.Api.Shared.Contracts.Requests;
 using Telmelia.Lk.Api.Shared.Contracts.Responses;
 using System;

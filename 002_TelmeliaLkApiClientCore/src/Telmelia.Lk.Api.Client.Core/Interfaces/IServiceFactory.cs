@@ -1,9 +1,9 @@
 using System;
-using Telmelia.Lk.Api.Shared.SC;
+using Telmelia.Lk.Api.Shared.Contracts;
 
-namespace Telmelia.Lk.Api.Client.Core.Interfaces
+namespace Telmelia.Lk.Api.Client.Core
 {
-    public interface IServiceFactory<out TService> : IDisposable
+    internal interface IServiceFactory<out TService> : IDisposable
         where TService : IApiService
     {
         TService CreateChannel();

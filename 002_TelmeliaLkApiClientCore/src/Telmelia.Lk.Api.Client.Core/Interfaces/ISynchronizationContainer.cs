@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Telmelia.Lk.Api.Shared.DC.Interfaces;
+using Telmelia.Lk.Api.Shared;
 
-namespace Telmelia.Lk.Api.Client.Core.Interfaces
+namespace Telmelia.Lk.Api.Client.Core
 {
     public interface ISynchronizationContainer : IDisposable
     {
@@ -15,34 +15,38 @@ namespace Telmelia.Lk.Api.Client.Core.Interfaces
         /// Determines whether the container has any synchronization events to handle.
         /// </summary>
         /// <returns>Returns true if the container has unhandled events.</returns>
-        bool HasEvents();
+        IBoolResult HasEvents();
 
         /// <summary>
         /// Returns a list of events.
         /// </summary>
         /// <param name="predicate">Determines whether supplied event should be returned or not. Returns all events if not supplied.</param>
         /// <returns>Returns a list of events.</returns>
-        IReadOnlyCollection<ISynchronizedEvent> GetEvents(Predicate<ISynchronizedEvent> predicate = null);
+        ISynchronizedEventsResult GetEvents(Predicate<ISynchronizedEvent> predicate = null);
 
         /// <summary>
         /// Sets the given event as handled to not be available by further client-side calls of the <see cref="GetEvents"/>.
         /// </summary>
-        void SetHandled(ISynchronizedEvent synchronizedEvent);
+        IResult SetHandled(ISynchronizedEvent synchronizedEvent);
 
         /// <summary>
         /// Sets all given events as handled to not be available by further client-side calls of the <see cref="GetEvents"/>.
         /// </summary>
-        void SetHandled(IEnumerable<ISynchronizedEvent> synchronizedEvents);
+        IResult SetHandled(IEnumerable<ISynchronizedEvent> synchronizedEvents);
 
         /// <summary>
         /// Determines whether the container contains any message.
         /// </summary>
         /// <returns>Returns true if the container has any message.</returns>
-        bool HasMessages();
+        IBoolResult HasMessages();
 
         /// <summary>
         /// Returns all messages and clears the message container.
         /// </summary>
-        IReadOnlyCollection<ISynchronizedMessage> TakeMessages();
+        ISynchronizedMessagesResult TakeMessages();
+
+        IResult SetSynchronizedEventCallback(Action<ISynchronizedEvent> synchronizedEventCallback);
+
+        IResult SetSynchronizedMessageCallback(Action<ISynchronizedMessage> synchronizedMessageCallback);
     }
 }

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Telmelia.Lk.Api.Shared.DC.Interfaces;
+using Telmelia.Lk.Api.Shared;
 
-namespace Telmelia.Lk.Api.Client.Core.Interfaces
+namespace Telmelia.Lk.Api.Client.Core
 {
     internal interface ISynchronizationContainerInternal : ISynchronizationContainer
     {

@@ -15,7 +15,7 @@ namespace Telmelia.Lk.Api.Shared.Utils
             return winPath;
         }
 
-        public static string ConvertToWinPath(string unixPath)
+        public static string ConvertToWinPath(this string unixPath)
         {
             if (unixPath == null)
             {

@@ -63,11 +63,11 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>True, wenn es sich um ein <see cref="IStandardElevation"/> handelt.</returns>
         public bool IsStandardElevation()
         {
-            return (Data.Type.Id is (int)ElevationType.StandardElement
-                or (int)ElevationType.BaseSection
-                or (int)ElevationType.SegmentSection
-                or (int)ElevationType.ElementFormSection
-                or (int)ElevationType.ElementPricelistElement);
+            return (Data.Type.Id is WellKnownElevationTypes.Standard
+                or WellKnownElevationTypes.BaseElement
+                or WellKnownElevationTypes.Segment
+                or WellKnownElevationTypes.Insertion
+                or WellKnownElevationTypes.ElementPricelist);
         }
 
         /// <summary>
@@ -76,10 +76,10 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>True, wenn es sich um ein <see cref="ISubSectionElevation"/> handelt.</returns>
         public bool IsSubSectionElevation()
         {
-            return (Data.Type.Id is (int)ElevationType.BaseSection
-                or (int)ElevationType.SegmentSection
-                or (int)ElevationType.LayerSection
-                or (int)ElevationType.ElementFormSection);
+            return (Data.Type.Id is WellKnownElevationTypes.BaseElement
+                or WellKnownElevationTypes.Segment
+                or WellKnownElevationTypes.Layer
+                or WellKnownElevationTypes.Insertion);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>True, wenn es sich um ein <see cref="IInsertionElevation"/> handelt.</returns>
         public bool IsInsertionElevation()
         {
-            return (Data.Type.Id is (int)ElevationType.ElementFormSection);
+            return (Data.Type.Id is WellKnownElevationTypes.Insertion);
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>True, wenn es sich um ein <see cref="ITextElevation"/> handelt.</returns>
         public bool IsTextElevation()
         {
-            return (Data.Type.Id is (int)ElevationType.TextElevation);
+            return (Data.Type.Id is WellKnownElevationTypes.Text);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>True, wenn es sich um ein <see cref="IMaterialElevation"/> handelt.</returns>
         public bool IsMaterialElevation()
         {
-            return (Data.Type.Id is (int)ElevationType.MaterialElevation);
+            return (Data.Type.Id is WellKnownElevationTypes.Material);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>True, wenn es sich um ein <see cref="IBaseElementElevation"/> handelt.</returns>
         public bool IsBaseElementElevation()
         {
-            return (Data.Type.Id is (int)ElevationType.BaseSection);
+            return (Data.Type.Id is WellKnownElevationTypes.BaseElement);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>True, wenn es sich um ein <see cref="ISegmentElevation"/> handelt.</returns>
         public bool IsSegmentElevation()
         {
-            return (Data.Type.Id is (int)ElevationType.SegmentSection);
+            return (Data.Type.Id is WellKnownElevationTypes.Segment);
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>True, wenn es sich um ein <see cref="ILayerElevation"/> handelt.</returns>
         public bool IsLayerElevation()
         {
-            return (Data.Type.Id is (int)ElevationType.LayerSection);
+            return (Data.Type.Id is WellKnownElevationTypes.Layer);
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>True, wenn es sich um ein <see cref="IElementPricelistElevation"/> handelt.</returns>
         public bool IsElementPricelistElevation()
         {
-            return (Data.Type.Id is (int)ElevationType.ElementPricelistElement);
+            return (Data.Type.Id is WellKnownElevationTypes.ElementPricelist);
         }
 
         /// <summary>

@@ -3,8 +3,6 @@ using Telmelia.Lk.Api.Shared.Contracts;
 using Telmelia.Lk.Api.Shared.Contracts.Requests;
 using Telmelia.Lk.Api.Shared.Contracts.Responses;
 using Telmelia.Lk.Api.Shared.Contracts.Utils;
-using Telmelia.Lk.Api.Client.Core.Impl.Documents;
-using Telmelia.Lk.Api.Client.Core.Impl.Synchronizations;
 using Telmelia.Lk.Api.Client.Core.Utils;
 
 namespace Telmelia.Lk.Api.Client.Core.Impl
@@ -53,7 +51,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// Es ist ein allgemeiner Fehler aufgetreten -> Error</returns>
         public override ICoreInfoResult<IElevationInstanceInfo> Refresh()
         {
-            Info = Parent.RefreshChild<ElevationInstanceInfo>(Info);
+            Info = CoreObjectHandler.RefreshChild<ElevationInstanceInfo>(Parent, Info);
             return new CoreInfoResult<IElevationInstanceInfo>(OperationCode.Success, Info);
         }
 

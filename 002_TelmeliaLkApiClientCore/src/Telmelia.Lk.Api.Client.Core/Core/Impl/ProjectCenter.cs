@@ -4,6 +4,7 @@ using Telmelia.Lk.Api.Client.Core.Utils;
 using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.Contracts;
 using Telmelia.Lk.Api.Shared.Contracts.Data;
+using ProjectType = Telmelia.Lk.Api.Shared.ProjectType;
 using Telmelia.Lk.Api.Shared.Contracts.Requests;
 using Telmelia.Lk.Api.Shared.Contracts.Responses;
 using Telmelia.Lk.Api.Shared.Contracts.Utils;

@@ -496,8 +496,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
         ICoreInfoResult<IElevationInfo> IPhase.RestoreChild(IElevationInfo elevationInfo)
             {
-            var info = RestoreChild(elevationInfo.AsCoreObjectPath(), false, out var operationCode);
-            return new CoreInfoResult<IElevationInfo>(operationCode, info);
+            return RestoreChild(elevationInfo);
             }
 
         public ICoreInfoResult<IElevationInfo> RestoreChild(IElevationInfo elevationInfo)

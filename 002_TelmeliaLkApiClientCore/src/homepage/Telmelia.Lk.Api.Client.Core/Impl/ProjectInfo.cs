@@ -1,5 +1,4 @@
 using Telmelia.Lk.Api.Shared.Contracts.Data;
-using Telmelia.Lk.Api.Shared.Properties;
 
 namespace Telmelia.Lk.Api.Client.Core.Impl
 {

@@ -3,7 +3,6 @@ using Telmelia.Lk.Api.Client.Core.Utils;
 using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.Contracts;
 using Telmelia.Lk.Api.Shared.Contracts.Requests;
-using Telmelia.Lk.Api.Shared.Properties;
 
 namespace Telmelia.Lk.Api.Client.Core.Impl
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Telmelia.Lk.Api.Shared.Contracts.Data;
-using Telmelia.Lk.Api.Shared.Properties;
 
 namespace Telmelia.Lk.Api.Client.Core.Impl
 {

@@ -4,7 +4,6 @@ using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.Contracts;
 using Telmelia.Lk.Api.Shared.Contracts.Requests;
 using Telmelia.Lk.Api.Shared.Contracts.Responses;
-using Telmelia.Lk.Api.Shared.Properties;
 
 namespace Telmelia.Lk.Api.Client.Core.Impl
 {

@@ -1,7 +1,7 @@
 using System;
 using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.Contracts.Data;
-using Telmelia.Lk.Api.Shared.Properties;
+using ProjectType = Telmelia.Lk.Api.Shared.ProjectType;
 
 namespace Telmelia.Lk.Api.Client.Core.Impl
 {

@@ -1,6 +1,5 @@
 using System;
 using Telmelia.Lk.Api.Shared.Contracts.Data;
-using Telmelia.Lk.Api.Shared.Properties;
 
 namespace Telmelia.Lk.Api.Client.Core.Impl
 {

@@ -136,7 +136,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 		/// <summary>
 		/// Request for NextVisualTree method
 		/// </summary>
-		public INextVisualTreeResult NextVisualTree()
+		public Core.INextVisualTreeResult NextVisualTree()
 		{
 			var result = CallService(x => x.ElementPricelistConfiguratorNextVisualTree(new ElementPricelistConfiguratorNextVisualTreeRequest
 			{
@@ -178,7 +178,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 		/// <summary>
 		/// Request for EndNextVisualTree method
 		/// </summary>
-		public INextVisualTreeResult EndNextVisualTree(ISynchronizedOperation synchronizedOperation)
+		public Core.INextVisualTreeResult EndNextVisualTree(ISynchronizedOperation synchronizedOperation)
 		{
 			this.WaitFor(synchronizedOperation);
 			var result = CallService(x => x.ElementPricelistConfiguratorEndNextVisualTree(new ElementPricelistConfiguratorEndNextVisualTreeRequest
@@ -223,7 +223,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 		/// <summary>
 		/// Request for PreviousVisualTree method
 		/// </summary>
-		public IPreviousVisualTreeResult PreviousVisualTree()
+		public Core.IPreviousVisualTreeResult PreviousVisualTree()
 		{
 			var result = CallService(x => x.ElementPricelistConfiguratorPreviousVisualTree(new ElementPricelistConfiguratorPreviousVisualTreeRequest
 			{
@@ -280,7 +280,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 		/// <summary>
 		/// Request for EndPreviousVisualTree method
 		/// </summary>
-		public IPreviousVisualTreeResult EndPreviousVisualTree(ISynchronizedOperation synchronizedOperation)
+		public Core.IPreviousVisualTreeResult EndPreviousVisualTree(ISynchronizedOperation synchronizedOperation)
 		{
 			this.WaitFor(synchronizedOperation);
 			var result = CallService(x => x.ElementPricelistConfiguratorEndPreviousVisualTree(new ElementPricelistConfiguratorEndPreviousVisualTreeRequest

@@ -13,7 +13,7 @@ using Telmelia.Lk.Api.Shared.Contracts.Utils;
 
 namespace Telmelia.Lk.Api.Client.Core
 {
-    public abstract class CoreObjectBase : Disposable, ICoreObject
+    internal abstract class CoreObjectBase : Disposable, ICoreObject
     {
         private readonly bool _ownsObject;
 

@@ -2,12 +2,14 @@
 
 using System;
 using Telmelia.Lk.Api.Client.Core.Exceptions;
+using Telmelia.Lk.Api.Client.Core.Impl;
 using Telmelia.Lk.Api.Client.Core.Utils;
+using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.Contracts;
 
 namespace Telmelia.Lk.Api.Client.Core
 {
-    public abstract class CoreObjectFullyQualified<TParent, TOwnInfo, TChild, TChildInfo> : CoreObjectWithChildren<TChild, TChildInfo>, ICoreObjectWithParent<TParent>, ICoreObjectWithInfo<TOwnInfo>
+    internal abstract class CoreObjectFullyQualified<TParent, TOwnInfo, TChild, TChildInfo> : CoreObjectWithChildren<TChild, TChildInfo>, ICoreObjectWithParent<TParent>, ICoreObjectWithInfo<TOwnInfo>
         where TParent : ICoreObject
         where TOwnInfo : ICoreInfo
         where TChild : ICoreObject
@@ -15,7 +17,7 @@ namespace Telmelia.Lk.Api.Client.Core
     {
         public TParent Parent { get; }
 
-        public TOwnInfo Info { get; private set; }
+        public TOwnInfo Info { get; protected set; }
 
         protected CoreObjectFullyQualified(IServiceFactory<IApiService> serviceFactory, Guid coreObjectId, TParent parent, TOwnInfo ownInfo, bool ownsObject = true)
         : base(serviceFactory, coreObjectId, ownsObject)
@@ -33,11 +35,11 @@ namespace Telmelia.Lk.Api.Client.Core
             Info = ownInfo;
         }
 
-        public virtual TOwnInfo Refresh()
+        public virtual ICoreInfoResult<TOwnInfo> Refresh()
         {
-            var refreshChild = CoreObjectHandler.RefreshChild((ICoreObject)Parent, Info);
+            var refreshChild = CoreObjectHandler.RefreshChild<TOwnInfo>((ICoreObject)Parent, Info);
             Info = refreshChild;
-            return Info;
+            return new CoreInfoResult<TOwnInfo>(OperationCode.Success, Info);
         }
 
         #region Explicit Interface Implementations
@@ -53,7 +55,7 @@ namespace Telmelia.Lk.Api.Client.Core
             throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, nameof(CanEdit)));
         }
 
-        public virtual TOwnInfo Edit(string key, object value)
+        public virtual ICoreInfoResult<TOwnInfo> Edit(string key, object value)
         {
             throw new NotSupportedException(ExceptionMessages.NotSupportedCauseNotImplemented(this, nameof(Edit)));
         }

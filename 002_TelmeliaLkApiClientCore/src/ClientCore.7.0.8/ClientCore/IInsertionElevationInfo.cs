@@ -1,0 +1,5 @@
+namespace Telmelia.Lk.Api.Client.Core
+{
+	public interface IInsertionElevationInfo : ISubSectionElevationInfo {
+	}
+}

@@ -1,0 +1,10 @@
+namespace Telmelia.Lk.Api.Client.Core
+{
+	using System.Collections.Generic;
+
+	using Telmelia.Lk.Api.Shared;
+
+	public interface IProjectRunnableProgramsResult : IResult {
+		IList<IProjectRunnableProgram> ProjectRunnablePrograms { get; }
+	}
+}

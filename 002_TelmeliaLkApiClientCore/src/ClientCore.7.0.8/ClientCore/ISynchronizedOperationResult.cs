@@ -1,0 +1,8 @@
+namespace Telmelia.Lk.Api.Client.Core
+{
+	using Telmelia.Lk.Api.Shared;
+
+	public interface ISynchronizedOperationResult : IResult {
+		ISynchronizedOperation SynchronizedOperation { get; }
+	}
+}
