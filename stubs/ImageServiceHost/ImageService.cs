@@ -25,9 +25,7 @@ namespace Telmelia.Lk.ImageService.Host
         {
             { "png", ImageFormat.Png },
             { "jpg", ImageFormat.Jpeg },
-            { "emf", ImageFormat.Emf },
-            { "bmp", ImageFormat.Bmp },
-            { "ico", ImageFormat.Icon }
+            { "bmp", ImageFormat.Bmp }
         };
 
         // icon edge in pixels at 96 dpi, by IconSize: Default, Small, Medium, Large, MediumLarge
@@ -94,7 +92,24 @@ namespace Telmelia.Lk.ImageService.Host
                 MemoryStream stream = new MemoryStream();
                 using (Bitmap bitmap = new Bitmap(width, height))
                 {
-                    bitmap.Save(stream, Formats[format]);
+                    if (format == WellKnownImageFormats.Ico)
+                    {
+                        Icon.FromHandle(bitmap.GetHicon()).Save(stream);
+                    }
+                    else if (format == WellKnownImageFormats.Emf)
+                    {
+                        // Mono's System.Drawing cannot write emf: EMR_HEADER (type, size, bounds in pixels, frame in 0.01 mm at 96 dpi, " EMF",
+                        // version, bytes, records, handles, description, palette, reference device 960 pixels = 254 mm), then EMR_EOF
+                        BinaryWriter writer = new BinaryWriter(stream);
+                        foreach (int value in new[] { 1, 88, 0, 0, width - 1, height - 1, 0, 0, width * 2540 / 96, height * 2540 / 96, 0x464D4520, 0x10000, 108, 2, 1, 0, 0, 0, 960, 960, 254, 254, 14, 20, 0, 16, 20 })
+                        {
+                            writer.Write(value);
+                        }
+                    }
+                    else
+                    {
+                        bitmap.Save(stream, Formats[format]);
+                    }
                 }
 
                 stream.Position = 0;

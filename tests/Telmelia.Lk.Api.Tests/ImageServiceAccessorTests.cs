@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using System.Text;
 using Telmelia.Lk.ImageService.Api;
 using Telmelia.Lk.ImageService.Contracts.Enums;
 using Xunit;
@@ -38,10 +40,50 @@ namespace Telmelia.Lk.Api.Tests
                     Assert.Equal(new Size(16 * "door".Length, 16), image.Size);
                 }
 
+                foreach (string format in new[] { WellKnownImageFormats.Png, WellKnownImageFormats.Jpg, WellKnownImageFormats.Emf, WellKnownImageFormats.Bmp, WellKnownImageFormats.Ico })
+                {
+                    MemoryStream stream = new MemoryStream();
+                    accessor.GetImage("door", format, 7).CopyTo(stream);
+                    byte[] bytes = stream.ToArray();
+                    if (format == WellKnownImageFormats.Ico)
+                    {
+                        // ICONDIR: reserved, type 1 (icon), one entry; ICONDIRENTRY: width, height
+                        Assert.Equal(new byte[] { 0, 0, 1, 0, 1, 0, 16 * 4, 16 }, bytes.Take(8));
+                    }
+                    else if (format == WellKnownImageFormats.Emf)
+                    {
+                        // EMR_HEADER: type 1, bounds right and bottom (inclusive), signature " EMF"
+                        Assert.Equal(new[] { 1, 16 * 4 - 1, 16 - 1 }, new[] { 0, 16, 20 }.Select(x => BitConverter.ToInt32(bytes, x)));
+                        Assert.Equal(" EMF", Encoding.ASCII.GetString(bytes, 40, 4));
+                    }
+                    else
+                    {
+                        using (Bitmap image = new Bitmap(new MemoryStream(bytes)))
+                        {
+                            Assert.Equal(format == WellKnownImageFormats.Png ? ImageFormat.Png : format == WellKnownImageFormats.Jpg ? ImageFormat.Jpeg : ImageFormat.Bmp, image.RawFormat);
+                            Assert.Equal(new Size(16 * 4, 16), image.Size);
+                        }
+                    }
+                }
+
                 using (Bitmap icon = new Bitmap(accessor.GetIcon("door", 7, 144, IconSize.Large)))
                 {
                     Assert.Equal(ImageFormat.Png, icon.RawFormat);
                     Assert.Equal(new Size(32 * 144 / 96, 32 * 144 / 96), icon.Size);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheServiceUriConstructorReachesARunningService()
+        {
+            using (ImageServiceAccessor first = new ImageServiceAccessor(InstallationPath, RuntimePath, "konstant"))
+            {
+                first.StartService();
+                using (ImageServiceAccessor second = new ImageServiceAccessor(first.ServiceUri))
+                using (Bitmap image = new Bitmap(second.GetImage("window", 7)))
+                {
+                    Assert.Equal(new Size(16 * "window".Length, 16), image.Size);
                 }
             }
         }

@@ -23,6 +23,9 @@ namespace Telmelia.Lk.Api.Shared
       Failure = Rejected,
       Unsuccessful = Rejected,
       Fail = Rejected,
-      No = Rejected
+      No = Rejected,
+      Cancel = Rejected,
+      Canceled = Rejected,
+      NotChanged = Rejected
    }
 }
