@@ -240,11 +240,11 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
 		/// </summary>
 		/// <param name="synchronizedOperation">Indicates synchronized operation.</param>
 		/// <returns>Result of EndShowCrossSection operation.</returns>
-		public ICrossSectionResult EndShowCrossSection(ISynchronizedOperation synchronizedOperation)
+		public Core.ICrossSectionResult EndShowCrossSection(ISynchronizedOperation synchronizedOperation)
 		{
 			var status = ((ICoreObjectWithSynchronizations)this).WaitFor(synchronizedOperation);
 
-			if (status.Status != SynchronizedOperationStatus.Completed)
+			if (status.Status != (int)SynchronizedOperationStatus.Completed)
 			{
 				return new CrossSectionResult(OperationCode.Fail, null);
 			}
@@ -334,7 +334,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
 		{
 			var status = ((ICoreObjectWithSynchronizations)this).WaitFor(synchronizedOperation);
 
-			if (status.Status != SynchronizedOperationStatus.Completed)
+			if (status.Status != (int)SynchronizedOperationStatus.Completed)
 			{
 				return new CoreInfoResult<IElevationInfo>(OperationCode.Fail, Info);
 			}

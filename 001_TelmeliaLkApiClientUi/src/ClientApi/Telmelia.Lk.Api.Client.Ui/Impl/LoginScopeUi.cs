@@ -1,6 +1,5 @@
 using Telmelia.Lk.Api.Client.Core;
 using Telmelia.Lk.Api.Client.Core.Impl;
-using Telmelia.Lk.Api.Client.Core.Progress;
 using Telmelia.Lk.Api.Client.Core.Synchronizations;
 using Telmelia.Lk.Api.Client.Core.Utils;
 using Telmelia.Lk.Api.Shared;
@@ -11,7 +10,6 @@ using Telmelia.Lk.Api.Client.Ui.Utils;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using Telmelia.Lk.Api.Client.Core.Notification;
 
 namespace Telmelia.Lk.Api.Client.Ui.Impl
 {
@@ -205,7 +203,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         /// </summary>
         /// <param name="synchronizedOperation">The <see cref="ISynchronizedOperation"/> to end</param>
         /// <returns>The operation result</returns>
-        public ILoginProgramResult EndShow(ISynchronizedOperation synchronizedOperation)
+        public Core.ILoginProgramResult EndShow(ISynchronizedOperation synchronizedOperation)
         {
             var awaitedSynchronizedOperation = this.WaitFor(synchronizedOperation);
 
@@ -219,7 +217,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 });
             });
 
-            return new LoginProgramResult(awaitedSynchronizedOperation.Status == SynchronizationStatus.Success ? OperationCode.Success : OperationCode.Failure,
+            return new LoginProgramResult(awaitedSynchronizedOperation.Status == (int)SynchronizedOperationStatus.Completed ? OperationCode.Success : OperationCode.Failure,
                 response.LoginProgramData);
         }
 
@@ -374,6 +372,16 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
             return new Result(response.OperationCode);
         }
 
+        public IOperationInfo CanSendStatusReport(Core.Exceptions.ApiException exception)
+        {
+            return CanSendStatusReport((Exception)exception);
+        }
+
+        public IResult SendStatusReport(Core.Exceptions.ApiException exception)
+        {
+            return SendStatusReport(exception, StatusReportType.StatusReport);
+        }
+
         protected IOperationInfo CanSendStatusReport(Exception exception)
         {
             var parameters = ExceptionToStatusReport.GetStatusReportParameters(exception);
@@ -425,6 +433,11 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         }
 
         #endregion
+
+        protected override SettingContainer CreateSettingContainer(IServiceFactory<IApiService> serviceFactory, Guid coreObjectId)
+        {
+            return new SettingContainerUi(serviceFactory, coreObjectId);
+        }
 
         protected override ICoreObjectFactory CreateCoreObjectFactory()
         {

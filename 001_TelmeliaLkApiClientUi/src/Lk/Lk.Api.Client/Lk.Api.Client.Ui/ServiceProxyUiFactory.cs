@@ -10,5 +10,11 @@ namespace Telmelia.Lk.Api.Client.Ui
             ServiceProxy serviceProxy = new ServiceProxy(launcherPath, arguments);
             return new ServiceProxyUiResult(OperationCode.Success, serviceProxy);
         }
+
+        internal static IServiceProxyUiResult CreateServiceProxy(string launcherPath, ushort tcpPort, string arguments = "")
+        {
+            ServiceProxy serviceProxy = new ServiceProxy(launcherPath, tcpPort, arguments);
+            return new ServiceProxyUiResult(OperationCode.Success, serviceProxy);
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Telmelia.Lk.Api.Client.Core;
 using Telmelia.Lk.Api.Client.Core.Impl;
+using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.Contracts;
 using Telmelia.Lk.Api.Shared.Contracts.Requests;
 using Telmelia.Lk.Api.Shared.Contracts.Responses;
@@ -42,7 +43,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 CoreObjectId = Id,
                 Parameters = parameters?.ToDictionary(x => x.Key, x => x.Value) ?? new Dictionary<string, object>(),
                 UseUi = true,
-            }), method: nameof(CanShow));
+            }), callerMethod: nameof(CanShow));
 
             return new OperationInfo(response.OperationCode,
                           response.Restrictions);
@@ -62,7 +63,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 CoreObjectId = Id,
                 Parameters = parameters?.ToDictionary(x => x.Key, x => x.Value) ?? new Dictionary<string, object>(),
                 UseUi = true,
-            }), method: nameof(ShowModal));
+            }), callerMethod: nameof(ShowModal));
 
             if (response.OperationCode == OperationCode.Cancel)
             {
@@ -95,7 +96,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 CoreObjectId = Id,
                 UiHandle = uiHandle.ToInt64(),
                 UseUi = true,
-            }), method: nameof(CanSetApplicationHandle));
+            }), callerMethod: nameof(CanSetApplicationHandle));
 
             return new OperationInfo(response.OperationCode,
                           response.Restrictions);
@@ -109,7 +110,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 CoreObjectId = Id,
                 UiHandle = uiHandle.ToInt64(),
                 UseUi = true,
-            }), method: nameof(SetApplicationHandle));
+            }), callerMethod: nameof(SetApplicationHandle));
 
             return new Result(response.OperationCode);
         }

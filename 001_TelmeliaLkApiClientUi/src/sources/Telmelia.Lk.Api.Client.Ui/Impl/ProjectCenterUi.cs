@@ -21,7 +21,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         /// </summary>
         /// <param name="serviceFactory">Service factory</param>
         /// <param name="coreObjectId">Global unique identifier for core object instance</param> 
-        internal ProjectCenterUi(IServiceFactory<Shared.Contracts.IApiService> serviceFactory, System.Guid coreObjectId, ILoginScopeUi loginScopeUi, IProjectCenterUi parentprojectCenterUi, IProjectCenterInfo projectCenterInfo, bool hasParent = true)
+        internal ProjectCenterUi(IServiceFactory<Telmelia.Lk.Api.Shared.Contracts.IApiService> serviceFactory, System.Guid coreObjectId, ILoginScopeUi loginScopeUi, IProjectCenterUi parentprojectCenterUi, IProjectCenterInfo projectCenterInfo, bool hasParent = true)
             : base(serviceFactory, coreObjectId, loginScopeUi, parentprojectCenterUi, projectCenterInfo, hasParent)
         {
         }
@@ -37,7 +37,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         /// <inheritdoc />
         /// </summary>
         /// <returns><inheritdoc/></returns>
-        protected override ProjectCenterContainer CreateNewProjectCenterContainer(IServiceFactory<Shared.Contracts.IApiService> serviceFactory, System.Guid coreObjectId, ProjectCenter parent)
+        protected override ProjectCenterContainer CreateNewProjectCenterContainer(IServiceFactory<Telmelia.Lk.Api.Shared.Contracts.IApiService> serviceFactory, System.Guid coreObjectId, ProjectCenter parent)
         {
             return new ProjectCenterContainerUi(serviceFactory, coreObjectId, (ProjectCenterUi)parent);
         }
@@ -92,7 +92,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         /// <returns><inheritdoc/></returns>
         IResult IProjectCenterUi.DeleteChild(IBaseProjectInfo projectInfo)
         {
-            return DeleteChildrenInternal(true, new List<IBaseProjectInfo> { projectInfo });
+            return DeleteChildrenInternal(true, new List<IBaseProjectInfo> { projectInfo }, false);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         /// <returns><inheritdoc/></returns>
         IDeleteChildrenResult IProjectCenterUi.DeleteChildren(IEnumerable<IBaseProjectInfo> projectInfos)
         {
-            return DeleteChildrenInternal(true, projectInfos);
+            return DeleteChildrenInternal(true, projectInfos, false);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 CoreObjectId = Id,
                 UiHandle = uiHandle.ToInt64(),
                 UseUi = true
-            }), methodName: nameof(CanSetApplicationHandle));
+            }), callerMethod: nameof(CanSetApplicationHandle));
             return new OperationInfo(responseMessage.OperationCode, responseMessage.Restrictions);
         }
 
@@ -142,7 +142,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 CoreObjectId = Id,
                 UiHandle = uiHandle.ToInt64(),
                 UseUi = true
-            }), methodName: nameof(SetApplicationHandle));
+            }), callerMethod: nameof(SetApplicationHandle));
             return new Result(responseMessage.OperationCode);
         }
 
@@ -189,7 +189,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                     UseUi = true
                 },
                 Body = content
-            }.Serialize()), methodName: nameof(ImportChildInternal));
+            }.Serialize()), callerMethod: nameof(ImportChildInternal));
 
             IBaseProjectInfo responseInfo = null;
             if (response.Header.IsBimProject)
@@ -261,7 +261,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                     UseUi = true
                 },
                 Body = content
-            }.Serialize()), methodName: nameof(CanImportChildInternal));
+            }.Serialize()), callerMethod: nameof(CanImportChildInternal));
 
             return new OperationInfo(response.OperationCode, response.Header.Restrictions);
         }
@@ -302,7 +302,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 ProjectGuids = projectGuids,
                 Parameters = parameters != null ? new Dictionary<string, object>(parameters) : new Dictionary<string, object>(),
                 UseUi = true
-            }), methodName: nameof(CanExportChildren));
+            }), callerMethod: nameof(CanExportChildren));
 
             return new OperationInfo(responseMessage.OperationCode, responseMessage.Restrictions);
         }
@@ -319,7 +319,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 ProjectGuids = projectGuids,
                 Parameters = parameters != null ? new Dictionary<string, object>(parameters) : new Dictionary<string, object>(),
                 UseUi = true
-            }), methodName: nameof(ExportChildren));
+            }), callerMethod: nameof(ExportChildren));
 
             return new Result(responseMessage.OperationCode);
         }

@@ -23,6 +23,16 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         {
         }
 
+        public ServiceProxy
+            (
+                string launcherPath,
+                ushort tcpPort,
+                string arguments = ""
+            )
+            : base(launcherPath, tcpPort, arguments)
+        {
+        }
+
         protected override ILoginScopeUi GetLoginScope(IServiceFactory<IApiService> serviceFactory, Guid coreObjectId)
         {
             return new LoginScopeUi(serviceFactory, coreObjectId, new CoreObjectSynchronizer(serviceFactory, new PclTimer(TimeSpan.FromSeconds(0.2))));
@@ -41,6 +51,21 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
             : base
             (
                 launcherPath,
+                arguments
+            )
+        {
+        }
+
+        protected ServiceProxyUi
+            (
+                string launcherPath,
+                ushort tcpPort,
+                string arguments = ""
+            )
+            : base
+            (
+                launcherPath,
+                tcpPort,
                 arguments
             )
         {

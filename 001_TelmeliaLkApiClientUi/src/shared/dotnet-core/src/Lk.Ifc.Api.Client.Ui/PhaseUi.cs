@@ -43,7 +43,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
             return new CoreObjectListResult<IElevationUi>(result.OperationCode, elevations);
         }
 
-        public IOperationInfo CanSetApplicationHandle(nint uiHandle)
+        public IOperationInfo CanSetApplicationHandle(IntPtr uiHandle)
         {
             var response = CallService(x =>
             {
@@ -59,7 +59,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
             return new OperationInfo(response.OperationCode, response.Restrictions);
         }
 
-        public IResult SetApplicationHandle(nint uiHandle)
+        public IResult SetApplicationHandle(IntPtr uiHandle)
         {
             var response = CallService(x =>
             {
@@ -279,7 +279,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
             }
 
             var message = SynchronisationEnd(synchronizedOperation);
-            if (synchronizedOperation.Status == SynchronizedOperationStatus.RanToCompletion && message.OperationCode == OperationCode.Success)
+            if (synchronizedOperation.Status == (int)SynchronizedOperationStatus.Completed && message.OperationCode == OperationCode.Success)
             {
                 var info = ElevationUtils.Convert(this, message.ChildData);
                 ChildrenInfos.Add(info);
@@ -366,7 +366,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
 
         IResult IPhaseUi.DeleteChild(IElevationInfo elevationInfo)
         {
-            return DeleteChild(elevationInfo.AsCoreObjectPath(), true);
+            return DeleteChild(elevationInfo.AsCoreObjectPath(), true, false);
         }
 
         IResult IPhaseUi.ForceDeleteChild(IElevationInfo elevationInfo)

@@ -171,7 +171,7 @@ namespace Telmelia.Lk.Api.Client.Ui
         /// </summary>
         /// <param name="synchronizedOperation">Операция, связанная с действием пользователя над графическим элементом.</param>
         /// <returns>Результат: данные сечения; Информация о возможных ограничениях; Код операции.</returns>
-        ICrossSectionResult EndShowCrossSection(ISynchronizedOperation synchronizedOperation);
+        Core.ICrossSectionResult EndShowCrossSection(ISynchronizedOperation synchronizedOperation);
 
         /// <summary>
         /// Завершает отображение графического элемента

@@ -104,7 +104,7 @@ namespace Telmelia.Lk.Api.Client.Ui
         /// </summary>
         /// <param name="synchronizedOperation">Операция, связанная с действием пользователя над модулем.</param>
         /// <returns>Результат: результирующие данные модуля; Информация о возможных ограничениях; Код операции.</returns>
-        ILoginProgramResult EndShow
+        Core.ILoginProgramResult EndShow
             (
                 ISynchronizedOperation synchronizedOperation
             );
@@ -179,5 +179,15 @@ namespace Telmelia.Lk.Api.Client.Ui
         /// <param name="projectCenterInfo">Информация о центре проектных работ, в котором необходимо создать проект.</param>
         /// <returns>Результат: иерархия объектов проекта; Информация о возможных ограничениях; Код операции.</returns>
         ICoreObjectHierarchyResult<IProjectUi> CreateProject(IProjectCenterInfo projectCenterInfo);
+
+        /// <summary>
+        /// Определяет, можно ли отправить отчет о состоянии.
+        /// </summary>
+        IOperationInfo CanSendStatusReport(Core.Exceptions.ApiException exception);
+
+        /// <summary>
+        /// Отправляет отчет о состоянии.
+        /// </summary>
+        IResult SendStatusReport(Core.Exceptions.ApiException exception);
     }
 }
