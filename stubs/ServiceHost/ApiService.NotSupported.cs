@@ -17,9 +17,6 @@ namespace Telmelia.Lk.Api.Service.Host
         public ServiceUriResponse GetImageServiceUri() => throw new NotSupportedException();
         public void StartMicroservices(bool disableUIServices) => throw new NotSupportedException();
         public void InitializeMbioeWizardMicroservice(IEnumerable<string> apiArguments, string mbioeExecutableName) => throw new NotSupportedException();
-        public GetLoginRunnablesResponse GetLoginRunnables(GetLoginRunnablesRequest request) => throw new NotSupportedException();
-        public ServiceProxyCanLoginResponse ServiceProxyCanLogin(ServiceProxyCanLoginRequest request) => throw new NotSupportedException();
-        public LoginResponse Login(LoginRequest request) => throw new NotSupportedException();
         public ServiceProxyGetDefaultLanguageResponse ServiceProxyGetDefaultLanguage(ServiceProxyGetDefaultLanguageRequest request) => throw new NotSupportedException();
         public GetTranslationResponse GetTranslation(GetTranslationRequest request) => throw new NotSupportedException();
         public GetConfigurationPropertiesResponse GetConfigurationProperties(GetConfigurationPropertiesRequest request) => throw new NotSupportedException();

@@ -28,6 +28,15 @@ namespace Telmelia.Lk.Api.Service.Host
             return item;
         }
 
+        // Opens a new core object on a stored item (the program makes one per GetChild): Get finds the item under the
+        // returned id, Remove drops only that id.
+        public Guid Open(ModelObject item)
+        {
+            Guid id = Guid.NewGuid();
+            this.objects.Add(id, item);
+            return id;
+        }
+
         public T Get<T>(Guid id) where T : ModelObject
         {
             return this.objects.TryGetValue(id, out ModelObject item) ? item as T : null;

@@ -29,12 +29,15 @@ namespace Telmelia.Lk.Api.Service.Host
 
             ApiService service = new ApiService(arguments.ContainsKey("DISABLEUISERVICES"));
             ServiceHost host = new ServiceHost(service);
+            host.Description.Behaviors.Add(new System.ServiceModel.Description.ServiceThrottlingBehavior { MaxConcurrentSessions = int.MaxValue, MaxConcurrentCalls = int.MaxValue, MaxConcurrentInstances = int.MaxValue });
             NetTcpBinding binding = new NetTcpBinding(SecurityMode.None)
             {
                 TransferMode = TransferMode.Buffered,
                 ReaderQuotas = XmlDictionaryReaderQuotas.Max,
                 MaxReceivedMessageSize = int.MaxValue,
                 MaxBufferSize = int.MaxValue,
+                MaxConnections = 1000,
+                ListenBacklog = 1000,
                 SendTimeout = new TimeSpan(23, 59, 59),
                 OpenTimeout = new TimeSpan(0, 1, 0),
                 CloseTimeout = new TimeSpan(0, 1, 0),

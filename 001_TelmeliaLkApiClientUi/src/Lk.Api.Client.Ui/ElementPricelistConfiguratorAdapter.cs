@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Telmelia.Lk.Api.Client.Core;
+using Telmelia.Lk.Api.Client.Core.Impl;
+using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.DC;
 using Telmelia.Lk.Api.Shared.DC.Enums;
 using Telmelia.Lk.Api.Shared.DC.Interfaces;
-using Telmelia.Lk.MbioeWizard.Interfaces;
+using IElementPricelistConfigurator = Telmelia.Lk.MbioeWizard.Interfaces.IElementPricelistConfigurator;
 
 namespace Telmelia.Lk.Api.Client.Ui
 {
@@ -37,31 +40,31 @@ namespace Telmelia.Lk.Api.Client.Ui
 
         public int GetCurrentStep()
         {
-            return _elementPricelistConfigurator.GetCurrentStep();
+            return _elementPricelistConfigurator.GetCurrentStep().Value;
         }
 
         public Stream GetPreviewImage(string previewIdentifier)
         {
-            return _elementPricelistConfigurator.GetPreviewImage(previewIdentifier);
+            return _elementPricelistConfigurator.GetPreviewImage(previewIdentifier).Stream;
         }
 
         public List<CalculatedElementPricelistConfiguratorPrice> GetPrices()
         {
-            return _elementPricelistConfigurator.GetPrices();
+            return _elementPricelistConfigurator.GetPrices().ElementPricelistConfiguratorPrices.Select(x => new CalculatedElementPricelistConfiguratorPrice { Description = x.Description, Value = x.Value, Currency = x.Currency }).ToList();
         }
 
         public Task<Stream> GetThumbnailAsync(Dictionary<string, object> parameters)
         {
-            return new Task<Stream>(() =>
+            return Task.Run(() =>
             {
-                ISynchronizedOperation operation = _elementPricelistConfigurator.BeginGetThumbnail(parameters);
-                return _elementPricelistConfigurator.EndGetThumbnail(operation);
+                var operation = _elementPricelistConfigurator.BeginGetThumbnail(parameters).SynchronizedOperation;
+                return _elementPricelistConfigurator.EndGetThumbnail(operation).Stream;
             });
         }
 
         public Stream GetVisualTree()
         {
-            return _elementPricelistConfigurator.GetVisualTree();
+            return _elementPricelistConfigurator.GetVisualTree().Stream;
         }
 
         /// <summary>
@@ -69,12 +72,13 @@ namespace Telmelia.Lk.Api.Client.Ui
         /// </summary>
         public ElementPricelistConfiguratorNextTreeResult NextVisualTree()
         {
-            return _elementPricelistConfigurator.NextVisualTree();
+            var result = _elementPricelistConfigurator.NextVisualTree();
+            return new ElementPricelistConfiguratorNextTreeResult { NextResult = (ElementPricelistConfiguratorGotoTreeEnum)(result.Status - WellKnownVisualTreeGotoStatus.NoError), Hints = result.Hints.ToList(), Warnings = result.Warnings.ToList(), Errors = result.Errors.ToList() };
         }
 
         public ElementPricelistConfiguratorGotoTreeEnum PreviousVisualTree()
         {
-            return _elementPricelistConfigurator.PreviousVisualTree();
+            return (ElementPricelistConfiguratorGotoTreeEnum)(_elementPricelistConfigurator.PreviousVisualTree().Status - WellKnownVisualTreeGotoStatus.NoError);
         }
 
         public void Save()
@@ -84,7 +88,7 @@ namespace Telmelia.Lk.Api.Client.Ui
 
         public Stream UpdateVisualTree(VisualTreeActionData action)
         {
-            return _elementPricelistConfigurator.UpdateVisualTree(action);
+            return _elementPricelistConfigurator.UpdateVisualTree(action.SenderId, action.NewValue, out _).Stream;
         }
     }
 }

@@ -31,6 +31,9 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
                 case WellKnownElevationTypes.Segment:
                     return new SegmentElevationInfo(elevationInfoData, phase.Info);
 
+                case WellKnownElevationTypes.Layer:
+                    return new LayerElevationInfo(elevationInfoData, phase.Info);
+
                 default:
                     return new ElevationInfo(elevationInfoData, phase.Info);
             }

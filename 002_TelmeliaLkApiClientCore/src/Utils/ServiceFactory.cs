@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using Telmelia.Lk.Api.Client.Core.Impl;
 using Telmelia.Lk.Api.Shared.Contracts;
 
 namespace Telmelia.Lk.Api.Client.Core.Utils
@@ -13,6 +14,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
         public ServiceFactory(string endpointAddress, Binding binding)
         {
             _channelFactory = new ChannelFactory<TService>(binding, new EndpointAddress(endpointAddress));
+            _channelFactory.Endpoint.Behaviors.Add(new ReplyToOperationContextBehavior());
             _channelFactory.Open();
         }
 

@@ -70,7 +70,7 @@ namespace Telmelia.Lk.Api.Client.Ui
                 filenameStartIndex = processedPath.IndexOf(':', 1);
             }
 
-            temporaryPath = Path.Combine(temporaryPath, processedPath, Environment.UserName);
+            temporaryPath = Path.Combine(temporaryPath, processedPath.TrimStart(Path.DirectorySeparatorChar), Environment.UserName);
 
             if (isNetworkDrive)
             {

@@ -56,9 +56,9 @@ namespace Telmelia.Lk.Api.Client.Ui
       _envConfig = new LogikalEnvConfig();
       _installationPath = installationPath;
 
-      if(!_installationPath.EndsWith("\\"))
+      if(!_installationPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
       {
-        _installationPath += "\\";
+        _installationPath += Path.DirectorySeparatorChar;
       }
 
       var directory = Path.GetDirectoryName(_installationPath);
@@ -81,9 +81,9 @@ namespace Telmelia.Lk.Api.Client.Ui
       _locTempDir = _envConfig.LocTemp(_installationPath);
       _locTempDir = Path.Combine(_locTempDir, API_SERVICE_PATH);
 
-      _locTempDir += "\\";
+      _locTempDir += Path.DirectorySeparatorChar;
       _installationPath = Path.Combine(_installationPath, API_SERVICE_PATH);
-      _installationPath += "\\";
+      _installationPath += Path.DirectorySeparatorChar;
 
       DoLocalize = MustLocalize();
     }
@@ -131,9 +131,9 @@ namespace Telmelia.Lk.Api.Client.Ui
       var files = Directory.GetFiles(startFolder, "*.*", SearchOption.AllDirectories);
       var folderToRemove = startFolder;
 
-      if (!folderToRemove.EndsWith("\\"))
+      if (!folderToRemove.EndsWith(Path.DirectorySeparatorChar.ToString()))
       {
-        folderToRemove += "\\";
+        folderToRemove += Path.DirectorySeparatorChar;
       }
 
       files.Modify(x => x.Replace(folderToRemove, ""));

@@ -18,5 +18,6 @@ namespace Telmelia.Lk.Api.Client.Core
 		IOperationInfo CanForceDeleteChildren(IEnumerable<IElevationInfo> elevationInfos);
 		IOperationInfo CanForceDeleteChild(IElevationInfo elevationInfo);
 		IResult ForceDeleteChild(IElevationInfo elevationInfo);
+		IStringResult GetNextPositionNumber();
 	}
 }

@@ -532,7 +532,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
 		public IResult EndUpdatePartsLists (ISynchronizedOperation synchronizedOperation)
 		{
-			this.WaitFor(synchronizedOperation);
+			synchronizedOperation = this.WaitFor(synchronizedOperation);
 			var operationCode = synchronizedOperation.Status == (int) SynchronizedOperationStatus.Completed ? OperationCode.Successful : OperationCode.Unsuccessful;
 			return new Result(operationCode);
 		}

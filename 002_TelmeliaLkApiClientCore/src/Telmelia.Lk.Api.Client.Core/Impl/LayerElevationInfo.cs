@@ -8,7 +8,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
     {
         public Guid MainElevationGuid => Data.MainGuid;
 
-        internal LayerElevationInfo(ElevationInfoData elevationInfoData, PhaseInfo phaseInfo) : base(elevationInfoData, phaseInfo)
+        internal LayerElevationInfo(ElevationInfoData elevationInfoData, IPhaseInfo phaseInfo) : base(elevationInfoData, phaseInfo)
         { }
     }
 }

@@ -11,6 +11,8 @@ namespace Telmelia.Lk.Api.Client.Core
         /// </summary>
         ICoreObjectWithSynchronizations Parent { get; }
 
+        bool EventSynchronizationEnabled { get; set; }
+
         /// <summary>
         /// Determines whether the container has any synchronization events to handle.
         /// </summary>

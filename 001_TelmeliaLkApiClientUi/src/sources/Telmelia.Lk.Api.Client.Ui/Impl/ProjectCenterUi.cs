@@ -262,6 +262,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 },
                 Body = content
             }.Serialize()), callerMethod: nameof(CanImportChildInternal));
+            content.SetPosition(0);
 
             return new OperationInfo(response.OperationCode, response.Header.Restrictions);
         }

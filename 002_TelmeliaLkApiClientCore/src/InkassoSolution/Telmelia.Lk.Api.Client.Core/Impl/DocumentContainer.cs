@@ -193,6 +193,30 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// </summary>
         /// <param name="parameters">Параметры, необходимые для создания дочернего объекта документа.</param>
         /// <returns>Объект, содержащий результат операции и ограничения.</returns>
+        [Obsolete("This method is deprecated. Please use DocumentContainer.CanCreateChild(Dictionary{string, object}) instead.")]
+        public IOperationInfo CanCreateDocument(string name, string suffix, DocumentType type)
+        {
+            return CanCreateChild(new Dictionary<string, object> { { "DOCUMENT_NAME", name }, { "DOCUMENT_SUFFIX", suffix } });
+        }
+
+        [Obsolete("This method is deprecated. Please use DocumentContainer.CreateChild(Dictionary{string, object}) instead.")]
+        public ICoreInfoResult<IDocumentInfo> CreateDocument(string name, string suffix, DocumentType type, Stream content)
+        {
+            return CreateChild(new Dictionary<string, object> { { "DOCUMENT_NAME", name }, { "DOCUMENT_SUFFIX", suffix } }, content);
+        }
+
+        [Obsolete("This method is deprecated. Please use DocumentContainer.CanDeleteChild(DocumentInfo) instead.")]
+        public IOperationInfo CanDeleteDocument(IDocumentInfo documentInfo)
+        {
+            return CanDeleteChild(documentInfo);
+        }
+
+        [Obsolete("This method is deprecated. Please use DocumentContainer.DeleteChild(DocumentInfo) instead.")]
+        public IResult DeleteDocument(IDocumentInfo documentInfo)
+        {
+            return DeleteChild(documentInfo);
+        }
+
         public IOperationInfo CanCreateSymbolicLink(IDictionary<string, object> parameters)
         {
             var response = CallService(x => x.DocumentContainerCanCreateShortcut(new DocumentContainerCanCreateShortcutRequest

@@ -529,6 +529,12 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
         #endregion CoreObjectWithRefresh
 
+        public IStringResult GetNextPositionNumber()
+            {
+            var response = CallService(x => x.GetNextPositionNumber(new GetNextPositionNumberRequest { CoreObjectId = Id }));
+            return new StringResult(response.OperationCode, response.PositionNumber);
+            }
+
         protected internal IElevationInfo GetElevationFromLkGuid(Guid lkElevationGuid)
             {
             foreach (var elevationInfo in this.ChildrenInfos)

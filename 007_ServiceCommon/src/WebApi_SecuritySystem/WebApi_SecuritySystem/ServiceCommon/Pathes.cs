@@ -48,7 +48,7 @@ namespace Telmelia.Lk.Api.Shared.SC
             }
 
             // сборка пути 
-            basepath = Path.Combine(basepath, addpath);
+            basepath = Path.Combine(basepath, addpath.TrimStart(Path.DirectorySeparatorChar));
 
             // замена символов '*'
             basepath = ReplaceInvalidChars(basepath);

@@ -19,10 +19,10 @@ namespace Telmelia.Lk.Api.Client.Core
 
         public TOwnInfo Info { get; protected set; }
 
-        protected CoreObjectFullyQualified(IServiceFactory<IApiService> serviceFactory, Guid coreObjectId, TParent parent, TOwnInfo ownInfo, bool ownsObject = true)
-        : base(serviceFactory, coreObjectId, ownsObject)
+        protected CoreObjectFullyQualified(IServiceFactory<IApiService> serviceFactory, Guid coreObjectId, TParent parent, TOwnInfo ownInfo, bool hasParent = true)
+        : base(serviceFactory, coreObjectId)
         {
-            if (parent == null)
+            if (parent == null && hasParent)
             {
                 throw new ArgumentNullException(nameof(parent));
             }

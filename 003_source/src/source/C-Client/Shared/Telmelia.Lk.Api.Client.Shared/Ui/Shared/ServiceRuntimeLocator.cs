@@ -110,7 +110,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Shared
 
         private AbsoluteFileNames GetAbsoluteFileNames(string sourceDir, string targetDir, string relativeFileName)
         {
-            while (relativeFileName.StartsWith("\\"))
+            while (relativeFileName.StartsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 relativeFileName = relativeFileName.Remove(0, 1);
             }
