@@ -13,6 +13,7 @@ using FileDialog = Telmelia.Lk.Api.Shared.WellKnownParameterKeys.LoginScope.File
 
 namespace Telmelia.Lk.Api.Tests
 {
+    [Collection("Ui")]
     public class UiTests : IClassFixture<ServiceHostUiFixture>
     {
         private readonly ILoginScopeUi loginScope;
@@ -282,7 +283,8 @@ namespace Telmelia.Lk.Api.Tests
         }
     }
 
-    // Selection answers the first project or elevation of a host of its own.
+    // Selection answers the first project or elevation of a host of its own (in the same collection: hosts start one at a time).
+    [Collection("Ui")]
     public class UiSelectionTests : IClassFixture<ServiceHostUiFixture>
     {
         private readonly ILoginScopeUi loginScope;

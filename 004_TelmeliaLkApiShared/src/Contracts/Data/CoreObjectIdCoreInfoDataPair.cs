@@ -6,6 +6,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Data
     [DataContract]
     [KnownType(typeof(PhaseInfoData))]
     [KnownType(typeof(ElevationInfoData))]
+    [KnownType(typeof(ElevationInstanceInfoData))]
     [KnownType(typeof(ProjectCenterInfoData))]
     internal class CoreObjectIdCoreInfoDataPair
     {
