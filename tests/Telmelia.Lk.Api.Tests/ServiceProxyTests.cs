@@ -34,5 +34,14 @@ namespace Telmelia.Lk.Api.Tests
             Assert.DoesNotContain(Process.GetProcesses(), process => process.Id == processId);
             Assert.Equal(OperationCode.Failure, serviceProxy.IsRunning().OperationCode);
         }
+
+        [Fact]
+        public void ProxyWithoutLauncherOrHostIsRefused()
+        {
+            Assert.Throws<System.ArgumentException>(() => ServiceProxyFactory.CreateServiceProxy(" ", ServiceHostFixture.NextPort()));
+
+            IServiceProxy serviceProxy = ServiceProxyFactory.CreateServiceProxy(ServiceHostFixture.LauncherPath, ServiceHostFixture.NextPort()).ServiceProxy;
+            Assert.Throws<System.InvalidOperationException>(() => serviceProxy.Login(null));
+        }
     }
 }
