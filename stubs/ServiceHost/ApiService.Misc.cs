@@ -447,6 +447,35 @@ namespace Telmelia.Lk.Api.Service.Host
             return Run(new DocumentContainerDeleteChildResponse(), this.DocumentRestriction(request.CoreObjectId, request.DocumentGuid), r => this.Documents(request.CoreObjectId).RemoveAll(x => x.Data.DocumentGuid == request.DocumentGuid));
         }
 
+        public DocumentContainerCanCopyFromResponse DocumentContainerCanCopyFrom(DocumentContainerCanCopyFromRequest request) => Can(new DocumentContainerCanCopyFromResponse(), request.CoreObjectId, this.CopyRestriction(request.CoreObjectId, request.CoreObjectPath.DocumentGuid));
+
+        public DocumentContainerCopyFromResponse DocumentContainerCopyFrom(DocumentContainerCopyFromRequest request)
+        {
+            return Run(new DocumentContainerCopyFromResponse(), this.CopyRestriction(request.CoreObjectId, request.CoreObjectPath.DocumentGuid), r => r.LkGuid = this.AddDocument(request.CoreObjectId, request.CoreObjectPath.DocumentGuid, null));
+        }
+
+        public DocumentContainerCanMoveFromResponse DocumentContainerCanMoveFrom(DocumentContainerCanMoveFromRequest request) => Can(new DocumentContainerCanMoveFromResponse(), request.CoreObjectId, this.CopyRestriction(request.CoreObjectId, request.CoreObjectPath.DocumentGuid));
+
+        // The moved document keeps its guid and content.
+        public DocumentContainerMoveFromResponse DocumentContainerMoveFrom(DocumentContainerMoveFromRequest request)
+        {
+            return Run(new DocumentContainerMoveFromResponse(), this.CopyRestriction(request.CoreObjectId, request.CoreObjectPath.DocumentGuid), r =>
+            {
+                StoredDocument document = this.FindDocument(request.CoreObjectPath.DocumentGuid);
+                this.documents.Values.Single(x => x.Contains(document)).Remove(document);
+                this.Documents(request.CoreObjectId).Add(document);
+                r.LkGuid = document.Data.DocumentGuid;
+            });
+        }
+
+        public DocumentContainerCanCreateShortcutResponse DocumentContainerCanCreateShortcut(DocumentContainerCanCreateShortcutRequest request) => Can(new DocumentContainerCanCreateShortcutResponse(), request.CoreObjectId, this.CopyRestriction(request.CoreObjectId, ShortcutTarget(request)));
+
+        // A shortcut is a document named as the one DOCUMENT_SOURCE_FILE_NAME gives the guid of, its Uri that guid.
+        public DocumentContainerCreateShortcutResponse DocumentContainerCreateShortcut(DocumentContainerCreateShortcutRequest request)
+        {
+            return Run(new DocumentContainerCreateShortcutResponse(), this.CopyRestriction(request.CoreObjectId, ShortcutTarget(request)), r => r.DocumentGuid = this.AddDocument(request.CoreObjectId, ShortcutTarget(request), ShortcutTarget(request).ToString()));
+        }
+
         public DocumentCanGetContentResponse DocumentCanGetContent(DocumentCanGetContentRequest request) => Can(new DocumentCanGetContentResponse(), request.CoreObjectId, this.Missing<DocumentObject>(request.CoreObjectId));
 
         public StreamedMessageResponse<DocumentGetContentResponse> DocumentGetContent(MessageRequest<DocumentGetContentRequest> request)
@@ -508,6 +537,29 @@ namespace Telmelia.Lk.Api.Service.Host
         {
             return this.Missing<DocumentContainerObject>(request.CoreObjectId) ?? (string.IsNullOrEmpty(request.DocumentName) ? "No document name was given."
                 : this.Documents(request.CoreObjectId).Any(x => x.Data.DisplayName == request.DocumentName && x.Data.Suffix == request.DocumentSuffix) ? $"There is a document {request.DocumentName}.{request.DocumentSuffix} already." : null);
+        }
+
+        private StoredDocument FindDocument(Guid documentGuid) => this.documents.Values.SelectMany(x => x).FirstOrDefault(x => x.Data.DocumentGuid == documentGuid);
+
+        private static Guid ShortcutTarget(ParameterRequest request)
+        {
+            return request.Parameters.TryGetValue(WellKnownEditKeys.Document.SourceFileName, out object target) && Guid.TryParse(target as string, out Guid guid) ? guid : Guid.Empty;
+        }
+
+        // A container holds no two documents of one name, so a document is not copied or moved into its own container.
+        private string CopyRestriction(Guid containerId, Guid documentGuid)
+        {
+            StoredDocument source = this.FindDocument(documentGuid);
+            return this.Missing<DocumentContainerObject>(containerId) ?? (source == null ? $"There is no document {documentGuid}."
+                : this.Documents(containerId).Any(x => x.Data.DisplayName == source.Data.DisplayName && x.Data.Suffix == source.Data.Suffix) ? $"There is a document {source.Data.DisplayName}.{source.Data.Suffix} already." : null);
+        }
+
+        private Guid AddDocument(Guid containerId, Guid sourceGuid, string uri)
+        {
+            StoredDocument source = this.FindDocument(sourceGuid);
+            StoredDocument document = new StoredDocument { Data = new DocumentInfoData { DocumentGuid = Guid.NewGuid(), DisplayName = source.Data.DisplayName, Suffix = source.Data.Suffix, Uri = uri }, Content = source.Content };
+            this.Documents(containerId).Add(document);
+            return document.Data.DocumentGuid;
         }
 
         private string EditRestriction(DocumentEditRequest request)

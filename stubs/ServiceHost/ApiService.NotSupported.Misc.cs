@@ -12,14 +12,8 @@ namespace Telmelia.Lk.Api.Service.Host
     internal partial class ApiService
     {
         public Task<DocumentContainerGetChildrenInfosResponse> DocumentContainerGetChildrenInfosAsynchronous(DocumentContainerGetChildrenInfosRequest request) => throw new NotSupportedException();
-        public DocumentContainerCanCopyFromResponse DocumentContainerCanCopyFrom(DocumentContainerCanCopyFromRequest request) => throw new NotSupportedException();
-        public DocumentContainerCopyFromResponse DocumentContainerCopyFrom(DocumentContainerCopyFromRequest request) => throw new NotSupportedException();
-        public DocumentContainerCanMoveFromResponse DocumentContainerCanMoveFrom(DocumentContainerCanMoveFromRequest request) => throw new NotSupportedException();
-        public DocumentContainerMoveFromResponse DocumentContainerMoveFrom(DocumentContainerMoveFromRequest request) => throw new NotSupportedException();
         public DocumentContainerCanSendChildrenResponse DocumentContainerCanSendChildren(DocumentContainerCanSendChildrenRequest request) => throw new NotSupportedException();
         public DocumentContainerSendChildrenResponse DocumentContainerSendChildren(DocumentContainerSendChildrenRequest request) => throw new NotSupportedException();
         public DocumentContainerSetApplicationHandleResponse DocumentContainerSetApplicationHandle(DocumentContainerSetApplicationHandleRequest request) => throw new NotSupportedException();
-        public DocumentContainerCanCreateShortcutResponse DocumentContainerCanCreateShortcut(DocumentContainerCanCreateShortcutRequest request) => throw new NotSupportedException();
-        public DocumentContainerCreateShortcutResponse DocumentContainerCreateShortcut(DocumentContainerCreateShortcutRequest request) => throw new NotSupportedException();
     }
 }

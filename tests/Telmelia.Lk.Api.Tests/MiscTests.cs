@@ -151,6 +151,22 @@ namespace Telmelia.Lk.Api.Tests
             Assert.Throws<ChildNotFoundException>(() => documents.GetChild(info));
         }
 
+        [Fact]
+        public void DocumentIsCopiedMovedAndLinkedBetweenContainers()
+        {
+            IDocumentContainer source = PhaseTests.NewProject(this.fixture.LoginScope).DocumentContainer;
+            IDocumentContainer target = this.NewElevation().DocumentContainer;
+            IDocumentInfo info = source.CreateChild(Document("offer"), new MemoryStream(Encoding.UTF8.GetBytes("abc"))).CoreInfo;
+            Assert.False(source.CanCopyFrom(info).CanExecute);
+            IDocumentInfo copy = target.CopyFrom(info).CoreInfo;
+            Assert.Equal("abc", Read(target.GetChild(copy).CoreObject.GetContent(false)));
+            source.DeleteChild(info);
+            Assert.Equal(copy.Guid, source.MoveFrom(copy).CoreInfo.Guid);
+            IDocumentInfo shortcut = target.CreateSymbolicLink(new Dictionary<string, object> { { WellKnownEditKeys.Document.SourceFileName, copy.Guid.ToString() } }).CoreInfo;
+            Assert.Equal(copy.Guid.ToString(), shortcut.Uri);
+            Assert.Equal(new[] { shortcut.Guid }, target.ChildrenInfos.Select(x => x.Guid));
+        }
+
 #pragma warning disable CS0618 // the old DocumentContainer wrappers stay a job of their own
         [Fact]
         public void OldDocumentWrappersCreateAndDelete()
