@@ -16,7 +16,17 @@ internal class CoreObjectSynchronizer : Disposable, ICoreObjectSynchronizer
     {
       _serviceFactory = serviceFactory ?? throw new ArgumentNullException(nameof(serviceFactory));
       _timer = timer ?? throw new ArgumentNullException(nameof(timer));
-      _timer.Elapsed += (sender, args) => Synchronize();
+      // a poll that fails (the service busy or gone) must not stop the timer: the next tick polls again
+      _timer.Elapsed += (sender, args) =>
+      {
+        try
+        {
+          Synchronize();
+        }
+        catch (Exception)
+        {
+        }
+      };
       _timer.Start();
     }
 
