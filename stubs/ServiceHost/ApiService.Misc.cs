@@ -506,7 +506,7 @@ namespace Telmelia.Lk.Api.Service.Host
             return Run(new DocumentEditResponse(), this.EditRestriction(request), r =>
             {
                 DocumentInfoData data = this.model.Get<DocumentObject>(request.CoreObjectId).Document.Data;
-                if (request.Key == "DOCUMENT_NAME")
+                if (request.Key == WellKnownEditKeys.Document.Name)
                 {
                     data.DisplayName = (string)request.Value;
                 }
@@ -564,7 +564,7 @@ namespace Telmelia.Lk.Api.Service.Host
 
         private string EditRestriction(DocumentEditRequest request)
         {
-            return this.Missing<DocumentObject>(request.CoreObjectId) ?? (request.Key != "DOCUMENT_NAME" && request.Key != "DOCUMENT_SUFFIX" ? $"The document has no editable property {request.Key}."
+            return this.Missing<DocumentObject>(request.CoreObjectId) ?? (request.Key != WellKnownEditKeys.Document.Name && request.Key != WellKnownEditKeys.Document.Suffix ? $"The document has no editable property {request.Key}."
                 : string.IsNullOrEmpty(request.Value as string) ? $"No {request.Key} was given." : null);
         }
 

@@ -80,11 +80,6 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         #endregion
 
         #region IDocumentContainer Members
-        /// <summary>
-        ///  Проверка возможности создания документа.
-        /// </summary>
-        /// <param name="parameters">Параметры, необходимые для создания дочернего объекта документа.</param>
-        /// <returns>Объект, содержащий результат операции и ограничения.</returns>
         public override IOperationInfo CanCreateChild(IDictionary<string, object> parameters)
         {
             parameters.TryGetValue("DOCUMENT_NAME", out object nameObj);
@@ -196,13 +191,13 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         [Obsolete("This method is deprecated. Please use DocumentContainer.CanCreateChild(Dictionary{string, object}) instead.")]
         public IOperationInfo CanCreateDocument(string name, string suffix, DocumentType type)
         {
-            return CanCreateChild(new Dictionary<string, object> { { "DOCUMENT_NAME", name }, { "DOCUMENT_SUFFIX", suffix } });
+            return CanCreateChild(new Dictionary<string, object> { { WellKnownEditKeys.Document.Name, name }, { WellKnownEditKeys.Document.Suffix, suffix } });
         }
 
         [Obsolete("This method is deprecated. Please use DocumentContainer.CreateChild(Dictionary{string, object}) instead.")]
         public ICoreInfoResult<IDocumentInfo> CreateDocument(string name, string suffix, DocumentType type, Stream content)
         {
-            return CreateChild(new Dictionary<string, object> { { "DOCUMENT_NAME", name }, { "DOCUMENT_SUFFIX", suffix } }, content);
+            return CreateChild(new Dictionary<string, object> { { WellKnownEditKeys.Document.Name, name }, { WellKnownEditKeys.Document.Suffix, suffix } }, content);
         }
 
         [Obsolete("This method is deprecated. Please use DocumentContainer.CanDeleteChild(DocumentInfo) instead.")]
@@ -217,6 +212,11 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
             return DeleteChild(documentInfo);
         }
 
+        /// <summary>
+        ///  Проверка возможности создания документа.
+        /// </summary>
+        /// <param name="parameters">Параметры, необходимые для создания дочернего объекта документа.</param>
+        /// <returns>Объект, содержащий результат операции и ограничения.</returns>
         public IOperationInfo CanCreateSymbolicLink(IDictionary<string, object> parameters)
         {
             var response = CallService(x => x.DocumentContainerCanCreateShortcut(new DocumentContainerCanCreateShortcutRequest
