@@ -66,6 +66,20 @@ namespace Telmelia.Lk.Api.Tests
                     }
                 }
 
+                // over the 16 KB array quota of a default binding
+                foreach (string format in new[] { WellKnownImageFormats.Bmp, WellKnownImageFormats.Ico })
+                {
+                    MemoryStream stream = new MemoryStream();
+                    accessor.GetImage("sliding-patio-door-xl", format, 4).CopyTo(stream);
+                    byte[] bytes = stream.ToArray();
+                    Assert.True(bytes.Length > 16384);
+
+                    // whole: BITMAPFILEHEADER file size, or ICONDIRENTRY bytes and offset; then the bitmap's width
+                    bool icon = format == WellKnownImageFormats.Ico;
+                    Assert.Equal(bytes.Length, icon ? BitConverter.ToInt32(bytes, 14) + BitConverter.ToInt32(bytes, 18) : BitConverter.ToInt32(bytes, 2));
+                    Assert.Equal(16 * "sliding-patio-door-xl".Length, BitConverter.ToInt32(bytes, icon ? 26 : 18));
+                }
+
                 using (Bitmap icon = new Bitmap(accessor.GetIcon("door", 7, 144, IconSize.Large)))
                 {
                     Assert.Equal(ImageFormat.Png, icon.RawFormat);

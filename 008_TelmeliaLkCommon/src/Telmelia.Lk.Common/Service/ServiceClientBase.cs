@@ -24,6 +24,7 @@ namespace Telmelia.Lk.Common.Service
             {
                 TransferMode = transferMode,
                 MaxReceivedMessageSize = int.MaxValue,
+                ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max,
                 OpenTimeout = timeout,
                 SendTimeout = timeout,
                 ReceiveTimeout = timeout
