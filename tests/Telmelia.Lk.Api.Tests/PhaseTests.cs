@@ -11,12 +11,14 @@ namespace Telmelia.Lk.Api.Tests
 {
     public class PhaseTests : IClassFixture<ServiceHostFixture>
     {
+        private readonly ILoginScope loginScope;
         private readonly IProject project;
         private readonly IPhase phase;
 
         public PhaseTests(ServiceHostFixture fixture)
         {
-            this.project = NewProject(fixture.LoginScope);
+            this.loginScope = fixture.LoginScope;
+            this.project = NewProject(this.loginScope);
             this.phase = this.project.GetChild(this.project.CreateChild().CoreInfo).CoreObject;
         }
 
@@ -65,6 +67,9 @@ namespace Telmelia.Lk.Api.Tests
         [Fact]
         public void ElevationCreationIsAnnouncedToThePhase()
         {
+            // the fixture logged in with ENABLE_EVENT_SYNCHRONIZATION set to true
+            Assert.True(this.loginScope.SynchronizationContainer.EventSynchronizationEnabled);
+            Assert.True(this.phase.SynchronizationContainer.EventSynchronizationEnabled);
             IElevationInfo info = Create(this.phase, "W1");
             for (int i = 0; i < 50 && this.phase.SynchronizationContainer.GetEvents(x => x.ObjectGuid == info.Guid && x.Action == WellKnownSynchronizedEventAction.Added).SynchronizedEvents.Count == 0; i++)
             {
@@ -72,6 +77,17 @@ namespace Telmelia.Lk.Api.Tests
             }
 
             Assert.Single(this.phase.SynchronizationContainer.GetEvents(x => x.ObjectGuid == info.Guid).SynchronizedEvents);
+        }
+
+        [Fact]
+        public void APhaseWithoutEventSynchronizationGetsNoEvents()
+        {
+            this.phase.SynchronizationContainer.EventSynchronizationEnabled = false;
+            IElevationInfo info = Create(this.phase, "W1");
+
+            // the operation's completion is queued after the event: once its End returns, the poller has handed on both
+            this.project.EndUpdatePartsLists(this.project.BeginUpdatePartsLists(new[] { info }).SynchronizedOperation);
+            Assert.False(this.phase.SynchronizationContainer.HasEvents().Value);
         }
 
         [Fact]

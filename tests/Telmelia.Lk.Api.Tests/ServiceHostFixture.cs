@@ -3,12 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using Telmelia.Lk.Api.Client.Core;
+using Telmelia.Lk.Api.Shared;
 
 namespace Telmelia.Lk.Api.Tests
 {
     /// <summary>
     /// Starts the service host stand-in through its launcher stand-in (stubs/bin), as a caller of ServiceProxyFactory does,
-    /// on a TCP port of its own, and logs in.
+    /// on a TCP port of its own, and logs in with event synchronization.
     /// </summary>
     public sealed class ServiceHostFixture : IDisposable
     {
@@ -22,7 +23,7 @@ namespace Telmelia.Lk.Api.Tests
         {
             this.ServiceProxy = ServiceProxyFactory.CreateServiceProxy(LauncherPath, NextPort()).ServiceProxy;
             this.ServiceProxy.Start();
-            this.LoginScope = this.ServiceProxy.Login(new Dictionary<string, object>()).CoreObject;
+            this.LoginScope = this.ServiceProxy.Login(new Dictionary<string, object> { { WellKnownParameterKeys.Login.EnableEventSynchronization, true } }).CoreObject;
         }
 
         public static string StubsBin

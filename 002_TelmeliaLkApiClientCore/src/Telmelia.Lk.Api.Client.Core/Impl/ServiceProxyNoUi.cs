@@ -65,14 +65,14 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
             var response = channel.Call(x => x.LoginWithArguments(new LoginWithArgumentsRequest { UseUi = false, LoginArguments = loginArguments }));
 
-            ILoginScope loginScope = GetLoginScope(serviceFactory, response.NewCoreObjectId);
-
             if (parameters != null
                 && parameters.TryGetValue("ENABLE_EVENT_SYNCHRONIZATION", out object enableEventSynchronizationValue)
                 && enableEventSynchronizationValue is bool enableEventSynchronization)
             {
                 SynchronizationContainer.DefaultEventSynchronizationEnabled = Convert.ToBoolean(enableEventSynchronization);
             }
+
+            ILoginScope loginScope = GetLoginScope(serviceFactory, response.NewCoreObjectId);
 
             return new CoreObjectResult<ILoginScope>(response.OperationCode, loginScope);
         }

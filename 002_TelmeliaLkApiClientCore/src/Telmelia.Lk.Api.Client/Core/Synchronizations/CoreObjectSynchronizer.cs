@@ -47,7 +47,8 @@ internal class CoreObjectSynchronizer : Disposable, ICoreObjectSynchronizer
           switch (synchronization)
           {
             case ISynchronizedEvent synchronizedEvent:
-              synchronizationContainer.Add(synchronizedEvent);
+              if (synchronizationContainer.EventSynchronizationEnabled)
+                synchronizationContainer.Add(synchronizedEvent);
               break;
             case ISynchronizedOperation synchronizedOperation:
               synchronizationContainer.Add(synchronizedOperation);
