@@ -710,6 +710,11 @@ namespace Telmelia.Lk.Api.Service.Host
             saved.Data.Name = string.Join(", ", configurator.Values.Select(x => $"{x.Key}={x.Value}"));
             saved.Step = configurator.Step;
             saved.Values = new Dictionary<string, string>(configurator.Values);
+
+            // the configured WIDTH and HEIGHT are the elevation's size
+            ElevationInfoData elevation = ((ElevationObject)configurator.Parent).Data;
+            elevation.Width = saved.Values.TryGetValue("WIDTH", out string width) && double.TryParse(width, NumberStyles.Float, CultureInfo.InvariantCulture, out double w) ? w : elevation.Width;
+            elevation.Height = saved.Values.TryGetValue("HEIGHT", out string height) && double.TryParse(height, NumberStyles.Float, CultureInfo.InvariantCulture, out double h) ? h : elevation.Height;
             return saved;
         }
 

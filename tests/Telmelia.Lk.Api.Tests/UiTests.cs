@@ -203,12 +203,19 @@ namespace Telmelia.Lk.Api.Tests
             Assert.True(elevation.CanShow(mode).CanExecute);
             Assert.Equal(OperationCode.Success, elevation.BeginShow(mode).OperationCode);
 
+            // the size its configuration saved
+            IElementPricelistConfigurator configurator = elevation.GetElementPricelistConfigurator(new Dictionary<string, object>()).CoreObject;
+            configurator.UpdateVisualTree("WIDTH", "1250", out string _);
+            configurator.UpdateVisualTree("HEIGHT", "2100", out string _);
+            configurator.EndSave(configurator.BeginSave().SynchronizedOperation);
+
             Assert.True(elevation.CanShowCrossSection().CanExecute);
             operation = elevation.BeginShowCrossSection().SynchronizedOperation;
             Assert.True(elevation.CanEndShowCrossSection(operation).CanExecute);
             Client.Core.ICrossSectionResult crossSection = elevation.EndShowCrossSection(operation);
             Assert.Equal(OperationCode.Success, crossSection.OperationCode);
-            Assert.Equal(new object[] { (double)crossSection.Parameters["HEIGHT"] / 2, (double)crossSection.Parameters["WIDTH"] / 2 }, crossSection.Sections.Select(x => x["POSITION"]));
+            Assert.Equal(new object[] { 1250d, 2100d }, new[] { crossSection.Parameters["WIDTH"], crossSection.Parameters["HEIGHT"] });
+            Assert.Equal(new object[] { 1050d, 625d }, crossSection.Sections.Select(x => x["POSITION"]));
             Assert.False(elevation.CanEndShowCrossSection(operation).CanExecute);
         }
 
