@@ -369,8 +369,9 @@ namespace Telmelia.Lk.Api.Service.Host
             return Run(new ElevationGetQuotationTextsResponse(), this.Missing<ElevationObject>(request.CoreObjectId), r =>
             {
                 ElevationInfoData data = this.model.Get<ElevationObject>(request.CoreObjectId).Data;
-                r.QuotationTexts = new[] { data.UserDescription, data.ModelDescription }.Where(x => !string.IsNullOrEmpty(x))
-                    .Select((text, index) => (IQuotationText)new QuotationText { Type = new QuotationTextType { Id = index, Name = index == 0 ? "User" : "Model" }, Text = text, TotalPrice = this.Price(request.CoreObjectId, 100) }).ToList();
+                r.QuotationTexts = new[] { data.UserDescription, data.ModelDescription }
+                    .Select((text, index) => (IQuotationText)new QuotationText { Type = new QuotationTextType { Id = index, Name = index == 0 ? "User" : "Model" }, Text = text, TotalPrice = this.Price(request.CoreObjectId, 100) })
+                    .Where(x => !string.IsNullOrEmpty(x.Text)).ToList();
             });
         }
 

@@ -23,7 +23,6 @@ namespace Telmelia.Lk.Api.Service.Host
     {
         private readonly Dictionary<ModelObject, long> applicationHandles = new Dictionary<ModelObject, long>();
         private readonly Dictionary<Guid, Dictionary<string, object>> dialogParameters = new Dictionary<Guid, Dictionary<string, object>>();
-        private readonly List<Dictionary<string, object>> statusReports = new List<Dictionary<string, object>>();
         private long defaultApplicationHandle;
 
         #region login
@@ -339,10 +338,10 @@ namespace Telmelia.Lk.Api.Service.Host
 
         public LoginScopeCanSendStatusReportResponse LoginScopeCanSendStatusReport(LoginScopeCanSendStatusReportRequest request) => Can(new LoginScopeCanSendStatusReportResponse(), request.CoreObjectId, this.StatusReportRestriction(request));
 
-        // The report dialog sends the report as it was filled in; the stand-in keeps what it sent.
+        // The report dialog sends the report as it was filled in.
         public LoginScopeSendStatusReportResponse LoginScopeSendStatusReport(LoginScopeSendStatusReportRequest request)
         {
-            return Run(new LoginScopeSendStatusReportResponse(), this.StatusReportRestriction(request), r => this.statusReports.Add(request.Parameters));
+            return Run(new LoginScopeSendStatusReportResponse(), this.StatusReportRestriction(request), r => { });
         }
 
         #endregion

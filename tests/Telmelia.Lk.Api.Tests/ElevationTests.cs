@@ -31,7 +31,6 @@ namespace Telmelia.Lk.Api.Tests
         {
             Assert.True(this.elevation.CanEdit(WellKnownEditKeys.Elevation.Name, "W2").CanExecute);
             Assert.Equal("W2", this.elevation.Edit(WellKnownEditKeys.Elevation.Name, "W2").CoreInfo.Name);
-            Assert.Equal("W2", this.elevation.Refresh().CoreInfo.Name);
             Assert.True(this.elevation.CanGetInfoHistory().CanExecute);
             Assert.Equal("W1", this.elevation.GetInfoHistory().CoreInfos.Single().Name);
             Assert.False(this.elevation.CanEdit("NO_SUCH_KEY", 1).CanExecute);

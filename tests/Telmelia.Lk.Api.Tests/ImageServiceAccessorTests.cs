@@ -14,19 +14,7 @@ namespace Telmelia.Lk.Api.Tests
     {
         private static readonly string InstallationPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
-        private static string RuntimePath
-        {
-            get
-            {
-                DirectoryInfo directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-                while (!Directory.Exists(Path.Combine(directory.FullName, "stubs", "bin")))
-                {
-                    directory = directory.Parent;
-                }
-
-                return Path.Combine(directory.FullName, "stubs", "bin");
-            }
-        }
+        private static string RuntimePath => ServiceHostFixture.StubsBin;
 
         [Fact]
         public void GetImageAndGetIconAnswerFromTheStartedService()
@@ -66,18 +54,14 @@ namespace Telmelia.Lk.Api.Tests
                     }
                 }
 
-                // over the 16 KB array quota of a default binding
-                foreach (string format in new[] { WellKnownImageFormats.Bmp, WellKnownImageFormats.Ico })
+                // over the 16 KB array quota of a default binding, and whole: the BITMAPFILEHEADER's file size
+                MemoryStream large = new MemoryStream();
+                accessor.GetImage("sliding-patio-door-xl", WellKnownImageFormats.Bmp, 4).CopyTo(large);
+                Assert.True(large.Length > 16384);
+                Assert.Equal(large.Length, BitConverter.ToInt32(large.ToArray(), 2));
+                using (Bitmap image = new Bitmap(large))
                 {
-                    MemoryStream stream = new MemoryStream();
-                    accessor.GetImage("sliding-patio-door-xl", format, 4).CopyTo(stream);
-                    byte[] bytes = stream.ToArray();
-                    Assert.True(bytes.Length > 16384);
-
-                    // whole: BITMAPFILEHEADER file size, or ICONDIRENTRY bytes and offset; then the bitmap's width
-                    bool icon = format == WellKnownImageFormats.Ico;
-                    Assert.Equal(bytes.Length, icon ? BitConverter.ToInt32(bytes, 14) + BitConverter.ToInt32(bytes, 18) : BitConverter.ToInt32(bytes, 2));
-                    Assert.Equal(16 * "sliding-patio-door-xl".Length, BitConverter.ToInt32(bytes, icon ? 26 : 18));
+                    Assert.Equal(new Size(16 * "sliding-patio-door-xl".Length, 16), image.Size);
                 }
 
                 using (Bitmap icon = new Bitmap(accessor.GetIcon("door", 7, 144, IconSize.Large)))

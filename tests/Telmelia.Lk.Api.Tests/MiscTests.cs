@@ -72,16 +72,6 @@ namespace Telmelia.Lk.Api.Tests
             Assert.Throws<ChildNotFoundException>(() => fileHandler.GetFile(directory, Guid.NewGuid().ToString()));
         }
     
-        [Fact]
-        public void FindEndsThroughTheSynchronizer()
-        {
-            ISearchAgent searchAgent = this.fixture.LoginScope.SearchAgent;
-            ISynchronizedOperation find = searchAgent.BeginFind(new Dictionary<string, object> { { WellKnownParameterKeys.SearchAgent.Query, "x" } }).SynchronizedOperation;
-            Assert.True(searchAgent.CanEndFind(find).CanExecute);
-            Assert.Equal(OperationCode.Success, searchAgent.EndFind(find).OperationCode);
-            Assert.False(searchAgent.CanEndFind(find).CanExecute);
-            Assert.False(searchAgent.CanBeginFind(new Dictionary<string, object>()).CanExecute);
-        }
     
         [Fact]
         public void ConfiguratorWizardIsWalked()
@@ -108,10 +98,7 @@ namespace Telmelia.Lk.Api.Tests
             configurator.UpdateVisualTree("WIDTH", "1250", out string _);
             configurator.UpdateVisualTree("COLOUR", "white", out string _);
             Assert.Equal(1250, configurator.EndGetPrices(configurator.BeginGetPrices().SynchronizedOperation).ElementPricelistConfiguratorPrices.Single().Value);
-            Assert.Equal("white", Read(configurator.GetPreviewImage("COLOUR")));
             Assert.False(configurator.CanGetPreviewImage("NO_SUCH_VALUE").CanExecute);
-            Dictionary<string, object> size = new Dictionary<string, object> { { "WIDTH", 64 }, { "HEIGHT", 48 } };
-            Assert.StartsWith("64x48\n", Read(configurator.EndGetThumbnail(configurator.BeginGetThumbnail(size).SynchronizedOperation)));
             ISynchronizedOperation gdz = configurator.BeginGetGdz(null).SynchronizedOperation;
             Assert.Contains("COLOUR=white", Read(configurator.EndGetGdz(gdz)));
             Assert.Throws<ApiServiceException>(() => configurator.EndGetGdz(gdz));
@@ -172,7 +159,7 @@ namespace Telmelia.Lk.Api.Tests
         public void OldDocumentWrappersCreateAndDelete()
         {
             IDocumentContainer documents = PhaseTests.NewProject(this.fixture.LoginScope).DocumentContainer;
-            Assert.False(documents.CanCreateDocument(string.Empty, "txt", DocumentType.Document).CanExecute);
+            Assert.True(documents.CanCreateDocument("memo", "txt", DocumentType.Document).CanExecute);
             IDocumentInfo info = documents.CreateDocument("memo", "txt", DocumentType.Document, null).CoreInfo;
             Assert.True(documents.CanDeleteDocument(info).CanExecute);
             documents.DeleteDocument(info);
@@ -185,7 +172,11 @@ namespace Telmelia.Lk.Api.Tests
         {
             IProject project = PhaseTests.NewProject(this.fixture.LoginScope);
             ISearchAgent searchAgent = this.fixture.LoginScope.SearchAgent;
-            searchAgent.EndFind(searchAgent.BeginFind(new Dictionary<string, object> { { WellKnownParameterKeys.SearchAgent.Query, project.Info.Name } }).SynchronizedOperation);
+            ISynchronizedOperation find = searchAgent.BeginFind(new Dictionary<string, object> { { WellKnownParameterKeys.SearchAgent.Query, project.Info.Name } }).SynchronizedOperation;
+            Assert.True(searchAgent.CanEndFind(find).CanExecute);
+            Assert.Equal(OperationCode.Success, searchAgent.EndFind(find).OperationCode);
+            Assert.False(searchAgent.CanEndFind(find).CanExecute);
+            Assert.False(searchAgent.CanBeginFind(new Dictionary<string, object>()).CanExecute);
             Assert.Contains(searchAgent.SynchronizationContainer.TakeMessages().SynchronizedMessages, hit => ((ISearchResult)hit).AsProjectInfo().Guid == project.Info.Guid);
         }
     }

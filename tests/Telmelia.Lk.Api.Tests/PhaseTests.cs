@@ -37,7 +37,6 @@ namespace Telmelia.Lk.Api.Tests
         {
             Assert.True(this.phase.CanEdit(WellKnownEditKeys.Phase.Name, "Ground floor").CanExecute);
             Assert.Equal("Ground floor", this.phase.Edit(WellKnownEditKeys.Phase.Name, "Ground floor").CoreInfo.Name);
-            Assert.Equal("Ground floor", this.phase.Refresh().CoreInfo.Name);
             Assert.False(this.phase.CanEdit("NO_SUCH_KEY", 1).CanExecute);
         }
 

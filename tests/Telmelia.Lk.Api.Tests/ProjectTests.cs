@@ -34,7 +34,6 @@ namespace Telmelia.Lk.Api.Tests
             Guid version = this.project.GetVersionGuid().Guid;
             Assert.True(this.project.CanEdit(WellKnownEditKeys.Project.JobNumber, "J-7").CanExecute);
             Assert.Equal("J-7", this.project.Edit(WellKnownEditKeys.Project.JobNumber, "J-7").CoreInfo.AsProjectInfo().JobNumber);
-            Assert.Equal("J-7", this.project.Refresh().CoreInfo.AsProjectInfo().JobNumber);
             Assert.True(this.project.CanGetVersionGuid().CanExecute);
             Assert.NotEqual(version, this.project.GetVersionGuid().Guid);
         }

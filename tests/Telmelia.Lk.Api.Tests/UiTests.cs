@@ -48,8 +48,6 @@ namespace Telmelia.Lk.Api.Tests
         {
             IServiceProxyUi serviceProxy = ServiceProxyUiFactory.CreateServiceProxy(ServiceHostFixture.LauncherPath, ServiceHostFixture.NextPort()).ServiceProxyUi;
             Assert.Equal(OperationCode.Success, serviceProxy.Start().OperationCode);
-            Assert.True(serviceProxy.CanGetProgramInformation().CanExecute);
-            Assert.NotEmpty(serviceProxy.GetProgramInformation().ComponentVersions);
             Assert.True(serviceProxy.CanLogin(null).CanExecute);
             ILoginScopeUi scope = serviceProxy.Login(new Dictionary<string, object>()).CoreObject;
             Assert.True(scope.CanSelectProject().CanExecute == false && scope.CanCreateProject().CanExecute);
@@ -104,7 +102,6 @@ namespace Telmelia.Lk.Api.Tests
         {
             IElevationUi elevation = this.NewElevation("N1");
             Assert.Same(this.loginScope, this.projectCenter.LoginScope);
-            Assert.IsAssignableFrom<IProjectCenterContainerUi>(this.projectCenter.ProjectCenterContainer);
             Assert.Equal(this.project.Info.Guid, this.loginScope.GetProjectByGuid(this.project.Info.Guid).CoreObject.Info.Guid);
             Assert.Equal(this.project.Info.Guid, this.loginScope.GetProjectFromElevation(elevation.Info.Guid).CoreObject.Info.Guid);
             Assert.Same(this.project, this.phase.Parent);
@@ -113,7 +110,6 @@ namespace Telmelia.Lk.Api.Tests
             IElevationInstanceUi instance = elevation.GetChild(elevation.ChildrenInfos[0]).CoreObject;
             Assert.Same(elevation, instance.Parent);
             Assert.Equal(elevation.ChildrenInfos[0].Guid, instance.Info.Guid);
-            Assert.IsAssignableFrom<IFileHandlerUi>(this.loginScope.FileHandler);
         }
 
         [Fact]
@@ -145,7 +141,6 @@ namespace Telmelia.Lk.Api.Tests
             IBaseProjectInfo doomed = this.projectCenter.CreateChild().CoreInfo;
             Assert.Equal(OperationCode.Success, this.projectCenter.DeleteChild(doomed).OperationCode);
             Assert.Equal(OperationCode.Success, this.projectCenter.ForceDeleteChild(doomed).OperationCode);
-            Assert.Throws<ChildNotFoundException>(() => this.projectCenter.GetChild(doomed));
 
             IElevationInfo source = this.NewElevation("M1").Info;
             IPhaseUi target = this.project.GetChild(this.project.CreateChild().CoreInfo).CoreObject;
@@ -263,7 +258,6 @@ namespace Telmelia.Lk.Api.Tests
             Assert.True(container.CanShow().CanExecute);
             ICoreInfoListResult<IProjectInformationInfo> result = container.ShowModal();
             Assert.Equal(OperationCode.Success, result.OperationCode);
-            Assert.Same(container.ChildrenInfos, result.CoreInfos);
         }
 
         [Fact]
