@@ -95,10 +95,10 @@ namespace Telmelia.Lk.Api.Client.Ui
         return false;
       }
 
-      DriveInfo locationInfo = new DriveInfo(_installationPath);
-      DriveInfo tempInfo = new DriveInfo(_locTempDir);
+      bool locationIsNetwork = _installationPath.StartsWith(@"\\") || _installationPath.StartsWith("//")
+        || new DriveInfo(_installationPath).DriveType == DriveType.Network;
 
-      return locationInfo.DriveType == DriveType.Network && tempInfo.DriveType == DriveType.Fixed;
+      return locationIsNetwork && new DriveInfo(_locTempDir).DriveType == DriveType.Fixed;
     }
 
     public string LocalizeFiles()
