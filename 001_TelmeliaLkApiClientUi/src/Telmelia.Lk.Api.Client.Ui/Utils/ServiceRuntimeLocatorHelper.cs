@@ -63,6 +63,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Utils
                 index = workAroundPath.IndexOf(':', 1);
             }
 
+            workAroundPath = workAroundPath.TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
             tempPath = Path.Combine(tempPath, workAroundPath, Environment.UserName);
             if (isNetwork)
             {
