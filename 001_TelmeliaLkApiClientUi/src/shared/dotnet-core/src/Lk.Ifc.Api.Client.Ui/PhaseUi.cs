@@ -216,6 +216,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                 Body = content
             }.Serialize()));
 
+            content.SetPosition(0);
             return new OperationInfo(response.OperationCode, response.Header.Restrictions);
         }
 
