@@ -31,7 +31,7 @@ namespace Telmelia.Lk.Api.Client.Core
                 User = user,
                 Password = password,
             }), nameof(IApiService.Login));
-            return new LoginScope(_apiService, response.NewCoreObjectId, synchronizationInterval);
+            return new LoginScope(_apiService, response.NewCoreObjectId, synchronizationInterval == default(TimeSpan) ? _synchronizeInterval : synchronizationInterval);
         }
     }
 }
