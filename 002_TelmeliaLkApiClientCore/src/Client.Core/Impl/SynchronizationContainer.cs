@@ -221,6 +221,10 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 					{
 						synchronizedMessages.Add(new SearchResult(message));
 					}
+					else
+					{
+						synchronizedMessages.Add(synchronizedMessage);
+					}
 				}
 
 				_synchronizedMessages.Clear();
