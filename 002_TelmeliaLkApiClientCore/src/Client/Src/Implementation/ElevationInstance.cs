@@ -83,7 +83,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns> Diese Methode gibt ein Enum mit entweder HatNoPermission, Success oder Error zurück. Für weitere Informationen dazu, schauen Sie sich bitte ICoreInfoResult an.</returns>
         public override ICoreInfoResult<IElevationInstanceInfo> Edit(string key, object value)
         {
-            CallService(x => x.ElevationInstanceEdit(new ElevationInstanceEditRequest
+            var response = CallService(x => x.ElevationInstanceEdit(new ElevationInstanceEditRequest
             {
                 Key = key,
                 Value = value,
@@ -92,6 +92,10 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                 ElevationInstanceGuid = Info!.Guid,
                 UseUi = false
             }));
+            if (response.OperationCode != OperationCode.Success)
+            {
+                return new CoreInfoResult<IElevationInstanceInfo>(response.OperationCode, Info);
+            }
             return Refresh();
         }
 
