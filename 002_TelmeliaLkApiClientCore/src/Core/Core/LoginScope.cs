@@ -290,6 +290,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                     project = projResult.CoreObject;
                     return new CoreObjectHierarchyResult<IProject>(projResult.OperationCode, project);
                 }
+                return new CoreObjectHierarchyResult<IProject>(pcResult.OperationCode, project);
             }
             return new CoreObjectHierarchyResult<IProject>(response.OperationCode, project);
         }
