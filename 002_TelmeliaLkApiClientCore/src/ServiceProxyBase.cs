@@ -166,7 +166,14 @@ namespace Telmelia.Lk.Api.Client.Core
 					}
 					if (flag)
 					{
-						this.AfterPing(channel, checkCompatibility);
+						try
+						{
+							this.AfterPing(channel, checkCompatibility);
+						}
+						finally
+						{
+							((System.ServiceModel.Channels.IChannel)channel).Abort();
+						}
 						return this.ServiceFactory;
 					}
 				}
