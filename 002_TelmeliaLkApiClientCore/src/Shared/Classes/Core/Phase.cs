@@ -481,6 +481,8 @@ namespace Telmelia.Lk.Api.Client.Core
                 ChildReorderBehavior = childReorderBehavior,
                 CoreObjectId = Id
             }));
+
+            RefreshChildren();
         }
 
         public IOperationInfo CanSortChildren(SortChildrenBehavior sortChildrenBehavior)
