@@ -107,10 +107,7 @@ namespace Telmelia.Lk.Api.Client.Core
 			IReadOnlyCollection<ISynchronizedMessage> result;
 			lock (this._synchronizedMessagesLock)
 			{
-				List<ISynchronizedMessage> list = (from synchronizedMessage in this._synchronizedMessages
-				select synchronizedMessage as ISynchronizedSearchResultMessage into synchronizedSearchResultMessage
-				where synchronizedSearchResultMessage != null
-				select synchronizedSearchResultMessage).Select((ISynchronizedSearchResultMessage synchronizedSearchResultMessage) => new SearchResult(synchronizedSearchResultMessage)).Cast<ISynchronizedMessage>().ToList<ISynchronizedMessage>();
+				List<ISynchronizedMessage> list = this._synchronizedMessages.Select((ISynchronizedMessage synchronizedMessage) => synchronizedMessage is ISynchronizedSearchResultMessage ? (ISynchronizedMessage)new SearchResult((ISynchronizedSearchResultMessage)synchronizedMessage) : synchronizedMessage).ToList<ISynchronizedMessage>();
 				this._synchronizedMessages.Clear();
 				result = list;
 			}
