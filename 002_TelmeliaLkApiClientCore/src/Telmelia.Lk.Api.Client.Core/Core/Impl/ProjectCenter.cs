@@ -258,7 +258,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
             RefreshChildren();
 
-            return new CoreInfoResult<IBaseProjectInfo>(response.OperationCode, GetProjectFromLkGuid(response.LkGuid));
+            return new CoreInfoResult<IBaseProjectInfo>(response.OperationCode, response.OperationCode == Api.Shared.OperationCode.Success ? GetProjectFromLkGuid(response.LkGuid) : null);
         }
 
         protected override IOperationInfo CanCopyFrom(ICoreObjectPath coreObjectPath, bool verbose)
@@ -301,7 +301,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
             RefreshChildren();
 
-            return new CoreInfoResult<IBaseProjectInfo>(response.OperationCode, GetProjectFromLkGuid(response.LkGuid));
+            return new CoreInfoResult<IBaseProjectInfo>(response.OperationCode, response.OperationCode == Api.Shared.OperationCode.Success ? GetProjectFromLkGuid(response.LkGuid) : null);
         }
 
         public IOperationInfo CanExportChild(IBaseProjectInfo projectInfo, IEnumerable<IElevationInfo> elevationInfos, IDictionary<string, object> parameters)
@@ -533,6 +533,11 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                     CoreObjectId = Id,
                     UseUi = false
                 }));
+
+            if (response.OperationCode != Api.Shared.OperationCode.Success)
+            {
+                return new CoreInfoResult<IProjectCenterInfo>(response.OperationCode, Info);
+            }
 
             return Refresh();
         }
