@@ -317,7 +317,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
         public IOperationInfo CanForceDeleteChild(IElevationInfo elevationInfo)
             {
-            return CanDeleteChild(elevationInfo.AsCoreObjectPath(), false);
+            return CanDeleteChildren(new List<ICoreObjectPath> { elevationInfo.AsCoreObjectPath() }, true);
             }
 
         protected IDeleteChildrenResult DeleteChildren(IEnumerable<ICoreObjectPath> childrenInfos, bool verbose, bool forceDelete)
