@@ -38,7 +38,10 @@ namespace Telmelia.Lk.Api.Client.Core
         public virtual ICoreInfoResult<TOwnInfo> Refresh()
         {
             var refreshChild = CoreObjectHandler.RefreshChild<TOwnInfo>((ICoreObject)Parent, Info);
-            Info = refreshChild;
+            if (refreshChild != null)
+            {
+                Info = refreshChild;
+            }
             return new CoreInfoResult<TOwnInfo>(OperationCode.Success, Info);
         }
 
