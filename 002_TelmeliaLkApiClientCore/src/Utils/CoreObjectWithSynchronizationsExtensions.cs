@@ -29,7 +29,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
                 pclTimer.Elapsed += (sender, args) =>
                 {
                     var operations = synchronizationContainerInternal.GetOperations(null);
-                    synchronizedOperation = operations.FirstOrDefault(operation => ((SynchronizedOperation) operation).Guid == synchronizedOperationGuid);
+                    synchronizedOperation = operations.FirstOrDefault(operation => ((SynchronizedOperation) operation).Guid == synchronizedOperationGuid && ((SynchronizedOperation) operation).Status != SynchronizationStatus.Waiting);
                     if (synchronizedOperation == null)
                     {
                         return;
