@@ -6,6 +6,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Data
     [DataContract]
     internal class ReportResult : IReportResult
     {
+        [DataMember]
         public string ExportFilePath { get; set; }
     }
 }
