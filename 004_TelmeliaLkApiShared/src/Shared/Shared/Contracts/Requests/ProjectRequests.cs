@@ -52,6 +52,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Requests
     /// <summary>
     /// Request for project export to smart measure
     /// </summary>
+    [DataContract]
     internal class ProjectExportToSmartMeasureRequest : BaseMethodRequest
     {
 
