@@ -231,7 +231,7 @@ namespace Telmelia.Lk.Api.Shared
             public const Int32 ErpExport = 4;
             public const Int32 CadProjectPlan = 10000009;
             public const Int32 CadAssemblyList = 10000010;
-            public const Int32 CadBarDrawings = 100000011;
+            public const Int32 CadBarDrawings = 10000011;
             public const Int32 CadShapedGlass = 10000012;
             public const Int32 ErpPricesExport = 55;
         }
