@@ -6,6 +6,7 @@ namespace Telmelia.Lk.Api.Shared.DC
     [DataContract]
     public class ReportResult
     {
+        [DataMember]
         public string ExportFilePath { get; set; }
     }
 }
