@@ -64,7 +64,7 @@ namespace Telmelia.Lk.ImageService.Api
         {
             this._imageServiceStarter = null;
 
-            if (this._imageServiceClient != null)
+            if (disposing && this._imageServiceClient != null)
             {
                 if (this._imageServiceClient.IsValueCreated)
                 {
