@@ -123,7 +123,9 @@ namespace Telmelia.Lk.Api.Client.Ui.Shared
             {
                 return false;
             }
-            return _helper.IsDriveType(InstallationPath, DriveType.Network) &&
+            var installationIsNetwork = InstallationPath.StartsWith(@"\\") || InstallationPath.StartsWith("//")
+                || _helper.IsDriveType(InstallationPath, DriveType.Network);
+            return installationIsNetwork &&
                    _helper.IsDriveType(_tempCommonPath, DriveType.Fixed);
         }
 
