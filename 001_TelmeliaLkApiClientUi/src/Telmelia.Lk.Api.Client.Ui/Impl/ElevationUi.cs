@@ -426,8 +426,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
 		/// <returns>Result of the operation.</returns>
 		ICoreInfoResult<IElevationInfo> IElevationUi.Edit(string key, object value)
 		{
-			var info = Edit(key, value, true);
-			return new CoreInfoResult<IElevationInfo>(OperationCode.Success, info);
+			return Edit(key, value, true);
 		}
 
 		#endregion

@@ -40,7 +40,12 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 		/// <inheritdoc/>
 		public override ICoreInfoResult<IDocumentInfo> Edit(string key, object? value)
 		{
-			CallService(x => x.DocumentEdit(new DocumentEditRequest { CoreObjectId = Id, Key = key, Value = value, UseUi = false }));
+			var response = CallService(x => x.DocumentEdit(new DocumentEditRequest { CoreObjectId = Id, Key = key, Value = value, UseUi = false }));
+
+			if (response.OperationCode != OperationCode.Success)
+			{
+				return new CoreInfoResult<IDocumentInfo>(response.OperationCode, Info);
+			}
 
 			return Refresh();
 		}

@@ -199,13 +199,18 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
 		public override ICoreInfoResult<IBaseProjectInfo> Edit (string key, object value)
 		{
-			CallService(x => x.ProjectEdit(new ProjectEditRequest
+			var response = CallService(x => x.ProjectEdit(new ProjectEditRequest
 			{
 				Key = key,
 				Value = value,
 				CoreObjectId = Id,
 				UseUi = false
 			}));
+
+			if (response.OperationCode != OperationCode.Success)
+			{
+				return new CoreInfoResult<IBaseProjectInfo>(response.OperationCode, Info);
+			}
 
 			return Refresh();
 		}
@@ -640,7 +645,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 		protected IResult EditElevations (string key, IEnumerable<IElevationInfo> elevationInfos, IEnumerable<object> values, bool isSingleValue, bool verbose)
 		{
 			var elevations = elevationInfos.Select(x => x.AsCoreObjectPath()).ToList();
-			CallService(x => x.ProjectEditElevations(new ProjectEditElevationsRequest
+			var response = CallService(x => x.ProjectEditElevations(new ProjectEditElevationsRequest
 			{
 				CoreObjectId  = Id,
 				Elevations    = elevations,
@@ -650,7 +655,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 				UseUi         = verbose
 			}));
 
-			return new Result(OperationCode.Successful);
+			return new Result(response.OperationCode);
 		}
 
 

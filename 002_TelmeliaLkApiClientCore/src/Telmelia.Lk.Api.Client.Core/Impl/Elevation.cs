@@ -140,13 +140,12 @@ internal class Elevation : CoreObjectFullyQualified<
 
     public override ICoreInfoResult<IElevationInfo> Edit(string key, object value)
     {
-        var newInfo = Edit(key, value, false);
-        return new CoreInfoResult<IElevationInfo>(OperationCode.Yes, newInfo);
+        return Edit(key, value, false);
     }
 
-    protected IElevationInfo Edit(string key, object value, bool verbose)
+    protected ICoreInfoResult<IElevationInfo> Edit(string key, object value, bool verbose)
     {
-        CallService(x => x.ElevationEdit(new ElevationEditRequest()
+        var response = CallService(x => x.ElevationEdit(new ElevationEditRequest()
         {
             Key = key,
             Value = value,
@@ -154,11 +153,15 @@ internal class Elevation : CoreObjectFullyQualified<
             UseUi = verbose
         }));
 
+        if (response.OperationCode != OperationCode.Success)
+        {
+            return new CoreInfoResult<IElevationInfo>(response.OperationCode, Info);
+        }
         if (key == "ELEVATION_AMOUNT")
         {
             RefreshChildren();
         }
-        return Refresh().CoreInfo;
+        return Refresh();
     }
 
     #endregion

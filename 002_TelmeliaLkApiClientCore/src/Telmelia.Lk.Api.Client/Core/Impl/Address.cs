@@ -52,12 +52,16 @@ internal class Address :
 
     public ICoreInfoResult<IAddressInfo> Edit(IDictionary<string, object?> parameters)
     {
-      CallService(x => x.AddressEdit(new AddressEditRequest
+      var response = CallService(x => x.AddressEdit(new AddressEditRequest
       {
         CoreObjectId = Id,
         Parameters = (parameters != null) ? new Dictionary<string, object?>(parameters) : new Dictionary<string, object?>(),
         UseUi = false
       }), default(Guid), nameof(Edit));
+      if (response.OperationCode != OperationCode.Success)
+      {
+        return new CoreInfoResult<IAddressInfo>(response.OperationCode, Info);
+      }
       return Refresh();
     }
 

@@ -162,6 +162,10 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                 Value = value
                 }));
 
+            if (response.OperationCode != OperationCode.Success)
+                {
+                return new CoreInfoResult<IPhaseInfo>(response.OperationCode, Info);
+                }
             return Refresh();
             }
 
