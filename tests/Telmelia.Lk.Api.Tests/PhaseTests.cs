@@ -125,7 +125,6 @@ namespace Telmelia.Lk.Api.Tests
 
             Assert.True(this.phase.CanReorderChild(c, this.phase.ChildrenInfos[0], ChildReorderBehavior.Above).CanExecute);
             this.phase.ReorderChild(c, this.phase.ChildrenInfos[0], ChildReorderBehavior.Above);
-            this.phase.RefreshChildren();
             Assert.Equal(new[] { "C", "A", "B" }, this.Names());
             Assert.False(this.phase.CanReorderChild(c, c, ChildReorderBehavior.Under).CanExecute);
         }

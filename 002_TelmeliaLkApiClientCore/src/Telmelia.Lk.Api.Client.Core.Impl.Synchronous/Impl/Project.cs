@@ -569,6 +569,8 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 				CoreObjectId         = Id
 			}));
 
+			RefreshChildren();
+
 			return new Result(OperationCode.Successful);
 		}
 

@@ -448,6 +448,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                 TargetChild = targetElevationInfo.Guid,
                 ChildReorderBehavior = childReorderBehavior
                 }));
+            RefreshChildren();
             return new Result(response.OperationCode);
             }
 
