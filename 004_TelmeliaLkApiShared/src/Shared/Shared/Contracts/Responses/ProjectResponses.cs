@@ -43,6 +43,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// <summary>
     /// Response for project export to smart measure
     /// </summary>
+    [DataContract]
     internal class ProjectExportToSmartMeasureResponse : DialogResultResponse
     {
 
@@ -60,6 +61,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Responses
     /// <summary>
     /// Response for project import from smart measure
     /// </summary>
+    [DataContract]
     internal class ProjectImportFromSmartMeasureResponse : DialogResultResponse
     {
 
