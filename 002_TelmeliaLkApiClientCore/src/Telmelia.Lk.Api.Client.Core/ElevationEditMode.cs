@@ -12,9 +12,9 @@ namespace Telmelia.Lk.Api.Client.Core
         /// </summary>
         protected internal ElevationEditModeInfoData InfoData { get; set; }
 
-        internal ElevationEditMode(ElevationEditModeInfoData elementTypeInfoData, ElevationEditModeCategory elevationEditModeCategory)
+        internal ElevationEditMode(ElevationEditModeInfoData elevationEditModeInfoData, ElevationEditModeCategory elevationEditModeCategory)
         {
-            InfoData = elementTypeInfoData;
+            InfoData = elevationEditModeInfoData;
             Category = elevationEditModeCategory;
         }
 

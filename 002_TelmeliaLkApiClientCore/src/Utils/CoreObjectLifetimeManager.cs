@@ -26,7 +26,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
 
         public TCoreObject GetCoreObject()
         {
-            if ((ICoreObject) _coreObject == null || _coreObject.IsDisposed)
+            if (_coreObject == null || _coreObject.IsDisposed)
             {
                 _coreObject = CreateCoreObject(_serviceFactory);
             }
@@ -59,7 +59,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
 
         protected void DisposeCoreObject()
         {
-            if ((ICoreObject) _coreObject != null && !_coreObject.IsDisposed)
+            if (_coreObject != null && !_coreObject.IsDisposed)
             {
                 (_coreObject as IDisposable)?.Dispose();    
             }

@@ -29,7 +29,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
                 pclTimer.Elapsed += (sender, args) =>
                 {
                     var operations = synchronizationContainerInternal.GetOperations(null);
-                    synchronizedOperation = operations.FirstOrDefault(operation => ((SynchronizedOperation) operation).Guid == synchronizedOperationGuid && ((SynchronizedOperation) operation).Status != SynchronizationStatus.Waiting);
+                    synchronizedOperation = operations.FirstOrDefault(operation => operation.Guid == synchronizedOperationGuid && operation.Status != SynchronizationStatus.Waiting);
                     if (synchronizedOperation == null)
                     {
                         return;
@@ -41,7 +41,7 @@ namespace Telmelia.Lk.Api.Client.Core.Utils
                 pclTimer.Wait();
             }
 
-            if (((SynchronizedOperation) synchronizedOperation).Status == SynchronizationStatus.Error)
+            if (synchronizedOperation.Status == SynchronizationStatus.Error)
             {
                 var lastErrorInfo = synchronizedOperation.Exception.LastErrorInfo;
                 lastErrorInfo.ProjectGuid = coreObjectWithSynchronizations.GetProjectGuid();

@@ -4,6 +4,7 @@ using System.Linq;
 using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.Contracts;
 using Telmelia.Lk.Api.Shared.Contracts.Data;
+using ProjectType = Telmelia.Lk.Api.Shared.ProjectType;
 using Telmelia.Lk.Api.Shared.Contracts.Requests;
 using Telmelia.Lk.Api.Shared.Contracts.Responses;
 using Telmelia.Lk.Api.Shared.Contracts.Utils;
@@ -641,9 +642,9 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         {
             switch (projectInfoData.ProjectType.Id)
             {
-                case 0:
+                case (int)ProjectType.Project:
                     return new ProjectInfo(projectInfoData, projectCenterInfo);
-                case 1:
+                case (int)ProjectType.FabricationLot:
                     return new FabricationLotInfo(projectInfoData);
                 default:
                     throw new ArgumentOutOfRangeException($"The project type {projectInfoData.ProjectType} is not supported.");

@@ -134,19 +134,19 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 			}));
 
 			var coreObjects = new List<IPhase>();
-			var phaseInfoDatas = new List<IPhaseInfo>();
+			var phaseInfos = new List<IPhaseInfo>();
 
 			foreach (var pair in response.CoreObjectIdCoreInfoDataPairs)
 			{
 				var phaseInfoData = (PhaseInfoData)pair.CoreInfoData;
 				var phaseInfo = Convert(phaseInfoData);
-				phaseInfoDatas.Add(phaseInfo);
+				phaseInfos.Add(phaseInfo);
 				var phase = CreateNewInstance(pair.CoreObjectId, phaseInfo);
 				coreObjects.Add(phase);
 			}
 
 			if (childrenGuids.Count == 0)
-				ChildrenInfos = phaseInfoDatas;
+				ChildrenInfos = phaseInfos;
 
 			var phaseResults = coreObjects.Select(x => new CoreObjectResult<IPhase>(response.OperationCode, x)).ToList();
 			return new CoreObjectListResult<IPhase>(response.OperationCode, phaseResults);
@@ -261,10 +261,10 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
 		protected internal IPhaseInfo GetPhaseInfoFromGuid (Guid phaseGuid)
 		{
-			foreach (var elementInfo in ChildrenInfos)
+			foreach (var phaseInfo in ChildrenInfos)
 			{
-				if (elementInfo.Guid == phaseGuid)
-					return elementInfo;
+				if (phaseInfo.Guid == phaseGuid)
+					return phaseInfo;
 			}
 
 			throw new ArgumentException($"Phase is not included in the info list. LkGuid: {phaseGuid}");
@@ -340,11 +340,11 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 		protected override IList<IPhaseInfo> GetChildrenInfos ()
 		{
 			var response = CallService(x => x.GetPhaseInfos(new GetPhaseInfosRequest(Id)));
-			var list = new List<IPhaseInfo>();
+			var phaseInfos = new List<IPhaseInfo>();
 			foreach (var phaseInfoData in response.Infos)
-				list.Add(Convert(phaseInfoData));
+				phaseInfos.Add(Convert(phaseInfoData));
 
-			return list;
+			return phaseInfos;
 		}
 
 
@@ -597,8 +597,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
 		private IPhaseInfo GetChildInfoFromPhase (Guid phaseGuid)
 		{
-			var phaseInfo = ChildrenInfos.FirstOrDefault(phaseInfo1 => phaseInfo1.Guid == phaseGuid);
-			return phaseInfo;
+			return ChildrenInfos.FirstOrDefault(x => x.Guid == phaseGuid);
 		}
 
 		#endregion
@@ -630,11 +629,11 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
 		protected IOperationInfo CanEditElevations (string key, IEnumerable<IElevationInfo> elevationInfos, IEnumerable<object> values, bool isSingleValue, bool verbose)
 		{
-			var elevations = elevationInfos.Select(x => x.AsCoreObjectPath()).ToList();
+			var elevationPaths = elevationInfos.Select(x => x.AsCoreObjectPath()).ToList();
 			var response = CallService(x => x.ProjectCanEditElevations(new ProjectCanEditElevationsRequest
 			{
 				CoreObjectId  = Id,
-				Elevations    = elevations,
+				Elevations    = elevationPaths,
 				Key           = key,
 				IsSingleValue = isSingleValue,
 				Values        = values.ToList(),
@@ -646,11 +645,11 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
 		protected IResult EditElevations (string key, IEnumerable<IElevationInfo> elevationInfos, IEnumerable<object> values, bool isSingleValue, bool verbose)
 		{
-			var elevations = elevationInfos.Select(x => x.AsCoreObjectPath()).ToList();
+			var elevationPaths = elevationInfos.Select(x => x.AsCoreObjectPath()).ToList();
 			var response = CallService(x => x.ProjectEditElevations(new ProjectEditElevationsRequest
 			{
 				CoreObjectId  = Id,
-				Elevations    = elevations,
+				Elevations    = elevationPaths,
 				Key           = key,
 				IsSingleValue = isSingleValue,
 				Values        = values.ToList(),
@@ -795,9 +794,9 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 				DocumentContainerLifetimeManager.Dispose();
 				_addressContainerLifetimeManager.Dispose();
 
-				foreach (var childDocumentContainer in _projectInformationContainers)
+				foreach (var projectInformationContainerEntry in _projectInformationContainers)
 				{
-					var disposable = childDocumentContainer.Value as IDisposable;
+					var disposable = projectInformationContainerEntry.Value as IDisposable;
 					disposable?.Dispose();
 				}
 			}

@@ -296,14 +296,14 @@ internal class Elevation : CoreObjectFullyQualified<
         var result = new Dictionary<string, object>(parameters);
         foreach (var item in parameters)
         {
-            if (item.Value is IList<IDictionary<string, object>> intfc)
+            if (item.Value is IList<IDictionary<string, object>> interfacedList)
             {
-                var newDict = new List<Dictionary<string, object>>(intfc.Count);
-                foreach (var intfcChild in intfc)
+                var concreteList = new List<Dictionary<string, object>>(interfacedList.Count);
+                foreach (var interfacedDictionary in interfacedList)
                 {
-                    newDict.Add(new(intfcChild));
+                    concreteList.Add(new(interfacedDictionary));
                 }
-                result[item.Key] = newDict;
+                result[item.Key] = concreteList;
             }
         }
 
@@ -488,10 +488,10 @@ internal class Elevation : CoreObjectFullyQualified<
 
     protected virtual IElevationInstance CreateNewInstance(Guid coreObjectId, IElevationInstanceInfo elevationInstanceInfo)
     {
-        var newElevation = new ElevationInstance(ServiceFactory, coreObjectId, this, elevationInstanceInfo);
-        AddCoreObjectChild(newElevation);
+        var elevationInstance = new ElevationInstance(ServiceFactory, coreObjectId, this, elevationInstanceInfo);
+        AddCoreObjectChild(elevationInstance);
 
-        return newElevation;
+        return elevationInstance;
     }
 
     protected ICoreInfoListResult<IElevationInstanceInfo> CreateChildrenInternal(

@@ -216,7 +216,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                 Name = "API Client",
                 Version = clientVersion,
                 Description = "API Client " + clientVersion,
-                Type = 3
+                Type = WellKnownVersionType.APIClient
             });
             response.ProgramInformation.ComponentVersions = componentVersions;
 

@@ -69,7 +69,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                 && parameters.TryGetValue("ENABLE_EVENT_SYNCHRONIZATION", out object enableEventSynchronizationValue)
                 && enableEventSynchronizationValue is bool enableEventSynchronization)
             {
-                SynchronizationContainer.DefaultEventSynchronizationEnabled = Convert.ToBoolean(enableEventSynchronization);
+                SynchronizationContainer.DefaultEventSynchronizationEnabled = enableEventSynchronization;
             }
 
             ILoginScope loginScope = GetLoginScope(serviceFactory, response.NewCoreObjectId);

@@ -30,13 +30,13 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 		}
 		protected virtual IProjectCenter CreateNewInstance(System.Guid coreObjectId, IProjectCenterInfo childInfo)
 		{
-			var result = new ProjectCenter(this.ServiceFactory, coreObjectId, this.Parent.LoginScope, this.Parent, childInfo, true);
-			this.AddCoreObjectChild(result);
-			return result;
+			var projectCenter = new ProjectCenter(this.ServiceFactory, coreObjectId, this.Parent.LoginScope, this.Parent, childInfo, true);
+			this.AddCoreObjectChild(projectCenter);
+			return projectCenter;
 		}
 		protected virtual IProjectCenterInfo CreateNewInfoInstance(ProjectCenterInfoData projectCenterInfoData)
 		{
-			return new ProjectCenterInfo(projectCenterInfoData, (ProjectCenterInfo)this.Parent.Info);
+			return new ProjectCenterInfo(projectCenterInfoData, this.Parent.Info);
 		}
 
 		ICoreObject ICoreObjectWithParent.Parent => this.Parent;
@@ -47,13 +47,13 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 			{
 				CoreObjectId = this.Id
 			}));
-			var result = new List<IProjectCenterInfo>();
-			foreach (var projectCenter in response.Infos)
+			var childrenInfos = new List<IProjectCenterInfo>();
+			foreach (var projectCenterInfoData in response.Infos)
 			{
-				var projectCenterInfo = CreateNewInfoInstance(projectCenter);
-				result.Add(projectCenterInfo);
+				var projectCenterInfo = CreateNewInfoInstance(projectCenterInfoData);
+				childrenInfos.Add(projectCenterInfo);
 			}
-			return result;
+			return childrenInfos;
 		}
 
 		public override ICoreInfoListResult<IProjectCenterInfo> GetLivingChildrenInfos()
@@ -63,9 +63,9 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 				CoreObjectId = this.Id
 			}));
 			var result = new List<IProjectCenterInfo>();
-			foreach (var coreInfo in response.childrenInfoData)
+			foreach (var childInfoData in response.childrenInfoData)
 			{
-				var livingChildInfo = CreateNewInfoInstance(coreInfo);
+				var livingChildInfo = CreateNewInfoInstance(childInfoData);
 				result.Add(livingChildInfo);
 			}
 			return new CoreInfoListResult<IProjectCenterInfo>(response.OperationCode, result);

@@ -171,8 +171,8 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>Instantz von <see cref="IMaterialElevationInfo"/>.</returns>
         public IMaterialElevationInfo AsMaterialElevation()
         {
-            if (!(this is IMaterialElevationInfo pricelistElevationInfo)) throw new ArgumentException("This is not a material elevation.");
-            return pricelistElevationInfo;
+            if (!(this is IMaterialElevationInfo materialElevationInfo)) throw new ArgumentException("This is not a material elevation.");
+            return materialElevationInfo;
         }
 
         /// <summary>
@@ -181,8 +181,8 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>Instantz von <see cref="IInsertionElevationInfo"/>.</returns>
         public IInsertionElevationInfo AsInsertionElevation()
         {
-            if (!(this is IInsertionElevationInfo pricelistElevationInfo)) throw new ArgumentException("This ist not an insertion elevation");
-            return pricelistElevationInfo;
+            if (!(this is IInsertionElevationInfo insertionElevationInfo)) throw new ArgumentException("This ist not an insertion elevation");
+            return insertionElevationInfo;
         }
 
         /// <summary>

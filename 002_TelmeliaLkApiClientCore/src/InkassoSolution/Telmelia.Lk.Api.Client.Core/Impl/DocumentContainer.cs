@@ -425,9 +425,9 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns>Результат загрузки обновленной информации о документе и информация о текущем документе.</returns>
         public override ICoreInfoResult<IDocumentInfo> RefreshChild(IDocumentInfo childInfo)
         {
-            var children = RefreshChild(x => x.Guid == childInfo.Guid, childInfo.Guid);
+            var refreshedInfo = RefreshChild(x => x.Guid == childInfo.Guid, childInfo.Guid);
 
-            return new CoreInfoResult<IDocumentInfo>(OperationCode.Success, children);
+            return new CoreInfoResult<IDocumentInfo>(OperationCode.Success, refreshedInfo);
         }
 
         #endregion

@@ -39,7 +39,7 @@ internal class ElementPricelistContainer : CoreObjectWithChildren<IElementPricel
 
     public override ICoreInfoResult<IElementPricelistInfo> RefreshChild(IElementPricelistInfo elementPricelistInfo)
     {
-        var refreshedInfo = RefreshChild(x => x.Guid == elementPricelistInfo.Guid, (object)elementPricelistInfo.Guid);
+        var refreshedInfo = RefreshChild(x => x.Guid == elementPricelistInfo.Guid, elementPricelistInfo.Guid);
         return new CoreInfoResult<IElementPricelistInfo>(OperationCode.Ok, refreshedInfo);
     }
 

@@ -22,7 +22,7 @@ internal class AddressContainer :
 
     public override ICoreInfoResult<IAddressInfo> RefreshChild(IAddressInfo childInfo)
     {
-      var newChildInfo = RefreshChild(_ => _.Guid == childInfo.Guid, childInfo.Guid);
+      var newChildInfo = RefreshChild(x => x.Guid == childInfo.Guid, childInfo.Guid);
       return new CoreInfoResult<IAddressInfo>(OperationCode.Success, newChildInfo);
     }
 
@@ -30,8 +30,8 @@ internal class AddressContainer :
     {
       var response = CallService(x => x.AddressContainerGetChildrenInfos(new AddressContainerGetChildrenInfosRequest(Id)), default(Guid), nameof(GetChildrenInfos));
       var coreInfos = new List<IAddressInfo>();
-      foreach (var _ in response.Infos)
-        coreInfos.Add(new AddressInfo(_, Parent.Info));
+      foreach (var addressInfoData in response.Infos)
+        coreInfos.Add(new AddressInfo(addressInfoData, Parent.Info));
       return coreInfos;
     }
 

@@ -1,6 +1,7 @@
 using System;
 using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.Contracts.Data;
+using ProjectType = Telmelia.Lk.Api.Shared.ProjectType;
 
 namespace Telmelia.Lk.Api.Client.Core.Impl;
 
@@ -26,7 +27,7 @@ internal abstract class BaseProjectInfo : CoreInfoWithParent<ProjectInfoData, IP
       : base(projectInfoData, projectCenterInfo)
     { }
 
-    bool IBaseProjectInfo.IsProjectInfo() => Data.ProjectType.Id == 0;
+    bool IBaseProjectInfo.IsProjectInfo() => Data.ProjectType.Id == (int)ProjectType.Project;
 
     IProjectInfo IBaseProjectInfo.AsProjectInfo()
     {
@@ -35,7 +36,7 @@ internal abstract class BaseProjectInfo : CoreInfoWithParent<ProjectInfoData, IP
       throw new ArgumentException("This is not a ProjectInfo.");
     }
 
-    bool IBaseProjectInfo.IsFabricationLotInfo() => Data.ProjectType.Id == 1;
+    bool IBaseProjectInfo.IsFabricationLotInfo() => Data.ProjectType.Id == (int)ProjectType.FabricationLot;
 
     IFabricationLotInfo IBaseProjectInfo.AsFabricationLotInfo()
     {

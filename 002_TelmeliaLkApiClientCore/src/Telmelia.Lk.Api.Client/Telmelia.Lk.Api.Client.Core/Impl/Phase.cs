@@ -100,8 +100,8 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                 }
             if (childPaths.Count == 0)
                 ChildrenInfos = copyInfos;
-            var list = children.Select(x => new CoreObjectResult<IElevation>(response.OperationCode, x)).ToList();
-            return new CoreObjectListResult<IElevation>(response.OperationCode, list);
+            var childResults = children.Select(x => new CoreObjectResult<IElevation>(response.OperationCode, x)).ToList();
+            return new CoreObjectListResult<IElevation>(response.OperationCode, childResults);
             }
 
         public override IOperationInfo CanGetChildren(IEnumerable<IElevationInfo> childrenInfos = null)
@@ -124,14 +124,14 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                     {
                     CoreObjectId = Id
                     }));
-            var velements = new List<IElevationInfo>();
-            foreach (var childInfo in response.childrenInfoData)
+            var livingChildrenInfos = new List<IElevationInfo>();
+            foreach (var childInfoData in response.childrenInfoData)
                 {
-                var child = ElevationUtils.Convert(this, childInfo);
-                velements.Add(child);
+                var childInfo = ElevationUtils.Convert(this, childInfoData);
+                livingChildrenInfos.Add(childInfo);
                 }
 
-            return new CoreInfoListResult<IElevationInfo>(response.OperationCode, velements);
+            return new CoreInfoListResult<IElevationInfo>(response.OperationCode, livingChildrenInfos);
             }
 
         #region CoreObjectWithEdit
@@ -520,16 +520,16 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         protected override IElevationInfo RefreshChildInfo(IElevationInfo childInfo)
             {
             var coreObjectPath = childInfo.AsCoreObjectPath();
-            var info = CallService(x => x.PhaseGetChildInfo(new PhaseGetChildInfoRequest
+            var response = CallService(x => x.PhaseGetChildInfo(new PhaseGetChildInfoRequest
                 {
                 CoreObjectId = Id,
                 UseUi = false,
-                CoreObjectPath = childInfo.AsCoreObjectPath()
+                CoreObjectPath = coreObjectPath
                 }));
 
-            if (info.ElevationInfoData == null)
+            if (response.ElevationInfoData == null)
                 return null;
-            return ElevationUtils.Convert(this, info.ElevationInfoData);
+            return ElevationUtils.Convert(this, response.ElevationInfoData);
             }
 
         #endregion CoreObjectWithRefresh
@@ -557,11 +557,11 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
             return infos;
             }
 
-        protected virtual IElevation CreateNewInstance(Guid responseNewCoreObjectId, IElevationInfo elevationInfo)
+        protected virtual IElevation CreateNewInstance(Guid coreObjectId, IElevationInfo elevationInfo)
             {
-            var SEDElevation = new Elevation(ServiceFactory, responseNewCoreObjectId, this, elevationInfo);
-            AddCoreObjectChild(SEDElevation);
-            return SEDElevation;
+            var elevation = new Elevation(ServiceFactory, coreObjectId, this, elevationInfo);
+            AddCoreObjectChild(elevation);
+            return elevation;
             }
         }
     }

@@ -51,10 +51,10 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
         public override ICoreInfoResult<IProjectInformationInfo> RefreshChild(IProjectInformationInfo childInfo)
         {
-            IProjectInformationInfo refreshChild =
+            IProjectInformationInfo refreshedInfo =
                 RefreshChild(x => x.Id == childInfo.Id, childInfo.Id);
 
-            return new CoreInfoResult<IProjectInformationInfo>(OperationCode.Ok, refreshChild);
+            return new CoreInfoResult<IProjectInformationInfo>(OperationCode.Ok, refreshedInfo);
         }
 
         protected virtual IProjectInformation CreateNewInstance(Guid coreObjectId,

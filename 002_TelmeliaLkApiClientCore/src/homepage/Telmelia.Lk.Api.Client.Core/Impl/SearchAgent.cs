@@ -62,7 +62,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
             var searchAgentCanEndFindResponse = CallService(x => x.SearchAgentCanEndFind(new SearchAgentCanEndFindRequest()
             {
                 CoreObjectId = Id,
-                OperationGuid = ((SynchronizedOperation)synchronizedOperation).Guid,
+                OperationGuid = synchronizedOperation.Guid,
                 UseUi = false
             }));
 
@@ -76,7 +76,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
             var searchAgentEndFindResponse = CallService(x => x.SearchAgentEndFind(new SearchAgentEndFindRequest()
             {
                 CoreObjectId = Id,
-                OperationGuid = ((SynchronizedOperation)awaitedSynchronizedOperation).Guid,
+                OperationGuid = awaitedSynchronizedOperation.Guid,
                 UseUi = false
             }));
 

@@ -9,14 +9,14 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
     {
         private ISynchronizedSearchResultMessage SearchResultMessage { get; }
 
-        internal SearchResult(ISynchronizedSearchResultMessage searchResult)
+        internal SearchResult(ISynchronizedSearchResultMessage searchResultMessage)
         {
-            if (searchResult == null)
+            if (searchResultMessage == null)
             {
-                throw new ArgumentNullException("searchResult");
+                throw new ArgumentNullException(nameof(searchResultMessage));
             }
 
-            SearchResultMessage = searchResult;
+            SearchResultMessage = searchResultMessage;
         }
 
         public Guid Guid

@@ -48,7 +48,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         /// <returns></returns>
         public override ICoreInfoResult<IElementPricelistInfo> Refresh()
         {
-            this.Info = ((ICoreObjectWithChildren<IElementPricelist, IElementPricelistInfo>) this.Parent).RefreshChild(this.Info).CoreInfo;
+            this.Info = this.Parent.RefreshChild(this.Info).CoreInfo;
 
             return new CoreInfoResult<IElementPricelistInfo>(Shared.OperationCode.Success, this.Info);
         }
@@ -58,8 +58,8 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
         public IOperationInfo CanGetThumbnail(IDictionary<string, object> parameters)
         {
-            var result = this.CallService(servise =>
-                servise.ElementPricelistCanGetThumbnail(new ElementPricelistCanGetThumbnailRequest()
+            var result = this.CallService(x =>
+                x.ElementPricelistCanGetThumbnail(new ElementPricelistCanGetThumbnailRequest()
                 {
                     Parameters = parameters != null ? new Dictionary<string, object>(parameters) : new Dictionary<string, object>(),
                     CoreObjectId = this.Id,
@@ -72,7 +72,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
 
         public IStreamResult GetThumbnail(IDictionary<string, object> parameters)
         {
-            var response = this.CallServiceWithMessage(servise => servise.ElementPricelistGetThumbnail(new MessageRequest<ElementPricelistGetThumbnailRequest>()
+            var response = this.CallServiceWithMessage(x => x.ElementPricelistGetThumbnail(new MessageRequest<ElementPricelistGetThumbnailRequest>()
             {
                 Header = new ElementPricelistGetThumbnailRequest()
                 {

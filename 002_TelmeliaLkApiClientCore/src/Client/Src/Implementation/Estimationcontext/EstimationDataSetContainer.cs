@@ -39,13 +39,13 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
                 UseUi = false
             }));
 
-            List<IEstimationDataSetInfo> list = new();
-            foreach (EstimationDataSetData data in response.ChildrenData)
+            List<IEstimationDataSetInfo> childrenInfos = new();
+            foreach (EstimationDataSetData estimationDataSetData in response.ChildrenData)
             {
-                list.Add(new EstimationDataSetInfo(data));
+                childrenInfos.Add(new EstimationDataSetInfo(estimationDataSetData));
             }
 
-            return list;
+            return childrenInfos;
         }
 
         /// <summary>

@@ -37,19 +37,19 @@ namespace Telmelia.Lk.Api.Client.Core
 
         public virtual ICoreInfoResult<TOwnInfo> Refresh()
         {
-            var refreshChild = CoreObjectHandler.RefreshChild<TOwnInfo>((ICoreObject)Parent, Info);
-            if (refreshChild != null)
+            var refreshedInfo = CoreObjectHandler.RefreshChild<TOwnInfo>(Parent, Info);
+            if (refreshedInfo != null)
             {
-                Info = refreshChild;
+                Info = refreshedInfo;
             }
             return new CoreInfoResult<TOwnInfo>(OperationCode.Success, Info);
         }
 
         #region Explicit Interface Implementations
 
-        ICoreObject ICoreObjectWithParent.Parent => (ICoreObject)Parent;
+        ICoreObject ICoreObjectWithParent.Parent => Parent;
 
-        ICoreInfo ICoreObjectWithInfo.Info => (ICoreInfo)Info;
+        ICoreInfo ICoreObjectWithInfo.Info => Info;
 
         #endregion Explicit Interface Implementations
 
