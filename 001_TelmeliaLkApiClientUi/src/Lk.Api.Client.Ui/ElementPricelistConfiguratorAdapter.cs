@@ -35,7 +35,7 @@ namespace Telmelia.Lk.Api.Client.Ui
 
         public void Dispose()
         {
-            ((Disposable)_elementPricelistConfigurator).Dispose();
+            _elementPricelistConfigurator.Dispose();
         }
 
         public int GetCurrentStep()

@@ -200,12 +200,12 @@ namespace Telmelia.Lk.Api.Client.Ui
 
     private void CopyFile(string file)
     {
-      AbsoluteFileNames relFile = GetCompletePathes(file);
-      if (!Directory.Exists(Path.GetDirectoryName(relFile.target)))
+      AbsoluteFileNames absoluteFileNames = GetCompletePathes(file);
+      if (!Directory.Exists(Path.GetDirectoryName(absoluteFileNames.target)))
       {
-        Directory.CreateDirectory(Path.GetDirectoryName(relFile.target));
+        Directory.CreateDirectory(Path.GetDirectoryName(absoluteFileNames.target));
       }
-      CopyFile(relFile.source, relFile.target, TimeSpan.FromMinutes(1));
+      CopyFile(absoluteFileNames.source, absoluteFileNames.target, TimeSpan.FromMinutes(1));
     }
 
     private void WriteAccessToFile(string file)
@@ -252,24 +252,24 @@ namespace Telmelia.Lk.Api.Client.Ui
 
     private bool UpdateNecessary(string relativeFile)
     {
-      AbsoluteFileNames relFile = GetCompletePathes(relativeFile);
+      AbsoluteFileNames absoluteFileNames = GetCompletePathes(relativeFile);
 
-      var targetInfo = new FileInfo(relFile.target);
+      var targetInfo = new FileInfo(absoluteFileNames.target);
       targetInfo.Refresh();
 
       if (targetInfo.Exists)
       {
-        var sourceInfo = new FileInfo(relFile.source);
+        var sourceInfo = new FileInfo(absoluteFileNames.source);
         sourceInfo.Refresh();
 
         if (!sourceInfo.Exists)
         {
-          _ioExceptions.Add(new FileNotFoundException(relFile.source));
+          _ioExceptions.Add(new FileNotFoundException(absoluteFileNames.source));
           return false;
         }
 
         if (sourceInfo.Length == targetInfo.Length && sourceInfo.LastWriteTime == targetInfo.LastWriteTime
-          && FileVersionIdentical(relFile))
+          && FileVersionIdentical(absoluteFileNames))
         {
           return false;
         }

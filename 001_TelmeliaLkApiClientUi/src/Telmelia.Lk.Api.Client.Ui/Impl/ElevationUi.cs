@@ -242,9 +242,9 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
 		/// <returns>Result of EndShowCrossSection operation.</returns>
 		public Core.ICrossSectionResult EndShowCrossSection(ISynchronizedOperation synchronizedOperation)
 		{
-			var status = ((ICoreObjectWithSynchronizations)this).WaitFor(synchronizedOperation);
+			var awaitedSynchronizedOperation = this.WaitFor(synchronizedOperation);
 
-			if (status.Status != (int)SynchronizedOperationStatus.Completed)
+			if (awaitedSynchronizedOperation.Status != (int)SynchronizedOperationStatus.Completed)
 			{
 				return new CrossSectionResult(OperationCode.Fail, null);
 			}
@@ -332,9 +332,9 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
 		/// <returns>Result of the operation.</returns>
 		public ICoreInfoResult<IElevationInfo> EndShow(ISynchronizedOperation synchronizedOperation)
 		{
-			var status = ((ICoreObjectWithSynchronizations)this).WaitFor(synchronizedOperation);
+			var awaitedSynchronizedOperation = this.WaitFor(synchronizedOperation);
 
-			if (status.Status != (int)SynchronizedOperationStatus.Completed)
+			if (awaitedSynchronizedOperation.Status != (int)SynchronizedOperationStatus.Completed)
 			{
 				return new CoreInfoResult<IElevationInfo>(OperationCode.Fail, Info);
 			}

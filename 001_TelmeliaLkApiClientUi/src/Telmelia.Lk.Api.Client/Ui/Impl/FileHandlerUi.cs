@@ -20,7 +20,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
 
         public IOperationInfo CanSetApplicationHandle( IntPtr handle )
         {
-            var cs = CallService( x => x.FileHandlerCanSetApplicationHandle(
+            var response = CallService( x => x.FileHandlerCanSetApplicationHandle(
                                       new FileHandlerCanSetApplicationHandleRequest
                                       {
                                           UiHandle = handle.ToInt64(),
@@ -28,24 +28,24 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                                           UseUi = true
                                       } ) );
 
-            return new OperationInfo( cs.OperationCode, cs.Restrictions );
+            return new OperationInfo( response.OperationCode, response.Restrictions );
         }
 
         public IResult SetApplicationHandle( IntPtr handle )
         {
-            var cs = CallService( service => service.FileHandlerSetApplicationHandle( new FileHandlerSetApplicationHandleRequest
+            var response = CallService( service => service.FileHandlerSetApplicationHandle( new FileHandlerSetApplicationHandleRequest
                                                                                        {
                                                                                            UiHandle = handle.ToInt64(),
                                                                                            CoreObjectId = this.Id,
                                                                                            UseUi = true
                                                                                        } ) );
 
-            return new Result( cs.OperationCode );
+            return new Result( response.OperationCode );
         }
 
         public IOperationInfo CanShowOpenFileDialog( IDictionary<string, object> parameters )
         {
-            var cs = CallService( x => x.FileHandlerCanShowOpenFileDialog(
+            var response = CallService( x => x.FileHandlerCanShowOpenFileDialog(
                                       new FileHandlerCanShowOpenFileDialogRequest
                                       {
                                           CoreObjectId = this.Id,
@@ -53,48 +53,48 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                                           UseUi = true
                                       } ) );
 
-            return new OperationInfo( cs.OperationCode, cs.Restrictions );
+            return new OperationInfo( response.OperationCode, response.Restrictions );
         }
 
         public IFileDataListResult ShowOpenFileDialog( IDictionary<string, object> parameters )
         {
-            var cs = CallService( service => service.FileHandlerShowOpenFileDialog( new FileHandlerShowOpenFileDialogRequest
+            var response = CallService( service => service.FileHandlerShowOpenFileDialog( new FileHandlerShowOpenFileDialogRequest
                                                                                     {
                                                                                         CoreObjectId = this.Id,
                                                                                         Parameters = parameters != null ? new Dictionary<string, object>( parameters ) : new Dictionary<string, object>(),
                                                                                         UseUi = true
                                                                                     } ) );
 
-            return new FileDataListResult( cs.OperationCode, cs.FileData );
+            return new FileDataListResult( response.OperationCode, response.FileData );
         }
 
         public IOperationInfo CanShowSaveFileDialog( IDictionary<string, object> parameters )
         {
-            var cs = CallService( x => x.FileHandlerCanShowSaveFileDialog( new FileHandlerCanShowSaveFileDialogRequest
+            var response = CallService( x => x.FileHandlerCanShowSaveFileDialog( new FileHandlerCanShowSaveFileDialogRequest
                                                                            {
                                                                                CoreObjectId = this.Id,
                                                                                Parameters = parameters != null ? new Dictionary<string, object>( parameters ) : new Dictionary<string, object>(),
                                                                                UseUi = true
                                                                            } ) );
 
-            return new OperationInfo( cs.OperationCode, cs.Restrictions );
+            return new OperationInfo( response.OperationCode, response.Restrictions );
         }
 
         public IFileDataResult ShowSaveFileDialog( IDictionary<string, object> parameters )
         {
-            var cs = CallService( service => service.FileHandlerShowSaveFileDialog( new FileHandlerShowSaveFileDialogRequest
+            var response = CallService( service => service.FileHandlerShowSaveFileDialog( new FileHandlerShowSaveFileDialogRequest
                                                                                     {
                                                                                         CoreObjectId = this.Id,
                                                                                         Parameters = parameters != null ? new Dictionary<string, object>( parameters ) : new Dictionary<string, object>(),
                                                                                         UseUi = true
                                                                                     } ) );
 
-            return new FileDataResult( cs.OperationCode, cs.FileData );
+            return new FileDataResult( response.OperationCode, response.FileData );
         }
 
         public IOperationInfo CanShowSelectDirectoryDialog( IDictionary<string, object> parameters )
         {
-            var cs = CallService( x => x.FilehandlerCanShowSelectDirectoryDialog(
+            var response = CallService( x => x.FilehandlerCanShowSelectDirectoryDialog(
                                       new FileHandlerCanShowSelectDirectoryDialogRequest
                                       {
                                           CoreObjectId = this.Id,
@@ -102,19 +102,19 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                                           UseUi = true
                                       } ) );
 
-            return new OperationInfo( cs.OperationCode, cs.Restrictions );
+            return new OperationInfo( response.OperationCode, response.Restrictions );
         }
 
         public IDirectoryDataListResult ShowSelectDirectoryDialog( IDictionary<string, object> parameters )
         {
-            var cs = CallService( service => service.FileHandlerShowSelectDirectoryDialog( new FileHandlerShowSelectDirectoryDialogRequest
+            var response = CallService( service => service.FileHandlerShowSelectDirectoryDialog( new FileHandlerShowSelectDirectoryDialogRequest
                                                                                             {
                                                                                                 CoreObjectId = this.Id,
                                                                                                 Parameters = parameters != null ? new Dictionary<string, object>( parameters ) : new Dictionary<string, object>(),
                                                                                                 UseUi = true
                                                                                             } ) );
 
-            return new DirectoryDataListResult( cs.OperationCode, cs.DirectoryData );
+            return new DirectoryDataListResult( response.OperationCode, response.DirectoryData );
         }
     }
 }

@@ -149,9 +149,9 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         /// <inheritdoc />
         protected override IProject CreateNewInstance(System.Guid coreObjectId, IBaseProjectInfo childInfo)
         {
-            var res = new ProjectUi(ServiceFactory, coreObjectId, this, childInfo);
-            AddCoreObjectChild(res);
-            return res;
+            var project = new ProjectUi(ServiceFactory, coreObjectId, this, childInfo);
+            AddCoreObjectChild(project);
+            return project;
         }
 
         /// <summary>
@@ -200,17 +200,17 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
                     RefreshChildren();
                     resultElevations = new List<IElevationInfo>();
                     responseInfo = GetProjectFromLkGuid(response.Header.LkGuid);
-                    using (var child = GetChild(responseInfo))
+                    using (var projectResult = GetChild(responseInfo))
                     {
                         foreach (var pair in response.Header.ImportedPhasesAndElevations)
                         {
-                            var phase = child.CoreObject.ChildrenInfos.FirstOrDefault(x => x.Guid == pair.Key);
-                            using (var childPhase = child.CoreObject.GetChild(phase))
+                            var phaseInfo = projectResult.CoreObject.ChildrenInfos.FirstOrDefault(x => x.Guid == pair.Key);
+                            using (var phaseResult = projectResult.CoreObject.GetChild(phaseInfo))
                             {
                                 foreach (var elevationGuid in pair.Value)
                                 {
-                                    var elevation = childPhase.CoreObject.ChildrenInfos.FirstOrDefault(x => x.Guid == elevationGuid);
-                                    resultElevations.Add(elevation);
+                                    var elevationInfo = phaseResult.CoreObject.ChildrenInfos.FirstOrDefault(x => x.Guid == elevationGuid);
+                                    resultElevations.Add(elevationInfo);
                                 }
                             }
                         }

@@ -47,8 +47,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         {
             var response = CallService(x =>
             {
-                var operation = x as IApiService;
-                return operation.PhaseCanSetApplicationHandle(new PhaseCanSetApplicationHandleRequest()
+                return x.PhaseCanSetApplicationHandle(new PhaseCanSetApplicationHandleRequest()
                 {
                     UiHandle = uiHandle.ToInt64(),
                     CoreObjectId = Id,
@@ -63,8 +62,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         {
             var response = CallService(x =>
             {
-                var operation = x as IApiService;
-                return operation.PhaseSetApplicationHandle(new PhaseSetApplicationHandleRequest()
+                return x.PhaseSetApplicationHandle(new PhaseSetApplicationHandleRequest()
                 {
                     CoreObjectId = Id,
                     UiHandle = uiHandle.ToInt64(),
@@ -323,9 +321,9 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
             return new CoreInfoResult<IElevationInfo>(response.OperationCode, elevationInfo);
         }
 
-        protected override IElevation CreateNewInstance(Guid responseNewCoreObjectId, IElevationInfo elevationInfo)
+        protected override IElevation CreateNewInstance(Guid coreObjectId, IElevationInfo elevationInfo)
         {
-            var elevation = new ElevationUi(ServiceFactory, responseNewCoreObjectId, this, elevationInfo);
+            var elevation = new ElevationUi(ServiceFactory, coreObjectId, this, elevationInfo);
             AddCoreObjectChild(elevation);
             return elevation;
         }
@@ -354,9 +352,9 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
             var elevations = new List<IElevationInfo>();
             if (response.OperationCode == OperationCode.Success)
             {
-                foreach (var elevaitonData in response.AffectedElevations)
+                foreach (var elevationData in response.AffectedElevations)
                 {
-                    elevations.Add(ElevationUtils.Convert(this, elevaitonData));
+                    elevations.Add(ElevationUtils.Convert(this, elevationData));
                 }
 
                 RefreshChildren();
@@ -377,14 +375,14 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
 
         IDeleteChildrenResult IPhaseUi.DeleteChildren(IEnumerable<IElevationInfo> elevationInfos)
         {
-            var childInfos = elevationInfos.Select(childInfo => childInfo.AsCoreObjectPath()).ToList();
-            return DeleteChildren(childInfos, true, false);
+            var childPaths = elevationInfos.Select(childInfo => childInfo.AsCoreObjectPath()).ToList();
+            return DeleteChildren(childPaths, true, false);
         }
 
         IDeleteChildrenResult IPhaseUi.ForceDeleteChildren(IEnumerable<IElevationInfo> elevationInfos)
         {
-            var childInfos = elevationInfos.Select(childInfo => childInfo.AsCoreObjectPath()).ToList();
-            return DeleteChildren(childInfos, true, true);
+            var childPaths = elevationInfos.Select(childInfo => childInfo.AsCoreObjectPath()).ToList();
+            return DeleteChildren(childPaths, true, true);
         }
 
 

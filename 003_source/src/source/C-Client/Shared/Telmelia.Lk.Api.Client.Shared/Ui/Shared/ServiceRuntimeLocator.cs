@@ -57,10 +57,10 @@ namespace Telmelia.Lk.Api.Client.Ui.Shared
             // copy language files
             var sourceDir = Path.Combine(InstallationPath, "konstant");
             var targetDir = Path.Combine(_tempCommonPath, "language");
-            var existing = _helper.GetExistingFiles(sourceDir, "lang*.dat");
-            var sourceFiles = _helper.GetExistingFiles(targetDir, "lang*.dat");
-            Copy(sourceDir, targetDir, existing, sourceFiles);
-            Update(sourceDir, targetDir, existing, sourceFiles);
+            var sourceFiles = _helper.GetExistingFiles(sourceDir, "lang*.dat");
+            var existingFiles = _helper.GetExistingFiles(targetDir, "lang*.dat");
+            Copy(sourceDir, targetDir, sourceFiles, existingFiles);
+            Update(sourceDir, targetDir, sourceFiles, existingFiles);
         }
 
         public void Localize()
