@@ -35,7 +35,7 @@ namespace Telmelia.Lk.Api.Client.Core
 
 		protected ServiceProxyBase(string launcherPath, ushort tcpPort, string arguments = "") : this(launcherPath, arguments)
 		{
-			this.TcpPort = (new ushort?(tcpPort));
+			this.TcpPort = tcpPort;
 		}
 
 		public virtual void Start()
@@ -65,7 +65,7 @@ namespace Telmelia.Lk.Api.Client.Core
 				MaxBytesPerRead = int.MaxValue,
 				MaxNameTableCharCount = int.MaxValue
 			};
-			netNamedPipeBinding.MaxReceivedMessageSize = 2147483647L;
+			netNamedPipeBinding.MaxReceivedMessageSize = int.MaxValue;
 			this.SetTimeouts(netNamedPipeBinding);
 			return new ServiceFactory<TService>(string.Format("net.pipe://localhost/telmelia/lk/api/service/{0}", this._serviceProcessId), netNamedPipeBinding);
 		}
@@ -82,7 +82,7 @@ namespace Telmelia.Lk.Api.Client.Core
 				MaxBytesPerRead = int.MaxValue,
 				MaxNameTableCharCount = int.MaxValue
 			};
-			netTcpBinding.MaxReceivedMessageSize = 2147483647L;
+			netTcpBinding.MaxReceivedMessageSize = int.MaxValue;
 			this.SetTimeouts(netTcpBinding);
 			return new ServiceFactory<TService>(string.Format("net.tcp://localhost:{0}/", this.TcpPort.Value), netTcpBinding);
 		}
@@ -93,16 +93,16 @@ namespace Telmelia.Lk.Api.Client.Core
 			{
 				return;
 			}
-			bool flag = true;
+			bool needsKill = true;
 			try
 			{
 				this.GetServiceFactory(TimeSpan.Zero, false).CreateChannel().Shutdown();
-				DateTime dateTime = DateTime.Now.AddSeconds(2.0);
-				while (DateTime.Now < dateTime)
+				DateTime waitTimeout = DateTime.Now.AddSeconds(2.0);
+				while (DateTime.Now < waitTimeout)
 				{
 					if (this.GetServiceProcess() == null)
 					{
-						flag = false;
+						needsKill = false;
 						break;
 					}
 					System.Threading.Thread.Sleep(200);
@@ -110,9 +110,9 @@ namespace Telmelia.Lk.Api.Client.Core
 			}
 			catch (Exception)
 			{
-				flag = true;
+				needsKill = true;
 			}
-			if (flag)
+			if (needsKill)
 			{
 				Process serviceProcess = this.GetServiceProcess();
 				if (serviceProcess != null && !serviceProcess.HasExited)
@@ -128,8 +128,7 @@ namespace Telmelia.Lk.Api.Client.Core
 		public IProgramInformation GetProgramInformation()
 		{
 			IApiService channel = this.GetServiceFactory(this.StartTimeout, true).CreateChannel();
-			Func<IApiService, GetProgramInformationResponse> func = (IApiService x) => x.GetProgramInformation(new GetProgramInformationRequest());
-			return ServiceExtension.Call<GetProgramInformationResponse>(channel, func, default(Guid), "GetProgramInformation").ProgramInformation;
+			return channel.Call(x => x.GetProgramInformation(new GetProgramInformationRequest())).ProgramInformation;
 		}
 
 		protected virtual TCoreObject GetLoginScope(IServiceFactory<TService> serviceFactory, Guid coreObjectId, TimeSpan synchronizeInterval)
@@ -145,18 +144,18 @@ namespace Telmelia.Lk.Api.Client.Core
 			Process serviceProcess = this.GetServiceProcess();
 			if (serviceProcess == null)
 				throw new Exceptions.ServiceNotFoundException(typeof(TService));
-			DateTime d = DateTime.Now + processTimeout;
+			DateTime timeout = DateTime.Now + processTimeout;
 			if (serviceProcess.WaitForInputIdle((int)processTimeout.TotalMilliseconds))
 			{
 				do
 				{
 					IApiService channel = null;
-					bool flag = false;
+					bool pinged = false;
 					try
 					{
-						channel = (IApiService)this.ServiceFactory.CreateChannel();
+						channel = this.ServiceFactory.CreateChannel();
 						channel.Ping();
-						flag = true;
+						pinged = true;
 					}
 					catch (EndpointNotFoundException)
 					{
@@ -164,7 +163,7 @@ namespace Telmelia.Lk.Api.Client.Core
 							((System.ServiceModel.Channels.IChannel)channel).Abort();
 						Task.Delay(100).Wait();
 					}
-					if (flag)
+					if (pinged)
 					{
 						try
 						{
@@ -177,7 +176,7 @@ namespace Telmelia.Lk.Api.Client.Core
 						return this.ServiceFactory;
 					}
 				}
-				while (DateTime.Compare(DateTime.Now, d) < 1);
+				while (DateTime.Compare(DateTime.Now, timeout) < 1);
 			}
 			throw new Exceptions.ServiceTimeoutException(typeof(TService));
 		}
@@ -193,7 +192,7 @@ namespace Telmelia.Lk.Api.Client.Core
 			{
 				ServiceExtension.Call<CheckCompatibilityResponse>(apiService, (IApiService x) => x.CheckCompatibility(new CheckCompatibilityRequest
 				{
-					ClientCompatibilityVersion = 3,
+					ClientCompatibilityVersion = CLIENT_COMPATIBILITY_VERSION,
 					Verbose = verbose
 				}), default(Guid), "AfterPing");
 			}
@@ -202,12 +201,12 @@ namespace Telmelia.Lk.Api.Client.Core
 		protected virtual Process StartServiceProcess()
 		{
 			string fullyQualifiedStarterApplicationPath = new FileInfo(this.LauncherPath).FullName;
-			string text = this.BuildArguments();
+			string arguments = this.BuildArguments();
 			if (this.TcpPort.HasValue)
 			{
-				text += string.Format(" -tcpPort={0}", this.TcpPort);
+				arguments += string.Format(" -tcpPort={0}", this.TcpPort);
 			}
-			return LaunchAndWaitForExitCode(fullyQualifiedStarterApplicationPath, text);
+			return LaunchAndWaitForExitCode(fullyQualifiedStarterApplicationPath, arguments);
 		}
 
 		private static Process LaunchAndWaitForExitCode(string fullyQualifiedStarterApplicationPath, string arguments)

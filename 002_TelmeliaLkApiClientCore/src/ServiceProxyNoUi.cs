@@ -46,13 +46,13 @@ namespace Telmelia.Lk.Api.Client.Core
 			{
 				applicationHandle = ServiceProxyNoUi.GetConsoleWindow();
 			}
-			LoginWithArgumentsResponse loginWithArgumentsResponse = ServiceExtension.Call<LoginWithArgumentsResponse>(channel, (IApiService x) => x.LoginWithArguments(new LoginWithArgumentsRequest
+			LoginWithArgumentsResponse loginWithArgumentsResponse = channel.Call(x => x.LoginWithArguments(new LoginWithArgumentsRequest
 			{
 				ProgramMode = programMode,
 				ApplicationHandle = applicationHandle.ToInt64(),
 				Verbose = true,
 				LoginArguments = loginArguments
-			}), default(Guid), "Login");
+			}));
 			return this.GetLoginScope(serviceFactory, loginWithArgumentsResponse.NewCoreObjectId, synchronizeInterval);
 		}
 	}

@@ -14,36 +14,30 @@ namespace Telmelia.Lk.Api.Client.Core
 
 		public IList<ISetting> GetSettings()
 		{
-			return this.CallService(delegate(IApiService x)
+			return this.CallService(x => x.SettingContainerGetSettings(new SettingContainerGetSettingsRequest
 			{
-				SettingContainerGetSettingsRequest request = new SettingContainerGetSettingsRequest();
-				request.CoreObjectId = this.Id;
-				request.Verbose = false;
-				return x.SettingContainerGetSettings(request);
-			}, default(Guid), "GetSettings").Settings;
+				CoreObjectId = this.Id,
+				Verbose = false
+			})).Settings;
 		}
 
 		public object GetSetting(string key)
 		{
-			return this.CallService(delegate(IApiService x)
+			return this.CallService(x => x.GetSetting(new GetSettingRequest
 			{
-				GetSettingRequest request = new GetSettingRequest();
-				request.CoreObjectId = this.Id;
-				request.Key = key;
-				return x.GetSetting(request);
-			}, default(Guid), "GetSetting").Value;
+				CoreObjectId = this.Id,
+				Key = key
+			})).Value;
 		}
 
 		public void SetSetting(string key, object value)
 		{
-			this.CallService(delegate(IApiService x)
+			this.CallService(x => x.SettingContainerSetSetting(new SettingContainerSetSettingRequest
 			{
-				SettingContainerSetSettingRequest request = new SettingContainerSetSettingRequest();
-				request.CoreObjectId = this.Id;
-				request.Key = key;
-				request.Value = value;
-				return x.SettingContainerSetSetting(request);
-			}, default(Guid), "SetSetting");
+				CoreObjectId = this.Id,
+				Key = key,
+				Value = value
+			}));
 		}
 	}
 }

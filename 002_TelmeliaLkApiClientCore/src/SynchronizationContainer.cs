@@ -36,23 +36,19 @@ namespace Telmelia.Lk.Api.Client.Core
 		public bool HasEvents()
 		{
 			this.CheckDisposed();
-			bool result;
 			lock (this._synchronizedEventsLock)
 			{
-				result = (this._synchronizedEvents.Count > 0);
+				return (this._synchronizedEvents.Count > 0);
 			}
-			return result;
 		}
 
 		public IReadOnlyCollection<ISynchronizedEvent> GetEvents(Predicate<ISynchronizedEvent> predicate = null)
 		{
 			this.CheckDisposed();
-			IReadOnlyCollection<ISynchronizedEvent> result;
 			lock (this._synchronizedEventsLock)
 			{
-				result = SynchronizationContainer.Get<ISynchronizedEvent>(this._synchronizedEvents, predicate);
+				return SynchronizationContainer.Get<ISynchronizedEvent>(this._synchronizedEvents, predicate);
 			}
-			return result;
 		}
 
 		public void SetHandled(ISynchronizedEvent synchronizedEvent)
@@ -74,8 +70,8 @@ namespace Telmelia.Lk.Api.Client.Core
 			{
 				lock (this._synchronizedEventsLock)
 				{
-					foreach (ISynchronizedEvent current in synchronizedEvents)
-						this._synchronizedEvents.Remove(current);
+					foreach (ISynchronizedEvent synchronizedEvent in synchronizedEvents)
+						this._synchronizedEvents.Remove(synchronizedEvent);
 				}
 			}
 		}
@@ -83,12 +79,10 @@ namespace Telmelia.Lk.Api.Client.Core
 		public bool HasMessages()
 		{
 			this.CheckDisposed();
-			bool result;
 			lock (this._synchronizedMessagesLock)
 			{
-				result = (this._synchronizedMessages.Count > 0);
+				return (this._synchronizedMessages.Count > 0);
 			}
-			return result;
 		}
 
 		public void SetSynchronizedEventCallback(Action<ISynchronizedEvent> synchronizedEventCallback)
@@ -104,36 +98,30 @@ namespace Telmelia.Lk.Api.Client.Core
 		public IReadOnlyCollection<ISynchronizedMessage> TakeMessages()
 		{
 			this.CheckDisposed();
-			IReadOnlyCollection<ISynchronizedMessage> result;
 			lock (this._synchronizedMessagesLock)
 			{
 				List<ISynchronizedMessage> list = this._synchronizedMessages.Select((ISynchronizedMessage synchronizedMessage) => synchronizedMessage is ISynchronizedSearchResultMessage ? (ISynchronizedMessage)new SearchResult((ISynchronizedSearchResultMessage)synchronizedMessage) : synchronizedMessage).ToList<ISynchronizedMessage>();
 				this._synchronizedMessages.Clear();
-				result = list;
+				return list;
 			}
-			return result;
 		}
 
 		public bool HasOperations()
 		{
 			this.CheckDisposed();
-			bool result;
 			lock (this._synchronizedOperationsLock)
 			{
-				result = (this._synchronizedOperations.Count > 0);
+				return (this._synchronizedOperations.Count > 0);
 			}
-			return result;
 		}
 
 		public IReadOnlyCollection<ISynchronizedOperation> GetOperations(Predicate<ISynchronizedOperation> predicate = null)
 		{
 			this.CheckDisposed();
-			IReadOnlyCollection<ISynchronizedOperation> result;
 			lock (this._synchronizedOperationsLock)
 			{
-				result = SynchronizationContainer.Get<ISynchronizedOperation>(this._synchronizedOperations, predicate);
+				return SynchronizationContainer.Get<ISynchronizedOperation>(this._synchronizedOperations, predicate);
 			}
-			return result;
 		}
 
 		public void Add(ISynchronizedEvent synchronizedEvent)
@@ -195,7 +183,7 @@ namespace Telmelia.Lk.Api.Client.Core
 		{
 			if (this.IsDisposed)
 			{
-				throw new ObjectDisposedException(string.Format("{0} of {1} ({2})", "SynchronizationContainer", this.Parent.GetType(), this.Parent.Id));
+				throw new ObjectDisposedException($"{nameof(SynchronizationContainer)} of {this.Parent.GetType()} ({this.Parent.Id})");
 			}
 		}
 
@@ -212,9 +200,7 @@ namespace Telmelia.Lk.Api.Client.Core
 			}
 			else
 			{
-				IList<T> list = 
-					collection.ToList();
-				items = list;
+				items = collection.ToList();
 			}
 			return new System.Collections.ObjectModel.ReadOnlyCollection<T>(items);
 		}

@@ -94,7 +94,7 @@ namespace Telmelia.Lk.Api.Client.Ui
                 return;
             }
 
-            var run = true;
+            var needsKill = true;
             try
             {
                 GetAvailableService(TimeSpan.Zero).Shutdown();
@@ -104,7 +104,7 @@ namespace Telmelia.Lk.Api.Client.Ui
                 {
                     if (GetServiceProcess() == null)
                     {
-                        run = false;
+                        needsKill = false;
                         break;
                     }
 
@@ -113,15 +113,15 @@ namespace Telmelia.Lk.Api.Client.Ui
             }
             catch (Exception)
             {
-                run = true;
+                needsKill = true;
             }
             
-            if (run)
+            if (needsKill)
             {
-                var service = GetServiceProcess();
-                if (service != null && !service.HasExited)
+                var serviceProcess = GetServiceProcess();
+                if (serviceProcess != null && !serviceProcess.HasExited)
                 {
-                    service.Kill();
+                    serviceProcess.Kill();
                 }
             }
 
@@ -147,9 +147,9 @@ namespace Telmelia.Lk.Api.Client.Ui
                 return new DialogResult<TCoreObject>(response.DialogResultCode, default(TCoreObject));
             }
 
-            var login = GetLoginScope(service, response.NewCoreObjectId, synchronizeInterval);
+            var loginScope = GetLoginScope(service, response.NewCoreObjectId, synchronizeInterval);
 
-            return new DialogResult<TCoreObject>(response.DialogResultCode, login);
+            return new DialogResult<TCoreObject>(response.DialogResultCode, loginScope);
         }
 
         protected string GetRuntimePath()
@@ -231,7 +231,7 @@ namespace Telmelia.Lk.Api.Client.Ui
                                 MaxBytesPerRead = int.MaxValue,
                                 MaxNameTableCharCount = int.MaxValue,
                             },
-                        MaxReceivedMessageSize = 2147483647L,
+                        MaxReceivedMessageSize = int.MaxValue,
                         Security = new NetNamedPipeSecurity
                         {
                             Mode = NetNamedPipeSecurityMode.None,

@@ -3,7 +3,6 @@ namespace Telmelia.Lk.Api.Client.Core
     using System;
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;
-    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.ServiceModel;
@@ -76,9 +75,7 @@ namespace Telmelia.Lk.Api.Client.Core
                 {
                     CoreObjectId = Id,
                     DocumentGuid = documentInfo.Guid,
-                }),
-                Guid.Empty,
-                string.Format(CultureInfo.InvariantCulture, "GetChild"));
+                }));
 
             return CreateNewInstance(response.NewCoreObjectId, documentInfo);
         }
@@ -93,9 +90,7 @@ namespace Telmelia.Lk.Api.Client.Core
                         CoreObjectId = Id,
                         Verbose = false,
                         DocumentGuid = documentInfo.Guid,
-                    }),
-                    Guid.Empty,
-                    String.Format(CultureInfo.InvariantCulture, "{0}", "CanGetChild"))
+                    }))
                     .Restrictions);
         }
 
@@ -142,9 +137,7 @@ namespace Telmelia.Lk.Api.Client.Core
                             CoreObjectId = Id,
                             DocumentName = nameDocument,
                             DocumentSuffix = suffixDocument,
-                        }),
-                    Guid.Empty,
-                    String.Format(CultureInfo.InvariantCulture, "{0}", "CanCreateChild"))
+                        }))
                     .Restrictions);
         }
 
@@ -205,9 +198,7 @@ namespace Telmelia.Lk.Api.Client.Core
                                 Verbose = false,
                             },
                             Body = content,
-                        }.Serialize()),
-                Guid.Empty,
-                String.Format(CultureInfo.InvariantCulture, "{0}", "CreateChild"));
+                        }.Serialize()));
 
             content.SetPosition(0);
 
@@ -259,9 +250,7 @@ namespace Telmelia.Lk.Api.Client.Core
                         CoreObjectId = Id,
                         Parameters = parameters,
                         Verbose = false
-                    }),
-                    Guid.Empty,
-                    String.Format(CultureInfo.InvariantCulture, "{0}", "CanCreateSymbolicLink"))
+                    }))
                     .Restrictions);
         }
 
@@ -279,9 +268,7 @@ namespace Telmelia.Lk.Api.Client.Core
                     CoreObjectId = Id,
                     Parameters = parameters,
                     Verbose = false
-                }),
-                Guid.Empty,
-                String.Format(CultureInfo.InvariantCulture, "{0}", "CreateSymbolicLink"));
+                }));
 
             RefreshChildren();
 
@@ -297,9 +284,7 @@ namespace Telmelia.Lk.Api.Client.Core
                     {
                         CoreObjectId = Id,
                         DocumentGuid = documentInfo.Guid,
-                    }),
-                    Guid.Empty,
-                    String.Format(CultureInfo.InvariantCulture, "{0}", "CanDeleteChild"))
+                    }))
                     .Restrictions);
         }
 
@@ -319,9 +304,7 @@ namespace Telmelia.Lk.Api.Client.Core
                 {
                     CoreObjectId = Id,
                     DocumentGuid = documentInfo.Guid,
-                }),
-                Guid.Empty,
-                String.Format(CultureInfo.InvariantCulture, "{0}", "DeleteChild"));
+                }));
 
             RefreshChildren();
         }
@@ -354,9 +337,7 @@ namespace Telmelia.Lk.Api.Client.Core
                         CoreObjectId = Id,
                         DocumentGuid = coreObjectPath.GetOwnGuid(),
                         Verbose = verbose
-                    }),
-                    Guid.Empty,
-                    String.Format(CultureInfo.InvariantCulture, "{0}", "CanDeleteChild"))
+                    }))
                     .Restrictions);
         }
 
@@ -379,9 +360,7 @@ namespace Telmelia.Lk.Api.Client.Core
                     CoreObjectId = Id,
                     DocumentGuid = coreObjectPath.GetOwnGuid(),
                     Verbose = verbose
-                }),
-                Guid.Empty,
-                String.Format(CultureInfo.InvariantCulture, "{0}", "DeleteChild"));
+                }));
 
             RefreshChildren();
         }
@@ -407,9 +386,7 @@ namespace Telmelia.Lk.Api.Client.Core
                         CoreObjectPath = coreObjectPath,
                         Parameters = new Dictionary<string, object>(0),
                         Verbose = verbose
-                    }),
-                    Guid.Empty,
-                    String.Format(CultureInfo.InvariantCulture, "{0}", "CanMoveFrom"))
+                    }))
                     .Restrictions);
         }
 
@@ -434,9 +411,7 @@ namespace Telmelia.Lk.Api.Client.Core
                          CoreObjectPath = coreObjectPath,
                          Parameters = new Dictionary<string, object>(0),
                          Verbose = verbose
-                     }),
-                     Guid.Empty,
-                     String.Format(CultureInfo.InvariantCulture, "{0}", "MoveFrom"));
+                     }));
 
             RefreshChildren();
 
@@ -464,9 +439,7 @@ namespace Telmelia.Lk.Api.Client.Core
                         CoreObjectPath = coreObjectPath,
                         Parameters = new Dictionary<string, object>(0),
                         Verbose = verbose
-                    }),
-                    Guid.Empty,
-                    String.Format(CultureInfo.InvariantCulture, "{0}", "CanCopyFrom"))
+                    }))
                     .Restrictions);
         }
 
@@ -491,9 +464,7 @@ namespace Telmelia.Lk.Api.Client.Core
                     CoreObjectPath = coreObjectPath,
                     Parameters = parameters,
                     Verbose = verbose
-                }),
-                Guid.Empty,
-                String.Format(CultureInfo.InvariantCulture, "{0}", "CopyFrom"));
+                }));
 
             RefreshChildren();
 
@@ -512,9 +483,7 @@ namespace Telmelia.Lk.Api.Client.Core
         protected override IEnumerable<DocumentInfo> GetChildrenInfos()
         {
             var response = CallService<DocumentContainerGetChildrenInfosResponse>(
-                x => x.DocumentContainerGetChildrenInfos(new DocumentContainerGetChildrenInfosRequest(Id)),
-                Guid.Empty,
-                String.Format(CultureInfo.InvariantCulture, "{0}", "GetChildrenInfos"));
+                x => x.DocumentContainerGetChildrenInfos(new DocumentContainerGetChildrenInfosRequest(Id)));
 
             foreach (var info in response.Infos)
             {

@@ -34,23 +34,23 @@ namespace Telmelia.Lk.Api.Client.Core
 
 		public override ElementPricelist GetChild(ElementPricelistInfo childInfo)
 		{
-			ElementPricelistContainerGetChildResponse elementPricelistContainerGetChildResponse = this.CallService<ElementPricelistContainerGetChildResponse>((IApiService x) => x.ElementPricelistContainerGetChild(new ElementPricelistContainerGetChildRequest
+			ElementPricelistContainerGetChildResponse elementPricelistContainerGetChildResponse = CallService(x => x.ElementPricelistContainerGetChild(new ElementPricelistContainerGetChildRequest
 			{
 				ChildGuid = childInfo.Guid,
 				CoreObjectId = Id,
 				Verbose = false
-			}), default(Guid), "GetChild");
+			}));
 			return new ElementPricelist(ServiceFactory, elementPricelistContainerGetChildResponse.CoreObjectId, this, childInfo);
 		}
 
 		public override IOperationInfo CanGetChild(ElementPricelistInfo childInfo)
 		{
-			return new OperationInfo(this.CallService<ElementPricelistContainerCanGetChildResponse>((IApiService x) => x.ElementPricelistContainerCanGetChild(new ElementPricelistContainerCanGetChildRequest
+			return new OperationInfo(CallService(x => x.ElementPricelistContainerCanGetChild(new ElementPricelistContainerCanGetChildRequest
 			{
 				CoreObjectId = Id,
 				Verbose = false,
 				ChildGuid = childInfo.Guid
-			}), default(Guid), "CanGetChild").Restrictions);
+			})).Restrictions);
 		}
 
 		public override ElementPricelistInfo RefreshChild(ElementPricelistInfo elementPricelistInfo)
@@ -60,7 +60,7 @@ namespace Telmelia.Lk.Api.Client.Core
 
 		public Stream GetMacroPackage(string macroName)
 		{
-			MessageStream messageStream = new MessageStream(this.CallServiceWithMessage((IApiService x) => x.ElementPricelistContainerGetMacroPackage(new Shared.Contracts.Requests.MessageRequest<ElementPricelistContainerGetMacroPackageRequest>
+			return new MessageStream(this.CallServiceWithMessage((IApiService x) => x.ElementPricelistContainerGetMacroPackage(new Shared.Contracts.Requests.MessageRequest<ElementPricelistContainerGetMacroPackageRequest>
 			{
 				Header = new ElementPricelistContainerGetMacroPackageRequest
 				{
@@ -69,12 +69,11 @@ namespace Telmelia.Lk.Api.Client.Core
 					Verbose = false
 				}
 			}.Serialize()), default(Guid), "GetMacroPackage"));
-			return messageStream;
 		}
 
 		public Stream GetPreviewImage(string previewImageName)
 		{
-			MessageStream messageStream = new MessageStream(this.CallServiceWithMessage((IApiService x) => x.ElementPricelistContainerGetPreviewImage(new Shared.Contracts.Requests.MessageRequest<ElementPricelistContainerGetPreviewImageRequest>
+			return new MessageStream(this.CallServiceWithMessage((IApiService x) => x.ElementPricelistContainerGetPreviewImage(new Shared.Contracts.Requests.MessageRequest<ElementPricelistContainerGetPreviewImageRequest>
 			{
 				Header = new ElementPricelistContainerGetPreviewImageRequest
 				{
@@ -83,16 +82,15 @@ namespace Telmelia.Lk.Api.Client.Core
 					Verbose = false
 				}
 			}.Serialize()), default(Guid), "GetPreviewImage"));
-			return messageStream;
 		}
 
 		protected override IEnumerable<ElementPricelistInfo> GetChildrenInfos()
 		{
-			ElementPricelistContainerGetChildrenDataResponse elementPricelistContainerGetChildrenDataResponse = this.CallService<ElementPricelistContainerGetChildrenDataResponse>((IApiService x) => x.ElementPricelistContainerGetChildrenData(new ElementPricelistContainerGetChildrenDataRequest
+			ElementPricelistContainerGetChildrenDataResponse elementPricelistContainerGetChildrenDataResponse = CallService(x => x.ElementPricelistContainerGetChildrenData(new ElementPricelistContainerGetChildrenDataRequest
 			{
 				CoreObjectId = Id,
 				Verbose = false
-			}), default(Guid), "GetChildrenInfos");
+			}));
 			foreach (Shared.Contracts.Data.ElementPricelistInfoData childData in elementPricelistContainerGetChildrenDataResponse.ChildrenData)
 			{
 				yield return new ElementPricelistInfo(childData)
@@ -107,17 +105,17 @@ namespace Telmelia.Lk.Api.Client.Core
 
 		IElementPricelistInfo ICoreObjectWithChildren<IElementPricelist, IElementPricelistInfo>.RefreshChild(IElementPricelistInfo childInfo)
 		{
-			return RefreshChild((ElementPricelistInfo)(object)childInfo);
+			return RefreshChild((ElementPricelistInfo)childInfo);
 		}
 
 		IElementPricelist ICoreObjectWithChildren<IElementPricelist, IElementPricelistInfo>.GetChild(IElementPricelistInfo childInfo)
 		{
-			return GetChild((ElementPricelistInfo)(object)childInfo);
+			return GetChild((ElementPricelistInfo)childInfo);
 		}
 
 		IOperationInfo ICoreObjectWithChildren<IElementPricelist, IElementPricelistInfo>.CanGetChild(IElementPricelistInfo childInfo)
 		{
-			return CanGetChild((ElementPricelistInfo)(object)childInfo);
+			return CanGetChild((ElementPricelistInfo)childInfo);
 		}
 
 		IList<IElementPricelist> ICoreObjectWithChildren<IElementPricelist, IElementPricelistInfo>.GetChildren(IEnumerable<IElementPricelistInfo> childrenInfos)
@@ -147,12 +145,12 @@ namespace Telmelia.Lk.Api.Client.Core
 
 		IOperationInfo ICoreObjectWithChildren<IElementPricelist, IElementPricelistInfo>.CanDeleteChild(IElementPricelistInfo childInfo)
 		{
-			return CanDeleteChild((ElementPricelistInfo)(object)childInfo);
+			return CanDeleteChild((ElementPricelistInfo)childInfo);
 		}
 
 		void ICoreObjectWithChildren<IElementPricelist, IElementPricelistInfo>.DeleteChild(IElementPricelistInfo childInfo, bool forceDelete)
 		{
-			DeleteChild((ElementPricelistInfo)(object)childInfo, forceDelete);
+			DeleteChild((ElementPricelistInfo)childInfo, forceDelete);
 		}
 
 		IElementPricelistInfo ICoreObjectWithChildren<IElementPricelist, IElementPricelistInfo>.MoveFrom(ICoreInfo coreInfo)

@@ -32,9 +32,9 @@ namespace Telmelia.Lk.Api.Client.Core
 
         protected override DocumentContainer CreateCoreObject(IServiceFactory<IApiService> serviceFactory)
         {
-            var res = CallService(x => x.GetDocumentContainer(new Shared.Contracts.Requests.GetDocumentContainerRequest { CoreObjectId = Parent.Id }), default(Guid), "CreateCoreObject");
+            var response = CallService(x => x.GetDocumentContainer(new Shared.Contracts.Requests.GetDocumentContainerRequest { CoreObjectId = Parent.Id }), default(Guid), "CreateCoreObject");
 
-            return createDocumentContainer(serviceFactory, res.NewCoreObjectId, Parent);
+            return createDocumentContainer(serviceFactory, response.NewCoreObjectId, Parent);
         }
 
         private static DocumentContainer CreateNewDocumentContainer(IServiceFactory<IApiService> serviceFactory, Guid coreObjectId, ICoreObjectWithDocuments parent)

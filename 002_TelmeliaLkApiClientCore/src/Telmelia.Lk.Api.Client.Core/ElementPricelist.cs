@@ -74,7 +74,7 @@ namespace Telmelia.Lk.Api.Client.Core
 
         public ICalculatedElementPricelist Calculate(Stream selectionXmlStream, Dictionary<string, object> parameters)
         {
-            var msg = CallServiceWithMessage(
+            return CallServiceWithMessage(
                 x => x.ElementPricelistCalculate(
                 new StreamedMessageRequest<ElementPricelistCalculateRequest> {
                     Header = new ElementPricelistCalculateRequest {
@@ -84,8 +84,6 @@ namespace Telmelia.Lk.Api.Client.Core
                     Body = selectionXmlStream
                 }.Serialize()),
                 default(Guid), "Calculate").Header.CalculatedElementPricelist;
-
-            return msg;
         }
 
         public Stream GetPreviewImage(string previewImageName)

@@ -84,7 +84,7 @@ namespace Telmelia.Lk.Api.Client.Core
         {
             childrenInfos = childrenInfos ?? new List<PhaseInfo>(0);
             var childrenGuids = childrenInfos.Select(childInfo => childInfo.Guid).ToList();
-            var getInformationsResponse = CallService(x => x.ProjectGetChildren(new ProjectGetChildrenRequest()
+            var response = CallService(x => x.ProjectGetChildren(new ProjectGetChildrenRequest()
             {
                 CoreObjectId = Id,
                 ChildrenGuids = childrenGuids
@@ -92,7 +92,7 @@ namespace Telmelia.Lk.Api.Client.Core
 
             var phases = new List<Phase>();
             var phaseInfos = new List<PhaseInfo>();
-            foreach (var pair in getInformationsResponse.CoreObjectIdCoreInfoDataPairs)
+            foreach (var pair in response.CoreObjectIdCoreInfoDataPairs)
             {
                 var phaseInfoData = (PhaseInfoData)pair.CoreInfoData;
 
@@ -114,12 +114,12 @@ namespace Telmelia.Lk.Api.Client.Core
         {
             childrenInfos = childrenInfos ?? new List<PhaseInfo>(0);
             var childrenGuids = childrenInfos.Select(childInfo => childInfo.Guid).ToList();
-            var resultResponse = CallService(x => x.ProjectCanGetChildren(new ProjectCanGetChildrenRequest()
+            var response = CallService(x => x.ProjectCanGetChildren(new ProjectCanGetChildrenRequest()
             {
                 CoreObjectId = Id,
                 ChildrenGuids = childrenGuids
             }), caller: "CanGetChildren");
-            return new OperationInfo(resultResponse.Restrictions);
+            return new OperationInfo(response.Restrictions);
         }
 
         public override IList<PhaseInfo> GetLivingChildrenInfos()
@@ -248,7 +248,7 @@ namespace Telmelia.Lk.Api.Client.Core
         {
             var guids = coreInfos.Select(x => x.Guid).ToList();
 
-            var stream = CallServiceWithMessage(x => x.ProjectGetReport(new MessageRequest<ProjectGetReportRequest>()
+            var response = CallServiceWithMessage(x => x.ProjectGetReport(new MessageRequest<ProjectGetReportRequest>()
             {
                 Header = new ProjectGetReportRequest()
                 {
@@ -261,13 +261,13 @@ namespace Telmelia.Lk.Api.Client.Core
                 }
             }.Serialize()), caller: "GetReport");
 
-            return new MessageStream(stream);
+            return new MessageStream(response);
         }
 
         protected override IEnumerable<PhaseInfo> GetChildrenInfos()
         {
-            var infos = CallService(x => x.GetPhaseInfos(new GetPhaseInfosRequest(Id)), caller: "GetChildrenInfos");
-            foreach (var phaseInfoData in infos.Infos)
+            var response = CallService(x => x.GetPhaseInfos(new GetPhaseInfosRequest(Id)), caller: "GetChildrenInfos");
+            foreach (var phaseInfoData in response.Infos)
             {
                 yield return Convert(phaseInfoData);
             }

@@ -27,13 +27,13 @@ namespace Telmelia.Lk.Api.Client.Core
 
     public ISynchronizedOperation BeginFind(Dictionary<String, Object> parameters)
     {
-      var responsePack = CallService(x => x.SearchAgentBeginFind(new SearchAgentBeginFindRequest
+      var response = CallService(x => x.SearchAgentBeginFind(new SearchAgentBeginFindRequest
       {
         CoreObjectId = Id,
         Parameters = parameters
       }));
 
-      return responsePack.SynchronizedOperation;
+      return response.SynchronizedOperation;
     }
 
     public void EndFind(ISynchronizedOperation synchronizedOperation)

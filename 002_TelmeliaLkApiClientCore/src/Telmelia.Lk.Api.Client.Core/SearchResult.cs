@@ -10,11 +10,11 @@ namespace Telmelia.Lk.Api.Client.Core
   {
     private ISynchronizedSearchResultMessage SearchResultMessage { get; }
 
-    internal SearchResult(ISynchronizedSearchResultMessage searchResult)
+    internal SearchResult(ISynchronizedSearchResultMessage searchResultMessage)
     {
-      if (searchResult == null) throw new ArgumentNullException(nameof(searchResult));
+      if (searchResultMessage == null) throw new ArgumentNullException(nameof(searchResultMessage));
 
-      SearchResultMessage = searchResult;
+      SearchResultMessage = searchResultMessage;
     }
 
     public Guid Guid

@@ -483,15 +483,15 @@ namespace Telmelia.Lk.Api.Client.Core
                 CoreObjectId = Id
             }));
 
-            List<ElevationInstanceInfo> retVal = new List<ElevationInstanceInfo>();
+            List<ElevationInstanceInfo> livingChildrenInfos = new List<ElevationInstanceInfo>();
 
             foreach (var elevationInstanceInfoData in response.childrenInfoData)
             {
                 var elevationInstanceInfo = new ElevationInstanceInfo(elevationInstanceInfoData, Info);
 
-                retVal.Add(elevationInstanceInfo);
+                livingChildrenInfos.Add(elevationInstanceInfo);
             }
-            return retVal;
+            return livingChildrenInfos;
         }
 
         public ElevationInfo SetMachinings(Stream stream)

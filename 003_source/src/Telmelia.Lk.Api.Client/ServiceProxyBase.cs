@@ -89,7 +89,7 @@ namespace Telmelia.Lk.Api.Client.Shared
                 MaxBytesPerRead = int.MaxValue,
                 MaxNameTableCharCount = int.MaxValue
             };
-            netNamedPipeBinding.MaxReceivedMessageSize = 2147483647;
+            netNamedPipeBinding.MaxReceivedMessageSize = int.MaxValue;
             SetTimeouts(netNamedPipeBinding);
 
             return new ServiceFactory<TService>(string.Format("net.pipe://localhost/telmelia/lk/api/service/{0}",
@@ -98,9 +98,9 @@ namespace Telmelia.Lk.Api.Client.Shared
 
         private ServiceFactory<TService> CreateTCPServiceFactory()
         {
-            NetTcpBinding netNamedTCPBinding = new NetTcpBinding(SecurityMode.None);
-            netNamedTCPBinding.TransferMode = TransferMode.Streamed;
-            netNamedTCPBinding.ReaderQuotas = new XmlDictionaryReaderQuotas()
+            NetTcpBinding netTcpBinding = new NetTcpBinding(SecurityMode.None);
+            netTcpBinding.TransferMode = TransferMode.Streamed;
+            netTcpBinding.ReaderQuotas = new XmlDictionaryReaderQuotas()
             {
                 MaxDepth = int.MaxValue,
                 MaxStringContentLength = int.MaxValue,
@@ -108,9 +108,9 @@ namespace Telmelia.Lk.Api.Client.Shared
                 MaxBytesPerRead = int.MaxValue,
                 MaxNameTableCharCount = int.MaxValue
             };
-            netNamedTCPBinding.MaxReceivedMessageSize = 2147483647;
-            SetTimeouts(netNamedTCPBinding);
-            return new ServiceFactory<TService>(string.Format("net.tcp://localhost:{0}/", TcpPort.Value), netNamedTCPBinding);
+            netTcpBinding.MaxReceivedMessageSize = int.MaxValue;
+            SetTimeouts(netTcpBinding);
+            return new ServiceFactory<TService>(string.Format("net.tcp://localhost:{0}/", TcpPort.Value), netTcpBinding);
         }
 
         public virtual void Stop()

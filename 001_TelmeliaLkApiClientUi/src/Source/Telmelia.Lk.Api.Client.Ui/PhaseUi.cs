@@ -154,9 +154,9 @@ namespace Telmelia.Lk.Api.Client.Ui
             return new DialogResult<ElevationInfo>(response.DialogResultCode, elevationInfo);
         }
 
-        protected override Elevation CreateNewInstance(Guid responseNewCoreObjectId, ElevationInfo elevationInfo)
+        protected override Elevation CreateNewInstance(Guid coreObjectId, ElevationInfo elevationInfo)
         {
-            return new ElevationUi(ServiceFactory, responseNewCoreObjectId, this, elevationInfo);
+            return new ElevationUi(ServiceFactory, coreObjectId, this, elevationInfo);
         }
     
         public IOperationInfo CanSplitChild(IElevationInfo elevationInfo)
@@ -175,7 +175,7 @@ namespace Telmelia.Lk.Api.Client.Ui
             var returnValues = new List<IElevationInfo>();
             foreach(ElevationInfoData elevationInfoData in response.AffectedElevations)
             {
-                returnValues.Add((IElevationInfo)Convert(elevationInfoData));
+                returnValues.Add(Convert(elevationInfoData));
             }
             RefreshChildren();
             return new DialogResult<IEnumerable<IElevationInfo>>(response.DialogResultCode, returnValues);

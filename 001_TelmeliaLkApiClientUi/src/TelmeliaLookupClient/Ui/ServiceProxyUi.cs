@@ -27,7 +27,7 @@ namespace Telmelia.Lk.Api.Client.Ui
             }
 
             IServiceFactory<TService> serviceFactory = GetServiceFactory(StartTimeout, true);
-            LoginResponse response = ((IApiService)serviceFactory.CreateChannel()).Call(x => x.Login(new LoginRequest { ProgramMode = programMode, ApplicationHandle = applicationHandle.ToInt64(), Verbose = true }), default(Guid), "Login");
+            LoginResponse response = serviceFactory.CreateChannel().Call(x => x.Login(new LoginRequest { ProgramMode = programMode, ApplicationHandle = applicationHandle.ToInt64(), Verbose = true }));
             if (response.DialogResultCode == DialogResultCode.Cancel)
             {
                 return new DialogResult<TCoreObject>(response.DialogResultCode, null);

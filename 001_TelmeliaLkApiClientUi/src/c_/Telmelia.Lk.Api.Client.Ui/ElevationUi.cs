@@ -195,9 +195,9 @@ namespace Telmelia.Lk.Api.Client.Ui
         return new DialogResult<ElevationInfo>(DialogResultCode.Cancel, this.Info);
       }
 
-      var response = this.Refresh();
+      var info = this.Refresh();
 
-      return new DialogResult<ElevationInfo>(DialogResultCode.Ok, response);
+      return new DialogResult<ElevationInfo>(DialogResultCode.Ok, info);
     }
 
     /// <inheritdoc cref="IElevationUi.Set3D" />

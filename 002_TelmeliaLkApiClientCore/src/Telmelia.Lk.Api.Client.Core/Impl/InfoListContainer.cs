@@ -17,8 +17,8 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
             {
                 if (_infos == null)
                 {
-                    var x = _getInfosFunc();
-                    _infos = new List<T>(x.ToList());
+                    var infos = _getInfosFunc();
+                    _infos = new List<T>(infos.ToList());
                 }
                 return _infos;
             }

@@ -114,12 +114,12 @@ namespace Telmelia.Lk.Api.Client.Core
 
         public TextElevationInfo AsTextElevation()
         {
-            if (!(this is TextElevationInfo elevationInfo))
+            if (!(this is TextElevationInfo textElevationInfo))
             {
                 throw new ArgumentException("This is not a text elevation.");
             }
 
-            return elevationInfo;
+            return textElevationInfo;
         }
 
         public bool IsElementPricelistElevation()
@@ -170,9 +170,9 @@ namespace Telmelia.Lk.Api.Client.Core
 
         public ISubSectionElevationInfo AsSubSectionElevation()
         {
-            if (this is ISubSectionElevationInfo elevationInfo)
+            if (this is ISubSectionElevationInfo subSectionElevationInfo)
             {
-                return elevationInfo;
+                return subSectionElevationInfo;
             }
 
             throw new ArgumentException("This is not a sub section elevation info.");
@@ -180,9 +180,9 @@ namespace Telmelia.Lk.Api.Client.Core
 
         public BaseElementElevationInfo AsBaseElementElevation()
         {
-            if (this is BaseElementElevationInfo elementElevationInfo)
+            if (this is BaseElementElevationInfo baseElementElevationInfo)
             {
-                return elementElevationInfo;
+                return baseElementElevationInfo;
             }
 
             throw new ArgumentException("This is not a base element elevation info.");

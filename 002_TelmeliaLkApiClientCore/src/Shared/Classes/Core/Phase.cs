@@ -583,7 +583,6 @@ namespace Telmelia.Lk.Api.Client.Core
 
         protected override ElevationInfo RefreshChildInfo(ElevationInfo childInfo)
         {
-            childInfo.AsCoreObjectPath();
             var response = CallService(x => x.PhaseGetChildInfo(new PhaseGetChildInfoRequest
             {
                 CoreObjectId = Id,
@@ -660,9 +659,9 @@ namespace Telmelia.Lk.Api.Client.Core
             return elevationInfo;
         }
 
-        protected virtual Elevation CreateNewInstance(Guid responseNewCoreObjectId, ElevationInfo elevationInfo)
+        protected virtual Elevation CreateNewInstance(Guid coreObjectId, ElevationInfo elevationInfo)
         {
-            return new Elevation(ServiceFactory, responseNewCoreObjectId, this, elevationInfo);
+            return new Elevation(ServiceFactory, coreObjectId, this, elevationInfo);
         }
 
         #endregion

@@ -38,16 +38,16 @@ namespace Telmelia.Lk.Api.Client.Core
 
         public override ICoreObjectPath AsCoreObjectPath()
         {
-            ICoreObjectPath x = this.ParentInfo.AsCoreObjectPath();
+            ICoreObjectPath path = this.ParentInfo.AsCoreObjectPath();
 
-            x.PhaseGuid = this.Guid;
-            x.IsPhaseGuidSet = true;
+            path.PhaseGuid = this.Guid;
+            path.IsPhaseGuidSet = true;
 
-            x.ParentType = x.OwnType;
+            path.ParentType = path.OwnType;
 
-            x.OwnType = CoreObjectType.Phase;
+            path.OwnType = CoreObjectType.Phase;
 
-            return x;
+            return path;
         }
 
         #endregion

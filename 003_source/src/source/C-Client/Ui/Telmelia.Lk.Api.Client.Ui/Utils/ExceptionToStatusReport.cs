@@ -16,49 +16,49 @@ namespace Telmelia.Lk.Api.Client.Ui.Utils
         public static string PrepareExceptionMessage(Exception exception)
         {
             Exception eachException = exception;
-            StringBuilder messageParser = new StringBuilder();
+            StringBuilder messageBuilder = new StringBuilder();
 
             while (eachException != null)
             {
-                messageParser.AppendLine(eachException.Message);
+                messageBuilder.AppendLine(eachException.Message);
                 eachException = eachException.InnerException;
             }
-            return messageParser.ToString();
+            return messageBuilder.ToString();
         }
 
         public static string PrepareStackTrace(Exception exception)
         {
-            var stackTraceParser = new StringBuilder();
+            var stackTraceBuilder = new StringBuilder();
             var lastErrorInfo = (exception as ApiException)?.LastErrorInfo;
             if (lastErrorInfo != null)
             {
                 if (!string.IsNullOrEmpty(lastErrorInfo.InternalStackTrace))
                 {
-                    stackTraceParser.AppendLine();
-                    stackTraceParser.AppendLine(lastErrorInfo.InternalStackTrace);
+                    stackTraceBuilder.AppendLine();
+                    stackTraceBuilder.AppendLine(lastErrorInfo.InternalStackTrace);
                 }
 
                 if (!string.IsNullOrEmpty(lastErrorInfo.ServiceStackTrace))
                 {
-                    stackTraceParser.AppendLine();
-                    stackTraceParser.AppendLine(lastErrorInfo.ServiceStackTrace);
+                    stackTraceBuilder.AppendLine();
+                    stackTraceBuilder.AppendLine(lastErrorInfo.ServiceStackTrace);
                 }
             }
 
             var eachException = exception;
-            IList<Exception> stackTraces = new List<Exception>();
+            IList<Exception> exceptionChain = new List<Exception>();
             while (eachException != null)
             {
-                stackTraces.Insert(0, eachException);
+                exceptionChain.Insert(0, eachException);
                 eachException = eachException.InnerException;
             }
 
-            foreach (var stackTrace in stackTraces)
+            foreach (var chainedException in exceptionChain)
             {
-                stackTraceParser.AppendLine(stackTrace.StackTrace);
+                stackTraceBuilder.AppendLine(chainedException.StackTrace);
             }
 
-            return stackTraceParser.ToString();
+            return stackTraceBuilder.ToString();
         }
 
         public static Guid GetProjectGuid(Exception exception)
@@ -69,22 +69,22 @@ namespace Telmelia.Lk.Api.Client.Ui.Utils
 
         public static Dictionary<string, object> GetStatusReportParameters(Exception exception)
         {
-            var results = new Dictionary<string, object>();
+            var parameters = new Dictionary<string, object>();
 
-            results["LOGIN_SCOPE_PROGRAM_ERROR_MESSAGE"] = PrepareExceptionMessage(exception);
-            results["LOGIN_SCOPE_PROGRAM_STACKTRACE"] = PrepareStackTrace(exception);
-            results["LOGIN_SCOPE_PROGRAM_PROJECT_GUID"] = GetProjectGuid(exception);
+            parameters["LOGIN_SCOPE_PROGRAM_ERROR_MESSAGE"] = PrepareExceptionMessage(exception);
+            parameters["LOGIN_SCOPE_PROGRAM_STACKTRACE"] = PrepareStackTrace(exception);
+            parameters["LOGIN_SCOPE_PROGRAM_PROJECT_GUID"] = GetProjectGuid(exception);
 
             if (exception is ApiException apiException)
             {
                 if (apiException.LastErrorInfo.InteropMethod != string.Empty
                     || apiException.LastErrorInfo.InternalMessage != string.Empty)
                 {
-                    results.Add("LOGIN_SCOPE_PROGRAM_ATTACH_CRASH_REPORT_GUID", "TRUE");
+                    parameters.Add("LOGIN_SCOPE_PROGRAM_ATTACH_CRASH_REPORT_GUID", "TRUE");
                 }
             }
 
-            return results;
+            return parameters;
         }
     }
 }
