@@ -218,7 +218,7 @@ namespace Telmelia.Lk.Api.Shared
     {
         public static class Cnc
         {
-            public const Int32 CategoryId = 4;
+            public const Int32 CategoryId = WellKnownReportCategories.Cnc;
 
             public const Int32 CncExport = 1000000;
             public const Int32 MesExport = 10000007;
@@ -226,7 +226,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Delivery
         {
-            public const Int32 CategoryId = 5;
+            public const Int32 CategoryId = WellKnownReportCategories.Delivery;
 
             public const Int32 ErpExport = 4;
             public const Int32 CadProjectPlan = 10000009;
@@ -238,7 +238,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Estimations
         {
-            public const Int32 CategoryId = 0;
+            public const Int32 CategoryId = WellKnownReportCategories.Estimation;
 
             public const Int32 Estimation = -150;
             public const Int32 UValue = -175;
@@ -247,7 +247,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Fabrication
         {
-            public const Int32 CategoryId = 1;
+            public const Int32 CategoryId = WellKnownReportCategories.Fabrication;
 
             public const Int32 ProjectPlan = 41;
             public const Int32 CutOptimization = -22;
@@ -256,14 +256,14 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Order
         {
-            public const Int32 CategoryId = 2;
+            public const Int32 CategoryId = WellKnownReportCategories.Order;
 
             public const Int32 GlassPanelOrder = -258;
         }
 
         public static class QuotationInvoice
         {
-            public const Int32 CategoryId = 3;
+            public const Int32 CategoryId = WellKnownReportCategories.QuotationInvoice;
         }
     }
 
@@ -280,7 +280,7 @@ namespace Telmelia.Lk.Api.Shared
     {
         public static class Bim
         {
-            public const Int32 CategoryId = 13;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.Bim;
 
             public const Int32 CreateDatabaseBim = 116;
             public const Int32 EditDatabaseDefinitionBim = 117;
@@ -312,12 +312,12 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Erp
         {
-            public const Int32 CategoryId = 11;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.Erp;
         }
 
         public static class Excel
         {
-            public const Int32 CategoryId = 9;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.Excel;
             public const Int32 EstimationExcel = 969;
             public const Int32 GlassEstimationExcel = 970;
             public const Int32 ProfileOrderExcel = 971;
@@ -332,7 +332,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class GlobalPreferences
         {
-            public const Int32 CategoryId = 14;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.GlobalPreferences;
 
             public const Int32 StaticGlSp = 28;
             public const Int32 SeriesSpecificationsGlSp = 959;
@@ -345,7 +345,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Interfaces
         {
-            public const Int32 CategoryId = 12;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.Interfaces;
 
             public const Int32 InterfaceFile = 723;
             public const Int32 Addresses = 968;
@@ -365,7 +365,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class KfmExport
         {
-            public const Int32 CategoryId = 10;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.KfmExport;
 
             public const Int32 AllArticlesCsv = 1110020;
             public const Int32 ArticlesWithoutPriceCsv = 1110021;
@@ -380,7 +380,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class ProfileAndCurtainWallExport
         {
-            public const Int32 CategoryId = 8;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.ProfileAndCurtainWallExport;
 
             public const Int32 ProfileCombinationWithGlazing = 1110015;
             public const Int32 CurtainWallCombinationWithGlazing = 1110016;
@@ -390,7 +390,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Programs
         {
-            public const Int32 CategoryId = 1;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.Programs;
 
             public const Int32 Cad = 103;
             public const Int32 StaticPreDimensioning = 104;
@@ -405,7 +405,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Service
         {
-            public const Int32 CategoryId = 6;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.Service;
 
             public const Int32 CadExplorer = 364;
             public const Int32 RemoveDatabases = 365;
@@ -434,7 +434,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Settings
         {
-            public const Int32 CategoryId = 2;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.Settings;
 
             public const Int32 CrossSection = 115;
             public const Int32 Letterhead = 332;
@@ -467,7 +467,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class SystemDatabase
         {
-            public const Int32 CategoryId = 3;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.SystemDatabase;
 
             public const Int32 DataBaseCad = 10135;
             public const Int32 Manufacturer = 300;
@@ -576,7 +576,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class UserDatabase
         {
-            public const Int32 CategoryId = 4;
+            public const Int32 CategoryId = WellKnownProgramCategories.LoginScope.UserDatabase;
 
             public const Int32 FittingSelection = 10081;
             public const Int32 Manufacturer = 300;
@@ -695,7 +695,7 @@ namespace Telmelia.Lk.Api.Shared
     {
         public static class Cnc
         {
-            public const Int32 CategoryId = 4;
+            public const Int32 CategoryId = WellKnownProgramCategories.Project.Cnc;
 
             public const Int32 Standard = 10142;
             public const Int32 ProfileAssignments = 10143;
@@ -703,7 +703,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class CncDatabase
         {
-            public const Int32 CategoryId = 3;
+            public const Int32 CategoryId = WellKnownProgramCategories.Project.CncDatabase;
 
             public const Int32 Machining = 10194;
             public const Int32 Groups = 10195;
@@ -712,7 +712,7 @@ namespace Telmelia.Lk.Api.Shared
         [Obsolete("Datasafe category has been replaced by ElevationTag category.")]
         public static class Datasafe
         {
-            public const Int32 CategoryId = 9;
+            public const Int32 CategoryId = WellKnownProgramCategories.Project.Datasafe;
 
             [Obsolete("UploadToDatasafe has been replaced by ElevationTag.UploadToSimplyTag.")]
             public const Int32 UploadToDatasafe = 10305;
@@ -736,14 +736,14 @@ namespace Telmelia.Lk.Api.Shared
         /// </summary>
         public static class Epd
         {
-            public const Int32 CategoryId = 10;
+            public const Int32 CategoryId = WellKnownProgramCategories.Project.Epd;
 
             public const Int32 EpdExport = 10306;
         }
 
         public static class General
         {
-            public const Int32 CategoryId = 1;
+            public const Int32 CategoryId = WellKnownProgramCategories.Project.General;
 
             public const Int32 CrossSection = 41;
             public const Int32 ApportionCosts = 42;
@@ -762,7 +762,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class ItemOptions
         {
-            public const Int32 CategoryId = 6;
+            public const Int32 CategoryId = WellKnownProgramCategories.Project.ItemOptions;
 
             public const Int32 ResidualLengths = 10144;
             public const Int32 ResidualAmount = 10167;
@@ -773,7 +773,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Preferences
         {
-            public const Int32 CategoryId = 2;
+            public const Int32 CategoryId = WellKnownProgramCategories.Project.Preferences;
 
             public const Int32 ReportSettings = 10100;
             public const Int32 SystemPreferences = 10140;
@@ -789,7 +789,7 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class ProjectItems
         {
-            public const Int32 CategoryId = 5;
+            public const Int32 CategoryId = WellKnownProgramCategories.Project.ProjectItems;
 
             public const Int32 ProjectHeader = 40;
             public const Int32 ProjectComment = 1110032;
@@ -804,14 +804,14 @@ namespace Telmelia.Lk.Api.Shared
 
         public static class Service
         {
-            public const Int32 CategoryId = 7;
+            public const Int32 CategoryId = WellKnownProgramCategories.Project.Service;
 
             public const Int32 DeleteElevationHistory = 94;
         }
 
         public static class SmartMeasure
         {
-            public const Int32 CategoryId = 8;
+            public const Int32 CategoryId = WellKnownProgramCategories.Project.SmartMeasure;
 
             public const Int32 ExportFromSmartMeasure = 10000002;
             public const Int32 ImportFromSmartMeasure = 10000003;

@@ -11,7 +11,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			{
 				[Obsolete("Category is deprecated. Please use CategoryId")]
 				public const LoginProgramCategoryType Category = LoginProgramCategoryType.Programs;
-				public const int CategoryId = 1;
+				public const int CategoryId = WellKnownProgramCategories.LoginScope.Programs;
 				public const int Id = 103;
 			}
 
@@ -19,7 +19,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			{
 				[Obsolete("Category is deprecated. Please use CategoryId")]
 				public const LoginProgramCategoryType Category = LoginProgramCategoryType.Settings;
-				public const int CategoryId = 2;
+				public const int CategoryId = WellKnownProgramCategories.LoginScope.Settings;
 				public const int Id = 10220;
 			}
 
@@ -27,7 +27,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			{
 				[Obsolete("Category is deprecated. Please use CategoryId")]
 				public const LoginProgramCategoryType Category = LoginProgramCategoryType.Programs;
-				public const int CategoryId = 1;
+				public const int CategoryId = WellKnownProgramCategories.LoginScope.Programs;
 				public const int Id = 99999;
 			}
 
@@ -35,7 +35,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			{
 				[Obsolete("Category is deprecated. Please use CategoryId")]
 				public const LoginProgramCategoryType Category = LoginProgramCategoryType.Service;
-				public const int CategoryId = 6;
+				public const int CategoryId = WellKnownProgramCategories.LoginScope.Service;
 				public const int Id = 1110031;
 			}
 		}
@@ -46,7 +46,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			{
 				[Obsolete("Category is deprecated. Please use CategoryId")]
 				public const ProjectProgramCategoryType Category = ProjectProgramCategoryType.ProjectItems;
-				public const int CategoryId = 5;
+				public const int CategoryId = WellKnownProgramCategories.Project.ProjectItems;
 				public const int Id = 1110032;
 			}
 
@@ -54,7 +54,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			{
 				[Obsolete("Category is deprecated. Please use CategoryId")]
 				public const ProjectProgramCategoryType Category = ProjectProgramCategoryType.ProjectItems;
-				public const int CategoryId = 5;
+				public const int CategoryId = WellKnownProgramCategories.Project.ProjectItems;
 				public const int Id = 40;
 			}
 
@@ -62,7 +62,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			{
 				[Obsolete("Category is deprecated. Please use CategoryId")]
 				public const ProjectProgramCategoryType Category = ProjectProgramCategoryType.General;
-				public const int CategoryId = 1;
+				public const int CategoryId = WellKnownProgramCategories.Project.General;
 				public const int Id = 10107;
 			}
 
@@ -70,7 +70,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			{
 				[Obsolete("Category is deprecated. Please use CategoryId")]
 				public const ProjectProgramCategoryType Category = ProjectProgramCategoryType.Preferences;
-				public const int CategoryId = 2;
+				public const int CategoryId = WellKnownProgramCategories.Project.Preferences;
 				public const int Id = 10100;
 			}
 		}

@@ -13,16 +13,16 @@ namespace Telmelia.Lk.Common.Service
     {
         private readonly FileStream _lockFile;
 
-        protected SingleServiceLock(string servicePath)
+        protected SingleServiceLock(string installationPath)
         {
-            this._lockFile = OpenLockFile(servicePath);
+            this._lockFile = OpenLockFile(installationPath);
             this._lockFile.Lock(0, 1);
         }
 
-        public static bool IsRunning(string servicePath, out string identifier)
+        public static bool IsRunning(string installationPath, out string identifier)
         {
-            identifier = GetIdentifier(servicePath);
-            using (FileStream lockFile = OpenLockFile(servicePath))
+            identifier = GetIdentifier(installationPath);
+            using (FileStream lockFile = OpenLockFile(installationPath))
             {
                 try
                 {
@@ -36,17 +36,17 @@ namespace Telmelia.Lk.Common.Service
             }
         }
 
-        public static string GetIdentifier(string servicePath)
+        public static string GetIdentifier(string installationPath)
         {
             using (MD5 md5 = MD5.Create())
             {
-                return $"{typeof(TService).Name}_{new Guid(md5.ComputeHash(Encoding.UTF8.GetBytes(servicePath))):N}";
+                return $"{typeof(TService).Name}_{new Guid(md5.ComputeHash(Encoding.UTF8.GetBytes(installationPath))):N}";
             }
         }
 
-        private static FileStream OpenLockFile(string servicePath)
+        private static FileStream OpenLockFile(string installationPath)
         {
-            return File.Open(Path.Combine(Path.GetTempPath(), GetIdentifier(servicePath) + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            return File.Open(Path.Combine(Path.GetTempPath(), GetIdentifier(installationPath) + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Telmelia.Lk.Common.Utils
     {
         #region Совпадают c WinError.h
 
-        public const int S_OK = unchecked((int)0);
+        public const int S_OK = 0;
         public const int E_NOTIMPL = unchecked((int)0x80004001); //не реализовано
         public const int E_POINTER = unchecked((int)0x80004003); //неверный указатель
         public const int E_FAIL = unchecked((int)0x80004005);   //неуказанная ошибка

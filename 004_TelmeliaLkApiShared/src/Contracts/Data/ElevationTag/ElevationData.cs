@@ -32,7 +32,7 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Data.ElevationTag
             }
 
             Guid = guid;
-            Documents = documents.Cast<IDocumentData>().ToList();
+            Documents = documents.ToList();
         }
     }
 }

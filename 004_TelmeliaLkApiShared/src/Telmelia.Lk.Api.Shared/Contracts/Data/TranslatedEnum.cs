@@ -11,13 +11,13 @@ namespace Telmelia.Lk.Api.Shared.Contracts.Data
         object ITranslatedEnum.Id => Id;
 
         /// <summary>
-        /// Identification of a <see cref="GetLk.Shared.Enumerations.TreeSourceSpace"/> value
+        /// Identification of a <typeparamref name="T"/> value
         /// </summary>
         [DataMember]
         public T Id { get; set; }
 
         /// <summary>
-        /// The localized name of the <see cref="GetLk.Shared.Contracts.Data.ITranslatedEnum"/>
+        /// The localized name of the <see cref="ITranslatedEnum"/>
         /// </summary>
         [DataMember]
         public string Name { get; set; }

@@ -4,8 +4,8 @@ namespace Telmelia.Lk.ImageService.Api.Client
 
     public class ImageServiceLock : SingleServiceLock<Contracts.IImageService>
     {
-        public ImageServiceLock(string servicePath)
-            : base(servicePath)
+        public ImageServiceLock(string installationPath)
+            : base(installationPath)
         {
         }
     }

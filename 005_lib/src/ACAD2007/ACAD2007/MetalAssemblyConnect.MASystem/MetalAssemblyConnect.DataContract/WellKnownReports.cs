@@ -20,7 +20,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 
 			public const int Id = -150;
 
-			public const int CategoryId = 0;
+			public const int CategoryId = WellKnownReportCategories.Estimation;
 		}
 
 		/// <summary>
@@ -33,7 +33,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 
 			public const int Id = -218;
 
-			public const int CategoryId = 1;
+			public const int CategoryId = WellKnownReportCategories.Fabrication;
 		}
 
 		/// <summary>
@@ -46,7 +46,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 
 			public const int Id = -220;
 
-			public const int CategoryId = 1;
+			public const int CategoryId = WellKnownReportCategories.Fabrication;
 		}
 
 		/// <summary>
@@ -59,7 +59,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			
 			public const int Id = -258;
 
-			public const int CategoryId = 2;
+			public const int CategoryId = WellKnownReportCategories.Order;
 		}
 
 		/// <summary>
@@ -72,7 +72,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			
 			public const int Id = 41;
 
-			public const int CategoryId = 1;
+			public const int CategoryId = WellKnownReportCategories.Fabrication;
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 
 			public const int Id = -175;
 			
-			public const int CategoryId = 0;
+			public const int CategoryId = WellKnownReportCategories.Estimation;
 		}
 
 		/// <summary>
@@ -98,7 +98,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			
 			public const int Id = 1000000;
 
-			public const int CategoryId = 4;
+			public const int CategoryId = WellKnownReportCategories.Cnc;
 		}
 
 		/// <summary>
@@ -121,7 +121,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 
 			public const int Id = -178;
 			
-			public const int CategoryId = 0;
+			public const int CategoryId = WellKnownReportCategories.Estimation;
 		}
 
 		/// <summary>
@@ -134,7 +134,7 @@ namespace Telmelia.Lk.Api.Shared.DC
 			
 			public const int Id = 4;
 
-			public const int CategoryId = 5;
+			public const int CategoryId = WellKnownReportCategories.Delivery;
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace Telmelia.Lk.Api.Shared.DC.Interfaces
 		SynchronizedEventObject Object { get; }
 
 		/// <summary>
-		/// Gets the GIUD the event relates to.
+		/// Gets the GUID the event relates to.
 		/// </summary>
 		System.Guid ObjectGuid { get; }
 
