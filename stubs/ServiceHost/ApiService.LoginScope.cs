@@ -9,7 +9,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using System.ServiceModel;
 using System.Text;
 using Telmelia.Lk.Api.Shared;
 using Telmelia.Lk.Api.Shared.Contracts.Data;

@@ -1,9 +1,6 @@
 // Stand-in for the CAD program's API service host (Telmelia.Lk.Api.Service.Host.exe): the IApiService operations
 // of this area it does not serve yet; move an operation to another ApiService file to serve it.
 using System;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using Telmelia.Lk.Api.Shared.Contracts;
 using Telmelia.Lk.Api.Shared.Contracts.Requests;
 using Telmelia.Lk.Api.Shared.Contracts.Responses;
 

@@ -2,8 +2,6 @@
 // it does not serve yet. Generated from IApiService.cs; move an operation to another ApiService file to serve it.
 using System;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using Telmelia.Lk.Api.Shared.Contracts;
 using Telmelia.Lk.Api.Shared.Contracts.Requests;
 using Telmelia.Lk.Api.Shared.Contracts.Responses;
 

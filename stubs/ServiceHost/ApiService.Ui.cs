@@ -45,23 +45,23 @@ namespace Telmelia.Lk.Api.Service.Host
             return Run(new LoginScopeSetApplicationHandleResponse(), this.SessionRestriction(request), r => this.defaultApplicationHandle = request.UiHandle);
         }
 
-        public ProjectCenterCanSetApplicationHandleResponse ProjectCenterCanSetApplicationHandle(ProjectCenterCanSetApplicationHandleRequest request) => Can(new ProjectCenterCanSetApplicationHandleResponse(), request.CoreObjectId, this.Dialog<ProjectCenterObject>(request));
+        public ProjectCenterCanSetApplicationHandleResponse ProjectCenterCanSetApplicationHandle(ProjectCenterCanSetApplicationHandleRequest request) => Can(new ProjectCenterCanSetApplicationHandleResponse(), request.CoreObjectId, this.DialogRestriction<ProjectCenterObject>(request));
 
         public ProjectCenterSetApplicationHandleResponse ProjectCenterSetApplicationHandle(ProjectCenterSetApplicationHandleRequest request) => this.SetHandle<ProjectCenterObject, ProjectCenterSetApplicationHandleResponse>(request);
 
-        public PhaseCanSetApplicationHandleResponse PhaseCanSetApplicationHandle(PhaseCanSetApplicationHandleRequest request) => Can(new PhaseCanSetApplicationHandleResponse(), request.CoreObjectId, this.Dialog<PhaseObject>(request));
+        public PhaseCanSetApplicationHandleResponse PhaseCanSetApplicationHandle(PhaseCanSetApplicationHandleRequest request) => Can(new PhaseCanSetApplicationHandleResponse(), request.CoreObjectId, this.DialogRestriction<PhaseObject>(request));
 
         public PhaseSetApplicationHandleResponse PhaseSetApplicationHandle(PhaseSetApplicationHandleRequest request) => this.SetHandle<PhaseObject, PhaseSetApplicationHandleResponse>(request);
 
-        public ElevationCanSetApplicationHandleResponse ElevationCanSetApplicationHandle(ElevationCanSetApplicationHandleRequest request) => Can(new ElevationCanSetApplicationHandleResponse(), request.CoreObjectId, this.Dialog<ElevationObject>(request));
+        public ElevationCanSetApplicationHandleResponse ElevationCanSetApplicationHandle(ElevationCanSetApplicationHandleRequest request) => Can(new ElevationCanSetApplicationHandleResponse(), request.CoreObjectId, this.DialogRestriction<ElevationObject>(request));
 
         public ElevationSetApplicationHandleResponse ElevationSetApplicationHandle(ElevationSetApplicationHandleRequest request) => this.SetHandle<ElevationObject, ElevationSetApplicationHandleResponse>(request);
 
-        public FileHandlerCanSetApplicationHandleResponse FileHandlerCanSetApplicationHandle(FileHandlerCanSetApplicationHandleRequest request) => Can(new FileHandlerCanSetApplicationHandleResponse(), request.CoreObjectId, this.Dialog<FileHandlerObject>(request));
+        public FileHandlerCanSetApplicationHandleResponse FileHandlerCanSetApplicationHandle(FileHandlerCanSetApplicationHandleRequest request) => Can(new FileHandlerCanSetApplicationHandleResponse(), request.CoreObjectId, this.DialogRestriction<FileHandlerObject>(request));
 
         public FileHandlerSetApplicationHandleResponse FileHandlerSetApplicationHandle(FileHandlerSetApplicationHandleRequest request) => this.SetHandle<FileHandlerObject, FileHandlerSetApplicationHandleResponse>(request);
 
-        public ProjectInformationContainerCanSetApplicationhandleResponse ProjectInformationContainerCanSetApplicationHandle(ProjectInformationContainerCanSetApplicationHandleRequest request) => Can(new ProjectInformationContainerCanSetApplicationhandleResponse(), request.CoreObjectId, this.Dialog<ProjectInformationContainerObject>(request));
+        public ProjectInformationContainerCanSetApplicationhandleResponse ProjectInformationContainerCanSetApplicationHandle(ProjectInformationContainerCanSetApplicationHandleRequest request) => Can(new ProjectInformationContainerCanSetApplicationhandleResponse(), request.CoreObjectId, this.DialogRestriction<ProjectInformationContainerObject>(request));
 
         public ProjectInformationContainerSetApplicationHandleResponse ProjectInformationContainerSetApplicationHandle(ProjectInformationContainerSetApplicationHandleRequest request) => this.SetHandle<ProjectInformationContainerObject, ProjectInformationContainerSetApplicationHandleResponse>(request);
 
@@ -167,7 +167,7 @@ namespace Telmelia.Lk.Api.Service.Host
         public MessageResponse<PhaseCanCreateChildWithStreamResponse> PhaseCanCreateChildWithStream(StreamedMessageRequest<PhaseCanCreateChildWithStreamRequest> request)
         {
             PhaseCanCreateChildWithStreamRequest header = request.Deserialize().Header;
-            return new MessageResponse<PhaseCanCreateChildWithStreamResponse> { Header = Can(new PhaseCanCreateChildWithStreamResponse(), header.CoreObjectId, this.Dialog<PhaseObject>(header) ?? this.CreateRestriction(header)) }.Serialize();
+            return new MessageResponse<PhaseCanCreateChildWithStreamResponse> { Header = Can(new PhaseCanCreateChildWithStreamResponse(), header.CoreObjectId, this.DialogRestriction<PhaseObject>(header) ?? this.CreateRestriction(header)) }.Serialize();
         }
 
         // The elevation dialog opens on the content and the parameters; confirmed, it creates the elevation they describe.
@@ -176,13 +176,13 @@ namespace Telmelia.Lk.Api.Service.Host
             PhaseCreateChildWithStreamRequest header = request.Deserialize().Header;
             return new MessageResponse<PhaseCreateChildWithStreamResponse>
             {
-                Header = Run(new PhaseCreateChildWithStreamResponse(), this.Dialog<PhaseObject>(header) ?? this.CreateRestriction(header), r => r.LkGuid = this.PhaseCreateChild(header).LkGuid)
+                Header = Run(new PhaseCreateChildWithStreamResponse(), this.DialogRestriction<PhaseObject>(header) ?? this.CreateRestriction(header), r => r.LkGuid = this.PhaseCreateChild(header).LkGuid)
             }.Serialize();
         }
 
-        public PhaseCanBeginCreateChildResponse PhaseCanBeginCreateChild(PhaseCanBeginCreateChildRequest request) => Can(new PhaseCanBeginCreateChildResponse(), request.CoreObjectId, this.Dialog<PhaseObject>(request) ?? this.CreateRestriction(request));
+        public PhaseCanBeginCreateChildResponse PhaseCanBeginCreateChild(PhaseCanBeginCreateChildRequest request) => Can(new PhaseCanBeginCreateChildResponse(), request.CoreObjectId, this.DialogRestriction<PhaseObject>(request) ?? this.CreateRestriction(request));
 
-        public PhaseBeginCreateChildResponse PhaseBeginCreateChild(PhaseBeginCreateChildRequest request) => this.BeginDialog(new PhaseBeginCreateChildResponse(), request.CoreObjectId, this.Dialog<PhaseObject>(request) ?? this.CreateRestriction(request), request.Parameters);
+        public PhaseBeginCreateChildResponse PhaseBeginCreateChild(PhaseBeginCreateChildRequest request) => this.BeginDialog(new PhaseBeginCreateChildResponse(), request.CoreObjectId, this.DialogRestriction<PhaseObject>(request) ?? this.CreateRestriction(request), request.Parameters);
 
         public MessageResponse<PhaseCanBeginCreateChildResponse> PhaseCanBeginCreateChildWithStream(StreamedMessageRequest<PhaseCanBeginCreateChildRequest> request)
         {
@@ -265,9 +265,9 @@ namespace Telmelia.Lk.Api.Service.Host
 
         public ElevationCanEndShowResponse ElevationCanEndShow(ElevationCanEndShowRequest request) => Can(new ElevationCanEndShowResponse(), request.CoreObjectId, this.EndRestriction(request));
 
-        public ElevationCanShowCrossSectionResponse ElevationCanShowCrossSection(ElevationCanShowCrossSectionRequest request) => Can(new ElevationCanShowCrossSectionResponse(), request.CoreObjectId, this.Dialog<ElevationObject>(request));
+        public ElevationCanShowCrossSectionResponse ElevationCanShowCrossSection(ElevationCanShowCrossSectionRequest request) => Can(new ElevationCanShowCrossSectionResponse(), request.CoreObjectId, this.DialogRestriction<ElevationObject>(request));
 
-        public ElevationBeginShowCrossSectionResponse ElevationBeginShowCrossSection(ElevationBeginShowCrossSectionRequest request) => this.BeginDialog(new ElevationBeginShowCrossSectionResponse(), request.CoreObjectId, this.Dialog<ElevationObject>(request), null);
+        public ElevationBeginShowCrossSectionResponse ElevationBeginShowCrossSection(ElevationBeginShowCrossSectionRequest request) => this.BeginDialog(new ElevationBeginShowCrossSectionResponse(), request.CoreObjectId, this.DialogRestriction<ElevationObject>(request), null);
 
         public ElevationCanEndShowCrossSectionResponse ElevationCanEndShowCrossSection(ElevationCanEndShowCrossSectionRequest request) => Can(new ElevationCanEndShowCrossSectionResponse(), request.CoreObjectId, this.EndRestriction(request));
 
@@ -331,10 +331,10 @@ namespace Telmelia.Lk.Api.Service.Host
 
         #region project information dialog and status report
 
-        public ProjectInformationContainerCanShowResponse ProjectInformationContainerCanShow(ProjectInformationContainerCanShowRequest request) => Can(new ProjectInformationContainerCanShowResponse(), request.CoreObjectId, this.Dialog<ProjectInformationContainerObject>(request));
+        public ProjectInformationContainerCanShowResponse ProjectInformationContainerCanShow(ProjectInformationContainerCanShowRequest request) => Can(new ProjectInformationContainerCanShowResponse(), request.CoreObjectId, this.DialogRestriction<ProjectInformationContainerObject>(request));
 
         // The dialog closes with the project information left as it was.
-        public ProjectInformationContainerShowModalResponse ProjectInformationContainerShowModal(ProjectInformationContainerShowModalRequest request) => Run(new ProjectInformationContainerShowModalResponse(), this.Dialog<ProjectInformationContainerObject>(request), r => { });
+        public ProjectInformationContainerShowModalResponse ProjectInformationContainerShowModal(ProjectInformationContainerShowModalRequest request) => Run(new ProjectInformationContainerShowModalResponse(), this.DialogRestriction<ProjectInformationContainerObject>(request), r => { });
 
         public LoginScopeCanSendStatusReportResponse LoginScopeCanSendStatusReport(LoginScopeCanSendStatusReportRequest request) => Can(new LoginScopeCanSendStatusReportResponse(), request.CoreObjectId, this.StatusReportRestriction(request));
 
@@ -350,7 +350,7 @@ namespace Telmelia.Lk.Api.Service.Host
 
         private string UiLoginRestriction(LoginRequest request) => request.LoginArguments == null ? "No login arguments were sent." : this.UiRestriction(request);
 
-        private string Dialog<T>(BaseMethodRequest request) where T : ModelObject => this.Missing<T>(request.CoreObjectId) ?? this.UiRestriction(request);
+        private string DialogRestriction<T>(BaseMethodRequest request) where T : ModelObject => this.Missing<T>(request.CoreObjectId) ?? this.UiRestriction(request);
 
         private string ProgramRestriction(LoginScopeShowRequest request)
         {
@@ -369,49 +369,49 @@ namespace Telmelia.Lk.Api.Service.Host
 
         private string ImportRestriction(ProjectCenterImportChildRequest request, string[] exported)
         {
-            return this.Dialog<ProjectCenterObject>(request) ?? (exported.Length == 6 && Guid.TryParse(exported[1], out Guid _) && int.TryParse(exported[5], out int _) ? null : "The content is no project export.");
+            return this.DialogRestriction<ProjectCenterObject>(request) ?? (exported.Length == 6 && Guid.TryParse(exported[1], out Guid _) && int.TryParse(exported[5], out int _) ? null : "The content is no project export.");
         }
 
         private string ExportChildrenRestriction(ProjectCenterExportChildrenRequest request)
         {
             string directory = Parameter(request.Parameters, WellKnownParameterKeys.ProjectCenter.Export.DestinationDirectory);
-            return (request.ProjectGuids ?? new List<Guid>()).Select(x => this.ChildProjectRestriction(request, x)).FirstOrDefault(x => x != null) ?? this.Dialog<ProjectCenterObject>(request)
+            return (request.ProjectGuids ?? new List<Guid>()).Select(x => this.ChildProjectRestriction(request, x)).FirstOrDefault(x => x != null) ?? this.DialogRestriction<ProjectCenterObject>(request)
                 ?? (Directory.Exists(directory) ? null : $"There is no directory '{directory}'.");
         }
 
         private string ImportElevationRestriction(PhaseImportChildRequest request)
         {
-            return this.Dialog<PhaseObject>(request) ?? (File.Exists(DialogPath(request.Parameters)) ? null : $"There is no file '{DialogPath(request.Parameters)}'.");
+            return this.DialogRestriction<PhaseObject>(request) ?? (File.Exists(DialogPath(request.Parameters)) ? null : $"There is no file '{DialogPath(request.Parameters)}'.");
         }
 
         private string SplitRestriction(PhaseSplitChildRequest request)
         {
-            return this.Dialog<PhaseObject>(request) ?? this.ElevationRestriction(request.CoreObjectId, request.ChildGuid)
+            return this.DialogRestriction<PhaseObject>(request) ?? this.ElevationRestriction(request.CoreObjectId, request.ChildGuid)
                 ?? (this.Elevation(request.CoreObjectId, request.ChildGuid).Instances.Count > 1 ? null : $"The elevation {request.ChildGuid} has a single instance.");
         }
 
         private string ShowRestriction(ElevationShowRequest request)
         {
-            return this.Dialog<ElevationObject>(request) ?? (request.EditModeId >= -1 && request.EditModeId < ElevationKeys.Count ? null : $"There is no edit mode {request.EditModeId}.");
+            return this.DialogRestriction<ElevationObject>(request) ?? (request.EditModeId >= -1 && request.EditModeId < ElevationKeys.Count ? null : $"There is no edit mode {request.EditModeId}.");
         }
 
-        private string CommentRestriction(ElevationEditCommentRequest request) => this.Dialog<ElevationObject>(request) ?? (this.Version(request) == null ? $"The elevation has no version {request.VersionId}." : null);
+        private string CommentRestriction(ElevationEditCommentRequest request) => this.DialogRestriction<ElevationObject>(request) ?? (this.Version(request) == null ? $"The elevation has no version {request.VersionId}." : null);
 
         private string OpenFileRestriction(FileHandlerShowOpenFileDialogRequest request)
         {
-            return this.Dialog<FileHandlerObject>(request) ?? (File.Exists(DialogPath(request.Parameters)) ? null : $"There is no file '{DialogPath(request.Parameters)}'.");
+            return this.DialogRestriction<FileHandlerObject>(request) ?? (File.Exists(DialogPath(request.Parameters)) ? null : $"There is no file '{DialogPath(request.Parameters)}'.");
         }
 
         private string SaveFileRestriction(FileHandlerShowSaveFileDialogRequest request)
         {
             string path = DialogPath(request.Parameters);
-            return this.Dialog<FileHandlerObject>(request) ?? (Parameter(request.Parameters, FileDialog.InitialFileName) != string.Empty && Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))) ? null : $"The file '{path}' cannot be saved.");
+            return this.DialogRestriction<FileHandlerObject>(request) ?? (Parameter(request.Parameters, FileDialog.InitialFileName) != string.Empty && Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))) ? null : $"The file '{path}' cannot be saved.");
         }
 
         private string DirectoryDialogRestriction(FileHandlerShowSelectDirectoryDialogRequest request)
         {
             string directory = Parameter(request.Parameters, FileDialog.InitialDirectory);
-            return this.Dialog<FileHandlerObject>(request) ?? (Directory.Exists(directory) ? null : $"There is no directory '{directory}'.");
+            return this.DialogRestriction<FileHandlerObject>(request) ?? (Directory.Exists(directory) ? null : $"There is no directory '{directory}'.");
         }
 
         private string StatusReportRestriction(LoginScopeSendStatusReportRequest request)
@@ -421,7 +421,7 @@ namespace Telmelia.Lk.Api.Service.Host
 
         private T SetHandle<TObject, T>(SetApplicationHandleRequest request) where TObject : ModelObject where T : BaseResponse, new()
         {
-            return Run(new T(), this.Dialog<TObject>(request), r => this.applicationHandles[this.model.Get<ModelObject>(request.CoreObjectId)] = request.UiHandle);
+            return Run(new T(), this.DialogRestriction<TObject>(request), r => this.applicationHandles[this.model.Get<ModelObject>(request.CoreObjectId)] = request.UiHandle);
         }
 
         // The handle set on the object or on the nearest of its parents, else the login scope's.

@@ -22,7 +22,7 @@ namespace Telmelia.Lk.Api.Tests
             this.elevation = phase.GetChild(PhaseTests.Create(phase, "W1")).CoreObject;
         }
 
-        private static Dictionary<string, object> Size(int width, int height) => new Dictionary<string, object> { { "WIDTH", width }, { "HEIGHT", height } };
+        private static Dictionary<string, object> SizeParameters(int width, int height) => new Dictionary<string, object> { { "WIDTH", width }, { "HEIGHT", height } };
 
         private static string Read(IStreamResult result) => new StreamReader(result.Stream).ReadToEnd();
 
@@ -63,20 +63,20 @@ namespace Telmelia.Lk.Api.Tests
         [Fact]
         public void OutputsAreSizedAndNamedFromTheRequest()
         {
-            Assert.True(this.elevation.CanGetThumbnail(Size(40, 30)).CanExecute);
-            Assert.Equal(new Size(40, 30), new Bitmap(this.elevation.GetThumbnail(Size(40, 30)).Stream).Size);
-            IDrawingResult drawing = this.elevation.GetDrawing(Size(50, 20));
+            Assert.True(this.elevation.CanGetThumbnail(SizeParameters(40, 30)).CanExecute);
+            Assert.Equal(new Size(40, 30), new Bitmap(this.elevation.GetThumbnail(SizeParameters(40, 30)).Stream).Size);
+            IDrawingResult drawing = this.elevation.GetDrawing(SizeParameters(50, 20));
             Assert.Equal(new Size(50, 20), new Bitmap(drawing.Stream).Size);
             Assert.Equal(50, drawing.BoundingBox["ENDX"]);
             IElevationInstance instance = this.elevation.GetChild(this.elevation.ChildrenInfos[0]).CoreObject;
-            Assert.Equal(new Size(8, 9), new Bitmap(instance.GetDrawing(Size(8, 9)).Stream).Size);
+            Assert.Equal(new Size(8, 9), new Bitmap(instance.GetDrawing(SizeParameters(8, 9)).Stream).Size);
 
             Assert.StartsWith("GDZ W1", Read(this.elevation.GetGdz(new Dictionary<string, object> { { "FORMAT", "STEP" } })));
             Assert.StartsWith("3D W1", Read(this.elevation.Get3D(null)));
             Assert.StartsWith("PARTS LIST W1", Read(this.elevation.GetPartsList()));
             Assert.False(this.elevation.CanGetGdz(new Dictionary<string, object> { { "FORMAT", "DOC" } }).CanExecute);
-            Assert.False(this.elevation.CanGetThumbnail(Size(0, 30)).CanExecute);
-            Assert.False(instance.CanGetDrawing(Size(8, -1)).CanExecute);
+            Assert.False(this.elevation.CanGetThumbnail(SizeParameters(0, 30)).CanExecute);
+            Assert.False(instance.CanGetDrawing(SizeParameters(8, -1)).CanExecute);
         }
 
         [Fact]
@@ -109,10 +109,8 @@ namespace Telmelia.Lk.Api.Tests
             Assert.True(this.elevation.CanSetMachinings(machinings, null).CanExecute);
             Assert.NotEqual(version, this.elevation.SetMachinings(machinings, null).CoreInfo.VersionGuid);
             Assert.Contains("MACHININGS=5", Read(this.elevation.GetInformation(null)));
-#pragma warning disable CS0618
             Assert.True(this.elevation.CanSetMachinings().CanExecute);
             this.elevation.SetMachinings(new MemoryStream(Encoding.UTF8.GetBytes("MILL")));
-#pragma warning restore CS0618
             Assert.Contains("MACHININGS=4", Read(this.elevation.GetInformation(null)));
             Assert.False(this.elevation.CanSetMachinings(Stream.Null, Stream.Null).CanExecute);
         }

@@ -154,7 +154,6 @@ namespace Telmelia.Lk.Api.Tests
             Assert.Equal(new[] { shortcut.Guid }, target.ChildrenInfos.Select(x => x.Guid));
         }
 
-#pragma warning disable CS0618 // the old DocumentContainer wrappers stay a job of their own
         [Fact]
         public void OldDocumentWrappersCreateAndDelete()
         {
@@ -165,7 +164,6 @@ namespace Telmelia.Lk.Api.Tests
             documents.DeleteDocument(info);
             Assert.False(documents.CanDeleteDocument(info).CanExecute);
         }
-#pragma warning restore CS0618
 
         [Fact]
         public void FoundProjectsArriveAsSearchResults()

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Linq;
 using Telmelia.Lk.Api.Client.Core;
 using Telmelia.Lk.Api.Shared;
 using Xunit;

@@ -263,7 +263,7 @@ namespace Telmelia.Lk.Api.Tests
         [Fact]
         public void SettingsAreWrittenAndRead()
         {
-            ISettingContainerUi settings = (ISettingContainerUi)((ICoreObjectWithSettings)this.loginScope).SettingContainer;
+            ISettingContainerUi settings = (ISettingContainerUi)this.loginScope.SettingContainer;
             settings.SetSetting("UI_UNIT", "cm");
             Assert.Equal("cm", settings.GetSetting("UI_UNIT"));
             Assert.Contains(settings.GetSettings(), x => x.Key == "UI_UNIT");
