@@ -184,7 +184,7 @@ internal class Elevation : CoreObjectFullyQualified<
     public override ICoreInfoResult<IElevationInstanceInfo> CreateChild()
     {
         var newInfo = CreateChildrenInternal(1, false).CoreInfos.FirstOrDefault();
-        return new CoreInfoResult<IElevationInstanceInfo>(OperationCode.Yes, newInfo);
+        return new CoreInfoResult<IElevationInstanceInfo>(newInfo != null ? OperationCode.Yes : OperationCode.No, newInfo);
     }
     
     public IOperationInfo CanCreateChildren(int amount)

@@ -211,7 +211,7 @@ namespace Telmelia.Lk.Api.Client.Core.Impl
         public override ICoreInfoResult<IElevationInfo> CreateChild(IDictionary<string, object> parameters)
             {
             var child = CreateChild(parameters, false);
-            return new CoreInfoResult<IElevationInfo>(OperationCode.Success, child);
+            return new CoreInfoResult<IElevationInfo>(child != null ? OperationCode.Success : OperationCode.Unsuccessful, child);
             }
 
         /// <summary>

@@ -362,7 +362,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
 		ICoreInfoResult<IElevationInstanceInfo> IElevationUi.CreateChild()
 		{
 			var elevationInstanceInfo = CreateChildrenInternal(1, true, nameof(IElevationUi.CreateChild)).CoreInfos.FirstOrDefault();
-			return new CoreInfoResult<IElevationInstanceInfo>(OperationCode.Success, elevationInstanceInfo);
+			return new CoreInfoResult<IElevationInstanceInfo>(elevationInstanceInfo != null ? OperationCode.Success : OperationCode.Unsuccessful, elevationInstanceInfo);
 		}
 
 		/// <summary>

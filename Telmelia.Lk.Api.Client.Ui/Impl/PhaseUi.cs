@@ -157,7 +157,7 @@ namespace Telmelia.Lk.Api.Client.Ui.Impl
         ICoreInfoResult<IElevationInfo> IPhaseUi.CreateChild(IDictionary<string, object> parameters)
         {
             var elevationInfo = CreateChild(parameters, true);
-            return new CoreInfoResult<IElevationInfo>(OperationCode.Success, elevationInfo);
+            return new CoreInfoResult<IElevationInfo>(elevationInfo != null ? OperationCode.Success : OperationCode.Unsuccessful, elevationInfo);
         }
 
         public ICoreInfoResult<IElevationInfo> CreateChild(IDictionary<string, object> parameters, Stream content)
